@@ -1,0 +1,39 @@
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using SYSCommon.VO.ProtocolVO.CommonResultVO;
+
+namespace SYSCommon.VO.ProtocolVO.CommonResponseVO
+{
+    public class CheckUserResponseVO : ResponseVO
+    {
+
+        private CheckUserRepResultVO RESULT;
+
+
+        public CheckUserRepResultVO Result
+        {
+            get { return RESULT; }
+        }
+
+        protected override void SetProtocolName()
+        {
+            this.protocolName = EProtocolName.check_userinfo.ToString();
+        }
+
+        public override string ToString()
+        {
+            StringBuilder builder = new StringBuilder();
+
+            builder.Append("##########" + this.protocolName + "##########\r\n");
+            if (this.RESULT != null)
+            {
+                builder.Append(this.RESULT.ToString());
+            }
+            else
+            {
+                builder.Append("RESULT为null");
+            }
+            return builder.ToString();
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Text;
+using UtilCommon;
+
+namespace SYSCommon.VO.ProtocolVO.CommonResultVO
+{
+    public class GetNumResponseResult
+    {
+        private string NUM;
+
+       
+        public int Number
+        {
+            get { return ConvertType.StrToInt(NUM, 0); }
+        }
+
+        public override string ToString()
+        {
+            StringBuilder builder = new StringBuilder();
+            builder.Append("<RETCODE>" + this.NUM + "</RETCODE>");
+            return builder.ToString();
+        }
+    }
+}

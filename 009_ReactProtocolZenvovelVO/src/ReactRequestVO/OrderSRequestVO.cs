@@ -1,0 +1,187 @@
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+
+namespace ReactProtocol.Zenvovel.VO.ReactRequestVO
+{
+    /// <summary>
+    /// Request for orders: places an open, close or close-today order; HN names the holding to
+    /// close and CM picks which holdings close first.
+    /// </summary>
+    public class OrderSRequestVO : RequestVO
+    {
+        private string U;
+        private string BS;
+        private string COI;
+        private string OP;
+        private string OQ;
+        private string OS;
+        private string D;
+        private string CM;
+        private string HN;
+        private string OI;
+        private string SI;
+        private string TI;
+        private string PT;
+
+        /// <summary>
+        /// Thirteen tags are always emitted in this order, including optional OI and PT; unset
+        /// fields become empty tags.
+        /// </summary>
+        public override string  ToString()
+        {
+            System.Text.StringBuilder sb_Values = new System.Text.StringBuilder();
+            sb_Values.Append("##########" + protocolName + "##########\r\n");
+            sb_Values.Append("<U>" + U + "</U>");
+            sb_Values.Append("<SI>" + SI + "</SI>");
+            sb_Values.Append("<BS>" + BS + "</BS>");
+            sb_Values.Append("<COI>" + COI + "</COI>");
+            sb_Values.Append("<OP>" + OP + "</OP>");
+            sb_Values.Append("<OQ>" + OQ + "</OQ>");
+            sb_Values.Append("<OS>" + OS + "</OS>");
+            sb_Values.Append("<D>" + D + "</D>");
+            sb_Values.Append("<CM>" + CM + "</CM>");
+            sb_Values.Append("<HN>" + HN + "</HN>");
+            sb_Values.Append("<OI>" + OI + "</OI>");
+            sb_Values.Append("<TI>" + TI + "</TI>");
+            sb_Values.Append("<PT>" + PT + "</PT>");
+            return sb_Values.ToString();
+        }
+
+        override public ResponseVO GetResponseVO()
+        {
+            return new ReactProtocol.Zenvovel.VO.ReactResponseVO.OrderSResponseVO();
+        }
+
+        override public bool IsSafeCommunicateUrl()
+        {
+            return true;
+        }
+
+        override protected void SetProtocolName()
+        {
+            protocolName = EProtocolName.orders.ToString();
+        }
+        /// <summary>
+        /// 【U】 用户ID，字符串 M A R 32 用户在交易系统中的唯一标识，用户登录成功后会返回一个用户ID。
+        /// </summary>
+        public string UserID
+        {
+            set { U = value; }
+            get { return U; }
+        }
+        /// <summary>
+        /// 【BS】买卖方向，1字节整数 M A R 1 枚举：
+        /// “0”--买;“1”--卖。
+        /// </summary>
+        public short BuySell
+        {
+            set { BS = value.ToString(); }
+            get { return UtilCommon.ConvertType.StrToShort(BS); }
+        }
+        /// <summary>
+        /// 【COI】交易商品代码，字符串 M A R 32 
+        /// 指在交易商品管理中设置的交易商品代码。
+        /// </summary>
+        public string CommodityID
+        {
+            set { COI = value; }
+            get { return COI; }
+        }
+        /// <summary>
+        /// 【OP】委托价格，浮点数 M A R 8 报盘价格
+        /// </summary>
+        public double OrderPrice
+        {
+            // The price is written with double.ToString, so its text follows the current culture
+            // and the range of a double, e.g. 12.5 becomes "12.5" under an invariant-style
+            // culture.
+            set { OP = value.ToString(); }
+            get { return UtilCommon.ConvertType.StrToDouble(OP); }
+        }
+        /// <summary>
+        /// 【OQ】委托数量，整数 M A R 4 委托数量，下单交易的委托数量, 1≤ OQ ≤99998 
+        /// </summary>
+        public long OrderQuantity
+        {
+            // The range 1 to 99998 is not checked here; any long is written as its digits.
+            set { OQ = value.ToString(); }
+            get { return UtilCommon.ConvertType.StrToLong(OQ); }
+        }
+        /// <summary>
+        /// 【OS】订单类型，1字节整数 M A R 1 
+        /// 0-开仓
+        /// 1-平仓
+        /// 2-平今
+        /// </summary>
+        public short OrderType
+        {
+            set { OS = value.ToString(); }
+            get { return UtilCommon.ConvertType.StrToShort(OS); }
+        }
+        /// <summary>
+        /// 【D】订单小数位数，1字节整数 M A R 1 4-5-6-7，默认为商品的小数位数
+        /// </summary>
+        public short DotDiff
+        {
+            // Set this to the order's decimal places, 4 to 7; when unset the tag is sent empty.
+            set { D = value.ToString(); }
+            get { return UtilCommon.ConvertType.StrToShort(D); }
+        }
+        /// <summary>
+        /// 【CM】平仓优先方式，1字节整数 M A R 1 Enum
+        /// 0--正常
+        /// 1--浮盈
+        /// 2--浮亏。
+        /// 3--保证金
+        /// </summary>
+        public short CloseMode
+        {
+            set { CM = value.ToString(); }
+            get { return UtilCommon.ConvertType.StrToShort(CM); }
+        }
+        /// <summary>
+        /// 【HN】持仓编号，64位整数 M A R 22 
+        /// 进行平仓操作时用户指定平掉的持仓
+        /// </summary>
+        public long HoldingID
+        {
+            set { HN = value.ToString(); }
+            get { return UtilCommon.ConvertType.StrToLong(HN); }
+        }
+        /// <summary>
+        /// 【OI】对方id，字符串 O 32 有承兑的商品下有效。
+        /// </summary>
+        public string TradeTargerID
+        {
+            set { OI = value; }
+            get { return OI; }
+        }
+        /// <summary>
+        /// 【SI】会话编号，64位整数 M A R 22 登录成功后获 得的SessionId。
+        /// </summary>
+        public long SessionID
+        {
+            set { SI = value.ToString(); }
+            get { return UtilCommon.ConvertType.StrToLong(SI); }
+        }
+        /// <summary>
+        /// 【TI】交易订单标识，64位长整数 M A R 22 每个交易委托请求的唯一标识，用于防止重复进行交易。
+        /// </summary>
+        public string RandomKey
+        {
+            // TI is kept as text rather than a long, so the caller must give each order a fresh
+            // value to stop duplicate orders.
+            set { TI = value; }
+            get { return TI; }
+        }
+        /// <summary>
+        /// 【PT】是否允许部分成交，1字节整数 O A R 1 0-不允许; 1-允许。默认 0。
+        /// </summary>
+        public short IsPartTrade
+        {
+            // When unset PT goes out as an empty tag, which the field description treats as 0,
+            // meaning no partial fill.
+            set { PT = value.ToString(); }
+            get { return UtilCommon.ConvertType.StrToShort(PT); }
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using ReactProtocol.Zenvovel.VO.ReactResultVO;
+using System.Text;
+
+namespace ReactProtocol.Zenvovel.VO.ReactResponseVO
+{
+    /// <summary>
+    /// Response to the orderx protocol. It has a single result and no list.
+    /// </summary>
+    public class OrderXResponseVO :ResponseVO
+    {
+        private OrderXResultVO RESULT;
+
+        public OrderXResultVO Result
+        {
+            get { return RESULT; }
+        }
+
+        protected override void SetProtocolName() {
+            this.protocolName = EProtocolName.orderx.ToString();
+        }
+
+        /// <summary>
+        /// Log text is the header plus the result. A null result is written as a marker.
+        /// </summary>
+        public override string ToString() {
+            StringBuilder str = new StringBuilder();
+
+            str.Append("##########" + protocolName + "##########\r\n");
+
+            if (this.RESULT != null)
+            {
+                str.Append(this.RESULT.ToString());
+            }
+            else
+            {
+                str.Append("RESULT为null");
+            }
+
+            return str.ToString();
+        }
+    }
+}
