@@ -129,10 +129,10 @@ namespace IssueService
             object userDataInfo = null;
             IssueService.VO.UserDataVO userData = GetUserDataInfo(userID);
             // Null when either the user's entry or the named item is absent; the caller casts the
-            // object to the expected type.
-            if (userData != null && userData.HtDataInfo.ContainsKey(userDataName))
+            // object to the expected type. The services store the items under the member name.
+            if (userData != null && userData.HtDataInfo.ContainsKey(userDataName.ToString()))
             {
-                userDataInfo = userData.HtDataInfo[userDataName];//获取用户数据
+                userDataInfo = userData.HtDataInfo[userDataName.ToString()];//获取用户数据
             }
 
             return userDataInfo;

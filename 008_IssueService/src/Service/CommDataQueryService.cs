@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using SYSCommon;
 using SYSCommon.VO.CommonVO;
 using IssueService.VO;
-using IssueProtocol.Zenvovel.VO.XmlVO.ActionVO;
 using IssueProtocol.Zenvovel.VO.IssueRequestVO;
 using IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO;
 using IssueProtocol.Zenvovel.VO.IssueResponseVO;

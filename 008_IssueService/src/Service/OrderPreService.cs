@@ -112,6 +112,7 @@ namespace IssueService.Service
                 reqOrderInfo.CommodityID = tempReqOrderInfo.CommodityID;
                 reqOrderInfo.OrderPrice = tempReqOrderInfo.Price;
                 reqOrderInfo.OrderQuantity = tempReqOrderInfo.Quantity;
+                reqOrderInfo.TimeConsuming = tempReqOrderInfo.TimeConsuming;
 
                 OrderResponseVO repOrderInfo = (OrderResponseVO)IssueMemoryData.GetInstance().
                     IssueCommunicates["IssueTrader"].GetRepsonseVOByRequestVO(reqOrderInfo);

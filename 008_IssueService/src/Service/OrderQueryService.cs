@@ -224,6 +224,7 @@ namespace IssueService.Service
                 return;
             }
             DirectoryInfo dirInfo = new DirectoryInfo(string.Format("{0}/IssueModule/Config", Environment.CurrentDirectory));
+            dirInfo.Create();
             // Every file whose name contains orderBuffer.buf is deleted first, including files of
             // other trade days and users, so only the newest buffer is kept.
             foreach (FileInfo file in dirInfo.GetFiles())
@@ -331,7 +332,12 @@ namespace IssueService.Service
             try
             {
                 UserDataVO userDataInfo = IssueMemoryData.GetInstance().GetUserDataInfo();
-                if (userDataInfo == null || userDataInfo.HtDataInfo == null || string.IsNullOrEmpty(userDataInfo.OrderBufferPath)) return;
+                if (userDataInfo == null || userDataInfo.HtDataInfo == null) return;
+                if (string.IsNullOrEmpty(userDataInfo.OrderBufferPath))
+                {
+                    // The file that Listen writes, unless the host has named another one.
+                    userDataInfo.OrderBufferPath = string.Format("{0}/IssueModule/Config/{1}_{2}_{3}", Environment.CurrentDirectory, IssueMemoryData.GetInstance().TradeDay, SYSCommon.CommonMemoryData.GetInstance().CurUserID, "orderBuffer.buf");
+                }
                 if (!File.Exists(userDataInfo.OrderBufferPath))
                 {
                     // When no file exists, an empty list is registered. The Add throws if the key
@@ -345,7 +351,7 @@ namespace IssueService.Service
                     {
                         userDataInfo.OrderUpdateTime = SimpleCrypt.DecryptionStr(br.ReadString());
                         //解密委托
-                        while (true)
+                        while (fs.Position < fs.Length)
                         {
                             OrderResultCollectionVO order = new OrderResultCollectionVO();
                             BindingFlags bFlags = BindingFlags.NonPublic | BindingFlags.Instance;
@@ -362,6 +368,9 @@ namespace IssueService.Service
                             }
                             orderInfoList.Add(order);
                         }
+                        // The orders read become the cache, so the next query, which asks only for
+                        // orders changed after the file's update time, adds to them.
+                        userDataInfo.HtDataInfo[EUserDataName.OrderData.ToString()] = orderInfoList;
                     }
                 }
             }

@@ -12,10 +12,6 @@ using SYSCommon;
 using SYSCommon.VO.CommonVO;
 
 using CommunicateInterface.Zenvovel.VO.XmlVO;
-using CommunicateInterface.Zenvovel.VO.XmlVO.ReqVO;
-using CommunicateInterface.Zenvovel.VO.XmlVO.ResVO;
-using CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO;
-using CommunicateInterface.Zenvovel.VO.XmlVO.ResultListVO;
 
 namespace IssueService.Service
 {
@@ -212,14 +208,15 @@ namespace IssueService.Service
 				}
 			}
 
-			// Buffer files for this user in the working directory that do not match today's name
+			// Buffer files for this user in the buffer folder that do not match today's name
 			// are deleted, so older days' buffers are removed.
-			string[] bufferFiles = System.IO.Directory.GetFiles(System.IO.Directory.GetCurrentDirectory() + "\\", "*" + CommonMemoryData.GetInstance().CurUserID + "_tradeBuffer.buf", System.IO.SearchOption.TopDirectoryOnly);
+			string bufferFolder = System.IO.Path.GetDirectoryName(av_strBufferFileName);
+			string[] bufferFiles = System.IO.Directory.Exists(bufferFolder) ? System.IO.Directory.GetFiles(bufferFolder, "*" + CommonMemoryData.GetInstance().CurUserID + "_tradeBuffer.buf", System.IO.SearchOption.TopDirectoryOnly) : new string[0];
 			foreach (string bufferFile in bufferFiles)
 			{
 
 				System.IO.FileInfo fileInfo = new System.IO.FileInfo(bufferFile);
-				if (fileInfo.Name != av_strBufferFileName.Substring(av_strBufferFileName.LastIndexOf("\\") + 1))
+				if (fileInfo.Name != System.IO.Path.GetFileName(av_strBufferFileName))
 				{
 					fileInfo.Delete();
 				}
@@ -318,9 +315,9 @@ namespace IssueService.Service
 			if (repTradeInfoList.Count > 0)
 			{
 				resultCollectionVOList.AddRange(repTradeInfoList); //缓存数据
-				// The first new row sets the next resume ID, so this expects the server to list
-				// the newest trade first.
-				userData.LastTradeID = repTradeInfoList[0].TradeNo;
+				// The last new row sets the next resume ID, the same row the buffer file ends with:
+				// the server lists trades in trade order.
+				userData.LastTradeID = repTradeInfoList[repTradeInfoList.Count - 1].TradeNo;
 			}
 
 			// Once the file exists only the new rows are appended; before that the full list is

@@ -10,10 +10,6 @@ using SYSCommon;
 using SYSCommon.VO.CommonVO;
 
 using CommunicateInterface.Zenvovel.VO.XmlVO;
-using CommunicateInterface.Zenvovel.VO.XmlVO.ReqVO;
-using CommunicateInterface.Zenvovel.VO.XmlVO.ResVO;
-using CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO;
-using CommunicateInterface.Zenvovel.VO.XmlVO.ResultListVO;
 
 namespace IssueService.Service
 {

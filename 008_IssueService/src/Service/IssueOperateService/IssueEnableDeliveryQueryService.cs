@@ -5,7 +5,6 @@ using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO;
 using IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollectionVO;
 using SYSCommon.VO.CommonVO;
-using SYSCommon.Cache;
 using SYSCommon;
 namespace IssueService.Service.IssueOperateService
 {

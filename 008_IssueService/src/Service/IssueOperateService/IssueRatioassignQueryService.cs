@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Threading;
 
-using UtilLog.Zenvovel.UtilLog;
-using CommunicateInterface.Zenvovel.VO.XmlResultCollection;
-using CommunicateInterface.Zenvovel.VO.XmlResult;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollectionVO;
 using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO;
 using IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO;

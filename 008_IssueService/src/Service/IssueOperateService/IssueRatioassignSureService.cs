@@ -1,6 +1,5 @@
 using System.Threading;
 
-using UtilLog.Zenvovel.UtilLog;
 
 using SYSCommon;
 using SYSCommon.VO.CommonVO;

@@ -4,7 +4,6 @@ using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO;
 using IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO;
 using IssueService.VO.IssueOperateVO;
 using SYSCommon.VO.CommonVO;
-using SYSCommon.Cache;
 using SYSCommon;
 namespace IssueService.Service.IssueOperateService
 {

@@ -1,0 +1,19 @@
+namespace IssueService.VO
+{
+    /// <summary>
+    /// 商品行情查询条件
+    /// </summary>
+    public class CommDataQueryConditionVO
+    {
+        private string commodityID = string.Empty;
+
+        /// <summary>
+        /// 商品ID
+        /// </summary>
+        public string CommodityID
+        {
+            get { return commodityID; }
+            set { commodityID = value; }
+        }
+    }
+}

@@ -1,0 +1,90 @@
+namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
+{
+    using System.Text;
+    using CommunicateInterface.Zenvovel.VO.XmlVO;
+    using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO;
+
+    /// <summary>
+    /// 类:申购请求
+    /// </summary>
+    public class IssuePurchaseRequestVO : RequestVO
+    {
+        private string U;             //用户ID
+        private string SI;            //会话号
+        private string TPI;           //托管方案编号
+        private string COI;           //商品代码
+        private string IQ;            //申购数量
+
+        public override string ToString()
+        {
+            StringBuilder buffer = new StringBuilder("");
+            buffer.Append("##########" + protocolName + "##########\r\n");
+            buffer.Append("<U>" + this.U + "</U>");
+            buffer.Append("<SI>" + this.SI + "</SI>");
+            buffer.Append("<TPI>" + this.TPI + "</TPI>");
+            buffer.Append("<COI>" + this.COI + "</COI>");
+            buffer.Append("<IQ>" + this.IQ + "</IQ>");
+            return buffer.ToString();
+        }
+
+        public override ResponseVO GetResponseVO()
+        {
+            return new IssuePurchaseResponseVO();
+        }
+
+        public override bool IsSafeCommunicateUrl()
+        {
+            return true;
+        }
+
+        protected override void SetProtocolName()
+        {
+            protocolName = EProtocolName.purchase.ToString();
+        }
+
+        /// <summary>
+        /// 用户ID
+        /// </summary>
+        public string UserID
+        {
+            get { return this.U; }
+            set { this.U = value; }
+        }
+
+        /// <summary>
+        /// 会话号
+        /// </summary>
+        public string SessionID
+        {
+            get { return this.SI; }
+            set { this.SI = value; }
+        }
+
+        /// <summary>
+        /// 托管方案编号
+        /// </summary>
+        public string TrustPlanID
+        {
+            get { return this.TPI; }
+            set { this.TPI = value; }
+        }
+
+        /// <summary>
+        /// 商品代码
+        /// </summary>
+        public string CommodityID
+        {
+            get { return this.COI; }
+            set { this.COI = value; }
+        }
+
+        /// <summary>
+        /// 申购数量
+        /// </summary>
+        public string IssueQty
+        {
+            get { return this.IQ; }
+            set { this.IQ = value; }
+        }
+    }
+}

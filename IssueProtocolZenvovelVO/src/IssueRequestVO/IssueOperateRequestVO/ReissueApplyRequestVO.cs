@@ -1,0 +1,79 @@
+namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
+{
+    using System.Text;
+    using CommunicateInterface.Zenvovel.VO.XmlVO;
+    using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO;
+
+    /// <summary>
+    /// 类:再发行申购请求
+    /// </summary>
+    public class ReissueApplyRequestVO : RequestVO
+    {
+        private string U;             //用户ID
+        private string SI;            //会话号
+        private string IPI;           //发行方案编号
+        private string AQ;            //申购数量
+
+        public override string ToString()
+        {
+            StringBuilder buffer = new StringBuilder("");
+            buffer.Append("##########" + protocolName + "##########\r\n");
+            buffer.Append("<U>" + this.U + "</U>");
+            buffer.Append("<SI>" + this.SI + "</SI>");
+            buffer.Append("<IPI>" + this.IPI + "</IPI>");
+            buffer.Append("<AQ>" + this.AQ + "</AQ>");
+            return buffer.ToString();
+        }
+
+        public override ResponseVO GetResponseVO()
+        {
+            return new ReissueApplyResponseVO();
+        }
+
+        public override bool IsSafeCommunicateUrl()
+        {
+            return true;
+        }
+
+        protected override void SetProtocolName()
+        {
+            protocolName = EProtocolName.reissue_apply.ToString();
+        }
+
+        /// <summary>
+        /// 用户ID
+        /// </summary>
+        public string UserID
+        {
+            get { return this.U; }
+            set { this.U = value; }
+        }
+
+        /// <summary>
+        /// 会话号
+        /// </summary>
+        public string SessionID
+        {
+            get { return this.SI; }
+            set { this.SI = value; }
+        }
+
+        /// <summary>
+        /// 发行方案编号
+        /// </summary>
+        public string IssuePlanID
+        {
+            get { return this.IPI; }
+            set { this.IPI = value; }
+        }
+
+        /// <summary>
+        /// 申购数量
+        /// </summary>
+        public string ApplyQty
+        {
+            get { return this.AQ; }
+            set { this.AQ = value; }
+        }
+    }
+}

@@ -1,0 +1,68 @@
+namespace IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollectionVO
+{
+    using System.Text;
+    using UtilCommon;
+
+    /// <summary>
+    /// 定向配售委托记录
+    /// </summary>
+    public class IssueSpecassignOrderQueryResultCollectionVO
+    {
+        private string AI;            //配售编号
+        private string COI;           //商品代码
+        private string AQ;            //配售数量
+        private string P;             //价格
+        private string STA;           //状态
+
+        /// <summary>
+        /// 配售编号
+        /// </summary>
+        public string AssignID
+        {
+            get { return this.AI; }
+        }
+
+        /// <summary>
+        /// 商品代码
+        /// </summary>
+        public string CommodityID
+        {
+            get { return this.COI; }
+        }
+
+        /// <summary>
+        /// 配售数量
+        /// </summary>
+        public long AssignQty
+        {
+            get { return ConvertType.StrToLong(this.AQ); }
+        }
+
+        /// <summary>
+        /// 价格
+        /// </summary>
+        public double Price
+        {
+            get { return ConvertType.StrToDouble(this.P); }
+        }
+
+        /// <summary>
+        /// 状态
+        /// </summary>
+        public string Status
+        {
+            get { return this.STA; }
+        }
+
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("<AI>" + this.AI + "</AI>");
+            sb.Append("<COI>" + this.COI + "</COI>");
+            sb.Append("<AQ>" + this.AQ + "</AQ>");
+            sb.Append("<P>" + this.P + "</P>");
+            sb.Append("<STA>" + this.STA + "</STA>");
+            return sb.ToString();
+        }
+    }
+}

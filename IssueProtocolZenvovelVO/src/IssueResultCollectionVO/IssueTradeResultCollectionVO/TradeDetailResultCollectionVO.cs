@@ -1,0 +1,188 @@
+namespace IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueTradeResultCollectionVO
+{
+    using System.Text;
+    using UtilCommon;
+
+    /// <summary>
+    /// 成交记录；成交缓存文件按私有字符串字段的声明顺序读回（17个）
+    /// </summary>
+    public class TradeDetailResultCollectionVO
+    {
+        private string TN;            //成交单号
+        private string ON;            //委托单号
+        private string TT;            //成交时间
+        private string BS;            //买卖方向
+        private string COI;           //商品代码
+        private string TP;            //成交价
+        private string TQ;            //成交数量
+        private string TPM;           //成交货款
+        private string TRP;           //转让价
+        private string CPL;           //平仓盈亏
+        private string CAT;           //平仓增值税
+        private string TF;            //手续费
+        private string ACF;           //附加手续费
+        private string SF;            //仓储费
+        private string IF;            //保险费
+        private string TSF;           //托管费
+        private string TRT;           //成交类型
+
+        /// <summary>
+        /// 成交单号
+        /// </summary>
+        public long TradeNo
+        {
+            get { return ConvertType.StrToLong(this.TN); }
+        }
+
+        /// <summary>
+        /// 委托单号
+        /// </summary>
+        public long OrderNo
+        {
+            get { return ConvertType.StrToLong(this.ON); }
+        }
+
+        /// <summary>
+        /// 成交时间
+        /// </summary>
+        public string TradeTime
+        {
+            get { return this.TT; }
+        }
+
+        /// <summary>
+        /// 买卖方向
+        /// </summary>
+        public short BSFlag
+        {
+            get { return ConvertType.StrToShort(this.BS); }
+        }
+
+        /// <summary>
+        /// 商品代码
+        /// </summary>
+        public string CommodityID
+        {
+            get { return this.COI; }
+        }
+
+        /// <summary>
+        /// 成交价
+        /// </summary>
+        public double TradePrice
+        {
+            get { return ConvertType.StrToDouble(this.TP); }
+        }
+
+        /// <summary>
+        /// 成交数量
+        /// </summary>
+        public long TradeQty
+        {
+            get { return ConvertType.StrToLong(this.TQ); }
+        }
+
+        /// <summary>
+        /// 成交货款
+        /// </summary>
+        public double TradePayment
+        {
+            get { return ConvertType.StrToDouble(this.TPM); }
+        }
+
+        /// <summary>
+        /// 转让价
+        /// </summary>
+        public double TransferPrice
+        {
+            get { return ConvertType.StrToDouble(this.TRP); }
+        }
+
+        /// <summary>
+        /// 平仓盈亏
+        /// </summary>
+        public double Close_PL
+        {
+            get { return ConvertType.StrToDouble(this.CPL); }
+        }
+
+        /// <summary>
+        /// 平仓增值税
+        /// </summary>
+        public double CloseAddedTax
+        {
+            get { return ConvertType.StrToDouble(this.CAT); }
+        }
+
+        /// <summary>
+        /// 手续费
+        /// </summary>
+        public double TradeFee
+        {
+            get { return ConvertType.StrToDouble(this.TF); }
+        }
+
+        /// <summary>
+        /// 附加手续费
+        /// </summary>
+        public double AddCommFee
+        {
+            get { return ConvertType.StrToDouble(this.ACF); }
+        }
+
+        /// <summary>
+        /// 仓储费
+        /// </summary>
+        public double StorageFee
+        {
+            get { return ConvertType.StrToDouble(this.SF); }
+        }
+
+        /// <summary>
+        /// 保险费
+        /// </summary>
+        public double InsuranceFee
+        {
+            get { return ConvertType.StrToDouble(this.IF); }
+        }
+
+        /// <summary>
+        /// 托管费
+        /// </summary>
+        public double TrusteeFee
+        {
+            get { return ConvertType.StrToDouble(this.TSF); }
+        }
+
+        /// <summary>
+        /// 成交类型
+        /// </summary>
+        public short TradeType
+        {
+            get { return ConvertType.StrToShort(this.TRT); }
+        }
+
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("<TN>" + this.TN + "</TN>");
+            sb.Append("<ON>" + this.ON + "</ON>");
+            sb.Append("<TT>" + this.TT + "</TT>");
+            sb.Append("<BS>" + this.BS + "</BS>");
+            sb.Append("<COI>" + this.COI + "</COI>");
+            sb.Append("<TP>" + this.TP + "</TP>");
+            sb.Append("<TQ>" + this.TQ + "</TQ>");
+            sb.Append("<TPM>" + this.TPM + "</TPM>");
+            sb.Append("<TRP>" + this.TRP + "</TRP>");
+            sb.Append("<CPL>" + this.CPL + "</CPL>");
+            sb.Append("<CAT>" + this.CAT + "</CAT>");
+            sb.Append("<TF>" + this.TF + "</TF>");
+            sb.Append("<ACF>" + this.ACF + "</ACF>");
+            sb.Append("<SF>" + this.SF + "</SF>");
+            sb.Append("<IF>" + this.IF + "</IF>");
+            sb.Append("<TSF>" + this.TSF + "</TSF>");
+            sb.Append("<TRT>" + this.TRT + "</TRT>");
+            return sb.ToString();
+        }
+    }
+}

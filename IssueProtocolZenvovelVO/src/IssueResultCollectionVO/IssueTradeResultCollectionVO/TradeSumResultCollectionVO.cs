@@ -1,0 +1,58 @@
+namespace IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueTradeResultCollectionVO
+{
+    using System.Text;
+    using UtilCommon;
+
+    /// <summary>
+    /// 成交汇总记录
+    /// </summary>
+    public class TradeSumResultCollectionVO
+    {
+        private string COI;           //商品代码
+        private string BS;            //买卖方向
+        private string TQ;            //成交数量
+        private string AP;            //成交均价
+
+        /// <summary>
+        /// 商品代码
+        /// </summary>
+        public string CommodityID
+        {
+            get { return this.COI; }
+        }
+
+        /// <summary>
+        /// 买卖方向
+        /// </summary>
+        public short BSFlag
+        {
+            get { return ConvertType.StrToShort(this.BS); }
+        }
+
+        /// <summary>
+        /// 成交数量
+        /// </summary>
+        public long TradeQty
+        {
+            get { return ConvertType.StrToLong(this.TQ); }
+        }
+
+        /// <summary>
+        /// 成交均价
+        /// </summary>
+        public double AvgPrice
+        {
+            get { return ConvertType.StrToDouble(this.AP); }
+        }
+
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("<COI>" + this.COI + "</COI>");
+            sb.Append("<BS>" + this.BS + "</BS>");
+            sb.Append("<TQ>" + this.TQ + "</TQ>");
+            sb.Append("<AP>" + this.AP + "</AP>");
+            return sb.ToString();
+        }
+    }
+}
