@@ -77,6 +77,11 @@ namespace BillService
         private long gageDeliveryBilltotalCount = 0;
 
         /// <summary>
+        /// 拆单总数
+        /// </summary>
+        private long spearateBillTotalCount = 0;
+
+        /// <summary>
         /// 日志记录类
         /// </summary>
         private Logger billLogger;
@@ -282,7 +287,7 @@ namespace BillService
         }
 
         /// <summary>
-        /// Backs financingBillTotalCount; none of the services shown here write it.
+        /// Backs financingBillTotalCount; FinancingBillQueryService writes it.
         /// </summary>
         public long FinancingBillTotalCount1
         {
@@ -294,6 +299,12 @@ namespace BillService
         {
             get { return gageDeliveryBilltotalCount; }
             set { gageDeliveryBilltotalCount = value; }
+        }
+
+        public long SpearateBillTotalCount
+        {
+            get { return spearateBillTotalCount; }
+            set { spearateBillTotalCount = value; }
         }
 
         public Logger BillLogger

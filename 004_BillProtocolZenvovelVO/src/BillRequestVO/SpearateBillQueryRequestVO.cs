@@ -89,11 +89,11 @@ namespace BillProtocol.Zenvovel.VO.BillRequestVO
 		}
 		/// <summary>
 		/// <para xml:lang="zh">升降序标记</para>
-		/// <para xml:lang="en">1:升序 0:降序</para>
+		/// <para xml:lang="en">0:升序 1:降序</para>
 		/// </summary>
 		public short IsAscDesc
 		{
-			// Per the documentation above, 1 means ascending and 0 descending; other shorts are
+			// Per the documentation above, 0 means ascending and 1 descending; other shorts are
 			// stored and sent as given.
 			get { return ConvertType.StrToShort(ISD); }
 			set { ISD = value.ToString(); }

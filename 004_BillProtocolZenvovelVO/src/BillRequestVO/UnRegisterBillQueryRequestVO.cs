@@ -85,11 +85,11 @@ namespace BillProtocol.Zenvovel.VO.BillRequestVO
 		}
 		/// <summary>
 		/// <para xml:lang="zh">升降序标记</para>
-		/// <para xml:lang="en">1:升序 0:降序</para>
+		/// <para xml:lang="en">0:升序 1:降序</para>
 		/// </summary>
 		public short IsAscDesc
 		{
-			// Per the documentation, 1 means ascending and 0 descending; the value is not
+			// Per the documentation, 0 means ascending and 1 descending; the value is not
 			// range-checked.
 			get { return ConvertType.StrToShort(ISD); }
 			set { ISD = value.ToString(); }

@@ -3,6 +3,7 @@ using System.Text;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using BillProtocol.Zenvovel.VO.BillResultVO;
 using BillProtocol.Zenvovel.VO.BillResultCollectionVO;
+using BillProtocol.Zenvovel.VO.BillResultListVO;
 
 namespace BillProtocol.Zenvovel.VO.BillResponseVO
 {

@@ -150,6 +150,7 @@ namespace BillService.Service
             }
             else if(spearateBillQueryResponseVO.ResultList.SpearateBillInfoList!=null )
             {
+                BillMemoryData.GetInstance().SpearateBillTotalCount = spearateBillQueryResponseVO.Result.TotalCount;
                 spearateBillListVO = spearateBillQueryResponseVO.ResultList.SpearateBillInfoList;
             }
 

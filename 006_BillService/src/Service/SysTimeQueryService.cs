@@ -104,7 +104,7 @@ namespace BillService.Service
             {
                 // The server's RetMessage is logged as is, without the local error-code
                 // translation, and the response is still returned.
-                BillMemoryData.GetInstance().BillLogger.Error(string.Format("查询系统时间出错:{0}", sysTimeResponseVO.Result.RetMessage.ToString()));
+                BillMemoryData.GetInstance().BillLogger.Error(string.Format("查询系统时间出错:{0}", sysTimeResponseVO.Result.RetMessage));
             }
 
             return sysTimeResponseVO;

@@ -1,0 +1,87 @@
+using System;
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using BillProtocol.Zenvovel.VO.BillResultVO;
+using BillProtocol.Zenvovel.VO.BillResultListVO;
+
+namespace BillProtocol.Zenvovel.VO.BillResponseVO
+{
+	/// <summary>
+	/// <para xml:lang="zh">拆单查询协议响应VO</para>
+	/// </summary>
+	public class SpearateBillQueryResponseVO : ResponseVO
+	{
+		/// <summary>
+		/// <para xml:lang="zh">得到协议名</para>
+		/// </summary>
+		protected override void SetProtocolName()
+		{
+			protocolName = EProtocolName.separate_bill_query.ToString();
+		}
+
+		/// <summary>
+		/// No setters exist; both fields stay null unless assigned elsewhere, and ToString
+		/// tolerates that.
+		/// </summary>
+		private SpearateBillQueryResultVO RESULT;
+
+		private SpearateBillQueryResultListVO RESULTLIST;
+
+		/// <summary>
+		/// <para xml:lang="zh">结果VO</para>
+		/// </summary>
+		public SpearateBillQueryResultVO Result
+		{
+			get { return RESULT; }
+		}
+
+		/// <summary>
+		/// <para xml:lang="zh">拆单列表</para>
+		/// </summary>
+		public SpearateBillQueryResultListVO ResultList
+		{
+			get { return RESULTLIST; }
+		}
+
+		/// <summary>
+		/// <para xml:lang="zh">报文中body段的XML格式字符串</para>
+		/// </summary>
+		public override String ToString()
+		{
+			StringBuilder sbXml = new StringBuilder();
+			sbXml.Append("##########" + protocolName + "##########\r\n");
+			// A null result is logged as a marker text rather than throwing.
+			if (RESULT != null)
+			{
+				sbXml.Append(RESULT.ToString());
+			}
+			else 
+			{
+				sbXml.Append("RESULT为null");
+			}
+			sbXml.Append("\r\n");
+			// The holder and the inner list are checked separately, so the output names which
+			// level is missing.
+			if (RESULTLIST != null)
+			{
+				if (RESULTLIST.SpearateBillInfoList != null)
+				{
+					for(int i=0;i<RESULTLIST.SpearateBillInfoList.Count;i++)
+					{
+						// One CRLF-terminated line per receipt; an empty list adds nothing.
+						sbXml.Append(RESULTLIST.SpearateBillInfoList[i].ToString()+"\r\n");
+					}
+				}
+				else 
+				{
+					sbXml.Append("RESULTLIST.SpearateBillInfoList为null");
+				}
+			}
+			else 
+			{
+				sbXml.Append("RESULTLIST为null");
+			}
+			return sbXml.ToString();
+		}
+	}
+}
