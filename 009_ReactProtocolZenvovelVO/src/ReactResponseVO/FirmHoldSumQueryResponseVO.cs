@@ -6,8 +6,7 @@ using System.Text;
 namespace ReactProtocol.Zenvovel.VO.ReactResponseVO
 {
     /// <summary>
-    /// Response carrying a hold-sum result and a list of hold-sum rows. Its protocol name is set to
-    /// firmfunds_info.
+    /// Response carrying a hold-sum result and a list of hold-sum rows (firmhold_sum).
     /// </summary>
     public class FirmHoldSumQueryResponseVO : ResponseVO
     {
@@ -26,7 +25,7 @@ namespace ReactProtocol.Zenvovel.VO.ReactResponseVO
 
         protected override void SetProtocolName()
         {
-            this.protocolName = EProtocolName.firmfunds_info.ToString();
+            this.protocolName = EProtocolName.firmhold_sum.ToString();
         }
 
         /// <summary>

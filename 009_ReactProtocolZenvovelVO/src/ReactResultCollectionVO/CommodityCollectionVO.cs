@@ -136,7 +136,7 @@ namespace ReactProtocol.Zenvovel.VO.ReactResultCollectionVO
             obStr.Append("<STOPLP>" + STOPLP + "</STOPLP>");
             obStr.Append("<STOPPP>" + STOPPP + "</STOPPP>");
             obStr.Append("<DFA>" + DFA + "</DFA>");
-            obStr.Append("<DFA>" + DFA + "</DFA>");
+            obStr.Append("<DFV>" + DFV + "</DFV>");
             obStr.Append("<AMPT>" + AMPT + "</AMPT>");
             obStr.Append("<ALPT>" + ALPT + "</ALPT>");
             if (YARS != null)

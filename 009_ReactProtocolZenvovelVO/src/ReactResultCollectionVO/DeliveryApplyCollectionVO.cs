@@ -267,7 +267,7 @@ namespace ReactProtocol.Zenvovel.VO.ReactResultCollectionVO
         {
             get
             {
-                return ConvertType.StrToShort(BN);
+                return ConvertType.StrToLong(BN);
             }
         }
 

@@ -7,6 +7,7 @@ namespace UtilLog.Enum
     {
         Sale,
         Wholesale,
-        bcBillClient
+        bcBillClient,
+        React
     }
 }
