@@ -54,7 +54,7 @@ namespace SaleService
 
         /// <summary>
         /// 子系统通讯对象
-        /// key:SaleTrader/SaleCollection/SalePurchase
+        /// key:SaleTrader/SalePurchase/SaleDelivery
         /// </summary>
         public Dictionary<string, ICommunicate> SaleCommunicates
         {
@@ -256,9 +256,9 @@ namespace SaleService
             Object obj = null;
             UserDataVO userDataVO = GetUserDataInfo(userID);
             // A missing user or a missing data item both return null, so the two cases cannot be
-            // told apart.
-            if ((userDataVO != null) && (userDataVO.HtDataInfo.ContainsKey(userDataName)))
-                obj = userDataVO.HtDataInfo[userDataName];
+            // told apart. The services store the items under the name of the enum member.
+            if ((userDataVO != null) && (userDataVO.HtDataInfo.ContainsKey(userDataName.ToString())))
+                obj = userDataVO.HtDataInfo[userDataName.ToString()];
 
             return obj;
         }

@@ -259,4 +259,26 @@ namespace SaleService.Enum
         /// </summary>
         TradeClosed = 7,
     }
+    /// <summary>
+    /// 委托状态（委托缓存中的状态，与EOrderInfoState同值）
+    /// </summary>
+    public enum EOrderState
+    {
+        //已接收
+        已接收 = 1,
+    }
+    /// <summary>
+    /// 数据表中使用的枚举
+    /// </summary>
+    public class DataTableEnum
+    {
+        /// <summary>
+        /// 委托数据状态，与EOrderState同值
+        /// </summary>
+        public enum OrderDataStatus
+        {
+            //等待成交（已接收）
+            Waiting = 1,
+        }
+    }
 }

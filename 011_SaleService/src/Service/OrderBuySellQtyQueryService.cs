@@ -12,7 +12,6 @@ using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO;
 
 using SYSCommon;
-using SYSCommon.Utility;
 using SYSCommon.VO.CommonVO;
 
 using SaleService.VO;

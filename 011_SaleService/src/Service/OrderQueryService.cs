@@ -218,6 +218,8 @@ namespace SaleService.Service
             {
                 //1.清空目录下的相关文件
                 System.IO.DirectoryInfo root = new System.IO.DirectoryInfo(string.Format("{0}/SaleModule/Config", System.Environment.CurrentDirectory));
+                // A missing folder is created, or GetFiles throws and no buffer is ever written.
+                root.Create();
                 System.IO.FileInfo[] Files = root.GetFiles();
                 // Deletes every earlier cache file in the folder, for any trade day or user, so
                 // only one order cache remains.
@@ -317,9 +319,15 @@ namespace SaleService.Service
             try
             {
                 UserDataVO userData = SaleMemoryData.GetInstance().GetUserDataInfo();
-                if (userData == null || userData.HtDataInfo == null || string.IsNullOrEmpty(userData.OrderBufferPath))
+                if (userData == null || userData.HtDataInfo == null)
                 {
                     return;
+                }
+                if (string.IsNullOrEmpty(userData.OrderBufferPath))
+                {
+                    // The file Listen writes for this trade day and user.
+                    userData.OrderBufferPath = string.Format("{0}/SaleModule/Config/{1}_{2}_{3}",
+                        System.Environment.CurrentDirectory, SaleMemoryData.GetInstance().TradeDay, userData.UserID, "orderBuffer.buf");
                 }
                 if (System.IO.File.Exists(userData.OrderBufferPath) == false)
                 {
@@ -335,7 +343,7 @@ namespace SaleService.Service
                         // The first string is the update time, matching the first value written by
                         // WriteOrderBufferInfo.
                         userData.OrderUpdateTime = SimpleCrypt.DecryptionStr(reader.ReadString());
-                        while (true)
+                        while (iStream.Position < iStream.Length)
                         {
                             OrderResultCollectionVO infoVo = new OrderResultCollectionVO();
                             System.Reflection.BindingFlags binds = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
@@ -354,6 +362,12 @@ namespace SaleService.Service
                             orderInfoList.Add(infoVo);
                         }
                     }
+                }
+                // The buffered orders become the cached list, so the next query asks only for
+                // orders after the buffered update time.
+                if (userData.HtDataInfo.ContainsKey(EUserDataName.OrderData.ToString()) == false)
+                {
+                    userData.HtDataInfo.Add(EUserDataName.OrderData.ToString(), orderInfoList);
                 }
             }
             catch (System.Exception er)

@@ -5,21 +5,12 @@ using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO;
-using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleQueryResponseVO;
-using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleStorageResponseVO;
-using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleQueryRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO;
-using SaleProtocol.Zenvovel.VO.SaleResultVO.SaleStorageResultVO;
-using SaleProtocol.Zenvovel.VO.SaleResultVO.SaleQueryResultVO;
 using System.Threading;
 using SYSCommon;
 using SYSCommon.VO.CommonVO;
 using UtilCommon;
-using Common.VO.SYSCommon.CommonVO;
-using UtilLog.ServiceLog;
-using UtilCommon.ErrorCode;
-using Log.ClientLog.Zenvovel;
 
 namespace SaleService.Service
 {

@@ -21,7 +21,6 @@ using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionV
 using SYSCommon;
 using SYSCommon.VO;
 using SYSCommon.VO.CommonVO;
-using SYSCommon.Utility;
 
 using SaleService.VO;
 
@@ -190,8 +189,9 @@ namespace SaleService.Service
             }
 
             // Buffer files for this user from other trading days are deleted, leaving only the
-            // current day's file.
-            string[] files = Directory.GetFiles(Directory.GetCurrentDirectory() + @"\", "*" + userData.UserID + "_tradeBuffer.buf", SearchOption.TopDirectoryOnly);
+            // current day's file. The folder is named without a trailing "\", which is no
+            // separator on Mono.
+            string[] files = Directory.GetFiles(Directory.GetCurrentDirectory(), "*" + userData.UserID + "_tradeBuffer.buf", SearchOption.TopDirectoryOnly);
             foreach (string file in files)
             {
                 FileInfo fi = new FileInfo(file);

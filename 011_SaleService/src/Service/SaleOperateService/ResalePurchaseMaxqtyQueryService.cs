@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using SYSCommon;
 using SYSCommon.VO.CommonVO;
-using SYSCommon.Protocol.Zenvovel.VO;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;

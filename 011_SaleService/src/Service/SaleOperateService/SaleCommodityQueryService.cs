@@ -8,7 +8,6 @@ using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
 using SYSCommon;
 using SYSCommon.VO;
 using SYSCommon.VO.CommonVO;
-using SYSCommon.VO.WarnVO;
 using SaleService.Enum;
 
 namespace SaleService.Service.SaleOperateService

@@ -6,7 +6,6 @@ using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO;
 using SYSCommon;
 using SYSCommon.VO;
 using SYSCommon.VO.CommonVO;
-using SYSCommon.VO.WarnVO;
 using SaleService.Enum;
 
 namespace SaleService.Service.SaleOperateService

@@ -8,7 +8,6 @@ using SaleService;
 using SYSCommon;
 using SYSCommon.VO;
 using SYSCommon.VO.CommonVO;
-using SYSCommon.VO.WarnVO;
 using SaleService.Enum;
 
 namespace SaleService.Service.SaleOperateService

@@ -1,6 +1,5 @@
 using System;
 using SaleService.VO;
-using SaleProtocol.Zenvovel.VO.XmlVO;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
 using UtilLog;

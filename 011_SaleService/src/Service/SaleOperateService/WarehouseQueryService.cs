@@ -2,6 +2,7 @@ using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
+using SaleService.VO;
 using SaleService.VO.SaleOperateVO;
 using SYSCommon;
 using SYSCommon.VO.CommonVO;

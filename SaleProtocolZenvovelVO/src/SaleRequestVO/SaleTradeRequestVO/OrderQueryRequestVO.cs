@@ -1,0 +1,69 @@
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using UtilCommon;
+using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO;
+
+namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
+{
+    /// <summary>
+    /// 委托查询请求
+    /// </summary>
+    public class OrderQueryRequestVO : RequestVO
+    {
+        private string U; //用户ID
+        private string UT; //更新时间
+        private string SI; //会话号
+
+        /// <summary>
+        /// 用户ID
+        /// </summary>
+        public string UserID
+        {
+            get { return this.U; }
+            set { this.U = value; }
+        }
+
+        /// <summary>
+        /// 更新时间
+        /// </summary>
+        public string UpdateTime
+        {
+            get { return this.UT; }
+            set { this.UT = value; }
+        }
+
+        /// <summary>
+        /// 会话号
+        /// </summary>
+        public long SessionID
+        {
+            get { return ConvertType.StrToLong(this.SI); }
+            set { this.SI = value.ToString(); }
+        }
+
+        public override ResponseVO GetResponseVO()
+        {
+            return new OrderQueryResponseVO();
+        }
+
+        public override bool IsSafeCommunicateUrl()
+        {
+            return true;
+        }
+
+        protected override void SetProtocolName()
+        {
+            protocolName = EProtocolName.my_order_query.ToString();
+        }
+
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("##########" + protocolName + "##########\r\n");
+            sb.Append("<U>" + this.U + "</U>");
+            sb.Append("<UT>" + this.UT + "</UT>");
+            sb.Append("<SI>" + this.SI + "</SI>");
+            return sb.ToString();
+        }
+    }
+}

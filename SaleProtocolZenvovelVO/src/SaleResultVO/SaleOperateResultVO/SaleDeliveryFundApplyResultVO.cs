@@ -1,0 +1,30 @@
+using System.Text;
+using UtilCommon;
+
+namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
+{
+    /// <summary>
+    /// 交收资金查询结果
+    /// </summary>
+    public class SaleDeliveryFundApplyResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    {
+        private string DF; //交收资金
+
+        /// <summary>
+        /// 交收资金
+        /// </summary>
+        public double DeliveryFund
+        {
+            get { return ConvertType.StrToDouble(this.DF); }
+        }
+
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
+            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            sb.Append("<DF>" + this.DF + "</DF>");
+            return sb.ToString();
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System.Text;
+
+namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
+{
+    /// <summary>
+    /// 会员信息查询结果
+    /// </summary>
+    public class FirmInfoResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    {
+        private string FI; //交易商代码
+        private string FN; //交易商名称
+        private string ST; //交易商状态
+
+        /// <summary>
+        /// 交易商代码
+        /// </summary>
+        public string FirmID
+        {
+            get { return this.FI; }
+        }
+
+        /// <summary>
+        /// 交易商名称
+        /// </summary>
+        public string FirmName
+        {
+            get { return this.FN; }
+        }
+
+        /// <summary>
+        /// 交易商状态
+        /// </summary>
+        public string FirmStatus
+        {
+            get { return this.ST; }
+        }
+
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
+            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            sb.Append("<FI>" + this.FI + "</FI>");
+            sb.Append("<FN>" + this.FN + "</FN>");
+            sb.Append("<ST>" + this.ST + "</ST>");
+            return sb.ToString();
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System.Text;
+
+namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
+{
+    /// <summary>
+    /// 委托下单结果
+    /// </summary>
+    public class OrderResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    {
+        private string ON; //委托号
+        private string OT; //委托时间
+
+        /// <summary>
+        /// 委托号
+        /// </summary>
+        public string OrderNO
+        {
+            get { return this.ON; }
+        }
+
+        /// <summary>
+        /// 委托时间
+        /// </summary>
+        public string OrderTime
+        {
+            get { return this.OT; }
+        }
+
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
+            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            sb.Append("<ON>" + this.ON + "</ON>");
+            sb.Append("<OT>" + this.OT + "</OT>");
+            return sb.ToString();
+        }
+    }
+}

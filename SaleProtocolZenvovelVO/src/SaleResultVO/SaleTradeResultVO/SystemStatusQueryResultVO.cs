@@ -1,0 +1,40 @@
+using System.Text;
+using UtilCommon;
+
+namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
+{
+    /// <summary>
+    /// 系统状态查询结果
+    /// </summary>
+    public class SystemStatusQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    {
+        private string SS; //系统状态
+        private string TD; //交易日
+
+        /// <summary>
+        /// 系统状态
+        /// </summary>
+        public short SysStatus
+        {
+            get { return ConvertType.StrToShort(this.SS); }
+        }
+
+        /// <summary>
+        /// 交易日
+        /// </summary>
+        public string TradeDay
+        {
+            get { return this.TD; }
+        }
+
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
+            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            sb.Append("<SS>" + this.SS + "</SS>");
+            sb.Append("<TD>" + this.TD + "</TD>");
+            return sb.ToString();
+        }
+    }
+}
