@@ -265,7 +265,8 @@ namespace ESpotHQView.Library
 
         public static Image ResizeImage(Image image)
         {
-            if (image == null)
+            // Before ControlLayout.InitScaleValue the scale is 0: the image is kept, as ControlLayout does.
+            if (image == null || ControlLayout.controlScaleX == 0)
             {
                 return image;
             }
@@ -281,7 +282,8 @@ namespace ESpotHQView.Library
 
         public static Image ResizeImage(Image image, double f)
         {
-            if (image == null)
+            // Before ControlLayout.InitScaleValue the scale is 0: the image is kept, as ControlLayout does.
+            if (image == null || ControlLayout.controlScaleX == 0)
             {
                 return image;
             }

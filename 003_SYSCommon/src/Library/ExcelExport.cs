@@ -15,8 +15,8 @@ namespace SYSCommon.Library
         {
             SaveFileDialog fileDialog = new SaveFileDialog();
             fileDialog.FileName = "Report1.xls";
-            fileDialog.DefaultExt = "xls ";
-            fileDialog.Filter = "EXCEL文件(*.XLS)|*.xls ";
+            fileDialog.DefaultExt = "xls";
+            fileDialog.Filter = "EXCEL文件(*.XLS)|*.xls";
             fileDialog.InitialDirectory = Directory.GetCurrentDirectory();
             if (fileDialog.ShowDialog() == DialogResult.Cancel)
             {
@@ -28,7 +28,7 @@ namespace SYSCommon.Library
             //调用代码
             string saveFileName = fileDialog.FileName;
             //判断文件名是否是空值或全为空格
-            if (saveFileName.Trim() == " ")
+            if (saveFileName.Trim() == "")
             {
                 return;
             }
@@ -136,8 +136,8 @@ namespace SYSCommon.Library
         {
             SaveFileDialog fileDialog = new SaveFileDialog();
             fileDialog.FileName = "Report1.xls";
-            fileDialog.DefaultExt = "xls ";
-            fileDialog.Filter = "EXCEL文件(*.XLS)|*.xls ";
+            fileDialog.DefaultExt = "xls";
+            fileDialog.Filter = "EXCEL文件(*.XLS)|*.xls";
             fileDialog.InitialDirectory = Directory.GetCurrentDirectory();
             if (fileDialog.ShowDialog() == DialogResult.Cancel)
             {
@@ -147,7 +147,7 @@ namespace SYSCommon.Library
             //调用代码
             string saveFileName = fileDialog.FileName;
             //判断文件名是否是空值或全为空格
-            if (saveFileName.Trim() == " ")
+            if (saveFileName.Trim() == "")
             {
                 return;
             }

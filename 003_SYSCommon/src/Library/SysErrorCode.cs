@@ -6,7 +6,6 @@ using System.IO;
 using Crypt.Util;
 using SYSCommon.Library;
 using UtilCommon;
-using CommunicateInterface.Constant;
 
 
 namespace SYSCommon.Library
@@ -59,14 +58,14 @@ namespace SYSCommon.Library
         {
             try
             {
-                if (File.Exists(ErrorCodeConfigName))
+                string configFullName = EnvironmentUtil.GetFullPath(ErrorCodeConfigName);
+                if (File.Exists(configFullName))
                 {
-                    while (IsFileInUse(ErrorCodeConfigName))
+                    while (IsFileInUse(configFullName))
                     {
                         Thread.Sleep(200);
                     }
                 }
-                string configFullName = EnvironmentUtil.GetFullPath(ErrorCodeConfigName);
                 ErrorCodeDic = ErrorCodeVisit.GetErrorCodeList(configFullName);
             }
             catch (Exception ex)
@@ -83,12 +82,20 @@ namespace SYSCommon.Library
         public static bool IsFileInUse(string fileName)
         {
 
+            // Opened for reading while others may read and write (like _lopen with
+            // OF_SHARE_DENY_NONE, which Mono lacks): only a writer holding the file locks it out,
+            // and a read-only file is not taken for one in use.
             bool inUse = false;
-            IntPtr vHandle = _lopen(fileName, OF_READWRITE | OF_SHARE_DENY_NONE);
-            if (vHandle == HFILE_ERROR)
+            try
+            {
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                }
+            }
+            catch (IOException)
+            {
                 inUse = true;
-
-            CloseHandle(vHandle);
+            }
 
             return inUse;
         }

@@ -220,7 +220,8 @@ namespace IntspotTradeView.Library
 
         public static Image ResizeImage(Image image)
         {
-            if (image == null)
+            // Before ControlLayout.InitScaleValue the scale is 0: the image is kept, as ControlLayout does.
+            if (image == null || ControlLayout.controlScaleX == 0)
             {
                 return image;
             }
@@ -236,7 +237,8 @@ namespace IntspotTradeView.Library
 
         public static Image ResizeImage(Image image,double f)
         {
-            if (image == null)
+            // Before ControlLayout.InitScaleValue the scale is 0: the image is kept, as ControlLayout does.
+            if (image == null || ControlLayout.controlScaleX == 0)
             {
                 return image;
             }

@@ -16,7 +16,7 @@ namespace SYSCommon.VO.ProtocolVO.CommonResultVO
         public override string ToString()
         {
             StringBuilder builder = new StringBuilder();
-            builder.Append("<RETCODE>" + this.NUM + "</RETCODE>");
+            builder.Append("<NUM>" + this.NUM + "</NUM>");
             return builder.ToString();
         }
     }
