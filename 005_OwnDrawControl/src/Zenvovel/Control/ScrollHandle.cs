@@ -162,6 +162,7 @@ namespace OwnDrawControl.Zenvovel.Control
                         }
                     case Keys.PageUp:
                         {
+                            if (!scrollInfo.isVisible || controlSI.nMax == 0) break;
                             // A page step scales the text box height to track pixels, e.g. 200 *
                             // 300 / 800 = 75; integer division rounds toward zero.
                             int height = panel.Height * scrollInfo.pnlBarHeight / controlSI.nMax;
@@ -177,6 +178,7 @@ namespace OwnDrawControl.Zenvovel.Control
                         }
                     case Keys.PageDown:
                         {
+                            if (!scrollInfo.isVisible || controlSI.nMax == 0) break;
                             int height = panel.Height * scrollInfo.pnlBarHeight / controlSI.nMax;
                             MyScroll.MoveScrollBar(height);
                             break;
@@ -232,7 +234,10 @@ namespace OwnDrawControl.Zenvovel.Control
             {
                 if (dgv == null || MyScroll == null)
                 {
-                    MyScroll.scrollInfo.isVisible = false;
+                    if (MyScroll != null)
+                    {
+                        MyScroll.scrollInfo.isVisible = false;
+                    }
                     return;
                 }
                 else
@@ -244,16 +249,16 @@ namespace OwnDrawControl.Zenvovel.Control
                     // The corner filler shows only when both bars would show.
                     MyScroll.btnOther.Visible = isScrollH && isScrollV;
 
-                    // Content height is rows times template height, so rows with their own height
-                    // are not counted.
-                    MyScroll.si.nMax = dgv.Rows.Count * dgv.RowTemplate.Height;
+                    // Content height is rows times template height plus divider, the same step that
+                    // BindingData uses to map back; rows with their own height are not counted.
+                    MyScroll.si.nMax = dgv.Rows.Count * (dgv.RowTemplate.Height + dgv.RowTemplate.DividerHeight);
                     MyScroll.si.nMin = 0;
                     // The page is the grid height less the header and, when a horizontal bar
                     // shows, 17 pixels for it.
                     MyScroll.si.nPage = (uint)(dgv.Height - ((dgv.ColumnHeadersVisible) ? dgv.ColumnHeadersHeight : 0) - ((isScrollH) ? 17 : 0));
                     // Position is the first shown row times row height, e.g. row 5 at 22 pixels
                     // gives nPos 110.
-                    MyScroll.si.nPos = dgv.FirstDisplayedScrollingRowIndex * dgv.RowTemplate.Height;
+                    MyScroll.si.nPos = dgv.FirstDisplayedScrollingRowIndex * (dgv.RowTemplate.Height + dgv.RowTemplate.DividerHeight);
 
                     // When the page covers all content no bar is needed; with zero rows nMax is 0
                     // and this branch always applies.
@@ -347,7 +352,7 @@ namespace OwnDrawControl.Zenvovel.Control
 
             internal override void BtnTop_MouseClick(object sender, MouseEventArgs e)
             {
-                if (dgv == null) return;
+                if (dgv == null || MyScroll.si.nMax == 0) return;
                 // One row converted to track pixels, e.g. 22 * 300 / 880 = 7; this is zero when
                 // rows are short against a long list.
                 int temp = (dgv.RowTemplate.Height + dgv.RowTemplate.DividerHeight) * MyScroll.scrollInfo.pnlBarHeight / MyScroll.si.nMax;
@@ -356,7 +361,7 @@ namespace OwnDrawControl.Zenvovel.Control
 
             internal override void BtnBottom_MouseClick(object sender, MouseEventArgs e)
             {
-                if (dgv == null) return;
+                if (dgv == null || MyScroll.si.nMax == 0) return;
                 int temp = (dgv.RowTemplate.Height + dgv.RowTemplate.DividerHeight) * MyScroll.scrollInfo.pnlBarHeight / MyScroll.si.nMax;
                 MyScroll.MoveScrollBar(temp);
             }
@@ -425,9 +430,8 @@ namespace OwnDrawControl.Zenvovel.Control
                             }
                             else if ((dgv.SelectionMode == DataGridViewSelectionMode.FullRowSelect) && (dgv.SelectedRows.Count > 0))
                             {
-                                // Selects the next row, returning to row 0 once the step would
-                                // reach the last row.
-                                int rownum = (dgv.SelectedRows[0].Index + 1) < dgv.Rows.Count - 1 ? ((dgv.SelectedRows[0].Index + 1)) : 0;
+                                // Selects the next row, returning to row 0 after the last row.
+                                int rownum = (dgv.SelectedRows[0].Index + 1) < dgv.Rows.Count ? ((dgv.SelectedRows[0].Index + 1)) : 0;
                                 dgv.Rows[rownum].Selected = true;
                             }
                             RefreshScroll();

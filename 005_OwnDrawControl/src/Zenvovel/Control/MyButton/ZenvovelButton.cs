@@ -51,17 +51,23 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
         }
 
         /// <summary>
+        /// 按钮样式（每个按钮自己的样式，初值为ControlStyle.ButtonStyle）
+        /// </summary>
+        private ControlStyleEnum style = ControlStyle.ButtonStyle;
+
+        /// <summary>
         /// 按钮样式
         /// </summary>
         public ControlStyleEnum Style
         {
             get
             {
-                return ControlStyle.ButtonStyle;
+                return style;
             }
             set
             {
-                ControlStyle.ButtonStyle = value;
+                style = value;
+                Invalidate();
             }
         }
 
@@ -73,7 +79,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
         /// <summary>
         /// 按钮的圆角
         /// </summary>
-        [Browsable(true), DefaultValue(typeof(int), "1"), Description("渐变颜色的起始颜色")]
+        [Browsable(true), DefaultValue(typeof(int), "1"), Description("按钮的圆角半径")]
         public int FilletRadius
         {
             get
@@ -190,6 +196,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
                 | ControlStyles.OptimizedDoubleBuffer,
                 true);
             this.UpdateStyles();
+            InitializeComponent();
             this.MouseEnter += ZenvovelButton_MouseEnter;
             this.MouseLeave += ZenvovelButton_MouseLeave;
             this.MouseDown += ZenvovelButton_MouseDown;
@@ -218,15 +225,21 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
             Graphics sg = e.Graphics;
             sg.CompositingQuality = CompositingQuality.HighQuality;
             sg.SmoothingMode = SmoothingMode.HighQuality;
-            // Only Win7 and Win8 are drawn. Any other style value leaves the surface unpainted.
-            switch (ControlStyle.ButtonStyle)
+            // Win7 is the gradient look, IconButton draws the background image; every other
+            // style is a flat look drawn like Win8 with the colours the caller sets.
+            switch (style)
             {
                 case ControlStyleEnum.Win7:
                     {
                         Win7Paint(sg);
                         break;
                     }
-                case ControlStyleEnum.Win8:
+                case ControlStyleEnum.IconButton:
+                    {
+                        IconPaint(sg);
+                        break;
+                    }
+                default:
                     {
                         Win8Paint(sg);
                         break;
@@ -333,7 +346,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
                 graphics.DrawPath(pen, path);
             }
             //绘制按钮渐变背景（Win7风格）
-            sb = new LinearGradientBrush(this.DisplayRectangle, brushColorTop, brushColorBottom, LinearGradientMode.ForwardDiagonal);
+            sb = new LinearGradientBrush(this.DisplayRectangle, brushColorTop, brushColorBottom, (float)Angle);
             graphics.FillPath(sb, path);
             //绘制图像的上半边
             GraphicsPath path1 = new GraphicsPath();
@@ -354,6 +367,29 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
             // Text is centred using TextRenderer measurements but drawn with Graphics.DrawString,
             // whose sizes can differ slightly.
             graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), new Point(this.Width / 2 - w / 2, this.Height / 2 - h / 2));
+        }
+
+        /// <summary>
+        /// 图标按钮的绘图：背景图片（没有时用背景色）铺满圆角区域，文字居中
+        /// </summary>
+        /// <param name="graphics"></param>
+        private void IconPaint(Graphics graphics)
+        {
+            graphics.Clear(filletBackColor);
+            using (GraphicsPath path = Button_GDI.GetRoundRectangle(this.DisplayRectangle, filletRadius))
+            {
+                using (Brush sb = new SolidBrush(backColorTemp))
+                {
+                    graphics.FillPath(sb, path);
+                }
+                if (this.BackgroundImage != null)
+                {
+                    graphics.SetClip(path);
+                    graphics.DrawImage(this.BackgroundImage, this.DisplayRectangle);
+                    graphics.ResetClip();
+                }
+            }
+            TextRenderer.DrawText(graphics, this.Text, this.Font, this.DisplayRectangle, this.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 
         /// <summary>

@@ -108,6 +108,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
         {
             // IntegralHeight is off so the drop-down height is not snapped to whole items.
             SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+            InitializeComponent();
             IntegralHeight = false;
             filterListBox.Visible = false;
             // The list box is given this combo and this ItemHeight so filtered rows line up with
@@ -180,7 +181,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
         /// <summary>
         /// 当前控件鼠标进入控件的边框的颜色
         /// </summary>
-        [DefaultValue(typeof(Color), "172, 168, 153")]
+        [DefaultValue(typeof(Color), "236, 233, 216")]
         [Browsable(true)]
         [Description("当前控件鼠标进入控件的边框的颜色")]
         public Color MouseOverBorderColor
@@ -205,7 +206,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
         /// </summary>
         [Description("字体距离边框的距离")]
         [Browsable(true)]
-        [DefaultValue(false)]
+        [DefaultValue(2)]
         public int TextPadValue
         {
             get { return textPadValue; }
@@ -217,7 +218,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
         /// 字体距离左边框的距离
         /// </summary>
         [Description("字体距离左边框的距离")]
-        [DefaultValue(false)]
+        [DefaultValue(3)]
         [Browsable(true)]
         public int PaddingLeft
         {
@@ -508,8 +509,10 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
                 rect.Inflate(0, -padValue);
                 // The border is drawn straight onto the screen outside WM_PAINT, so the next paint
                 // overwrites it.
-                Graphics g = CreateGraphics();
-                System.Windows.Forms.ControlPaint.DrawBorder(g, rect, mouseOverBorderColor, ButtonBorderStyle.Solid);
+                using (Graphics g = CreateGraphics())
+                {
+                    System.Windows.Forms.ControlPaint.DrawBorder(g, rect, mouseOverBorderColor, ButtonBorderStyle.Solid);
+                }
             }
         }
 
@@ -520,8 +523,10 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
             {
                 Rectangle rect = ClientRectangle;
                 rect.Inflate(0, -padValue);
-                Graphics g = CreateGraphics();
-                System.Windows.Forms.ControlPaint.DrawBorder(g, rect, mouseOverBorderColor, ButtonBorderStyle.Solid);
+                using (Graphics g = CreateGraphics())
+                {
+                    System.Windows.Forms.ControlPaint.DrawBorder(g, rect, mouseOverBorderColor, ButtonBorderStyle.Solid);
+                }
             }
         }
 
@@ -532,8 +537,10 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
             {
                 Rectangle rect = ClientRectangle;
                 rect.Inflate(0, -padValue);
-                Graphics g = CreateGraphics();
-                System.Windows.Forms.ControlPaint.DrawBorder(g, rect, borderColor, ButtonBorderStyle.Solid);
+                using (Graphics g = CreateGraphics())
+                {
+                    System.Windows.Forms.ControlPaint.DrawBorder(g, rect, borderColor, ButtonBorderStyle.Solid);
+                }
             }
         }
 
@@ -692,8 +699,9 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
                     // The border is drawn last so the background and button fills do not cover it.
                     RenderConboBoxBorder(g, controlRect);
                 }
-                else if (style == ControlStyleEnum.Win8)
+                else
                 {
+                    // Win8 and the other flat styles (Normal, Default, red0 ...).
                     DrawComboBoxBackgroundWin8(g, controlRect, dropDownRect);
                     DrawConboBoxDropDownButtonWin8(g, dropDownRect, state);
                 }
@@ -754,7 +762,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
                 }
                 else
                 {
-                    g.FillRectangle(new SolidBrush(Color.Red), rect);
+                    g.FillRectangle(brush, rect);
                 }
                 Rectangle rectBack = rect;
                 rectBack.Inflate(0, -padValue);
@@ -924,8 +932,9 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
 
         #region Private Methods
         /// <summary>
-        /// Not called by the constructor, so these settings, including OwnerDrawFixed, do not take
-        /// effect here.
+        /// Called by the constructor: owner-drawn items (ItemBackColor/ItemForeColor) by default.
+        /// The items keep the order they are added in, because callers select by index (for
+        /// example AlertSet maps SelectedIndex to stored codes).
         /// </summary>
         private void InitializeComponent()
         {
@@ -933,7 +942,6 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
             this.DoubleBuffered = true;
             this.DrawMode = DrawMode.OwnerDrawFixed;
             this.IntegralHeight = false;
-            this.Sorted = true;
             this.ResumeLayout(false);
         }
         #endregion

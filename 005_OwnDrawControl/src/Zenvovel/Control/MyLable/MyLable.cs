@@ -22,9 +22,13 @@ namespace OwnDrawControl.Zenvovel.Control.MyLable
             get { return showText; }
             set
             {
+                showText = value;
                 this.Text = value;
                 // Draws at once through a new Graphics rather than waiting for a paint message.
-                OnPaint(new PaintEventArgs(this.CreateGraphics(), ClientRectangle));
+                using (Graphics graphics = this.CreateGraphics())
+                {
+                    OnPaint(new PaintEventArgs(graphics, ClientRectangle));
+                }
             }
 
         }
@@ -74,15 +78,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyLable
                 // its content.
                 sizeText.Height = sizefor.Height;
 
-                //算出根据给定宽度 显示字符串所要占行数
-                int LineCount = (Convert.ToInt16(sizeText.Width / this.Width));
-                string strval = ((sizeText.Width / this.Width)).ToString();
-                if (IsInteger(strval))
-                {
-                    double douval = Convert.ToDouble(strval);
-                    double doubleceiling = (Math.Ceiling(douval));
-                    LineCount = Convert.ToInt32(doubleceiling) + 1;
-                }
+                //算出根据给定宽度 显示字符串所要占行数（不足一行按一行算）
+                int LineCount = Math.Max(1, (int)Math.Ceiling(sizeText.Width / this.Width));
                 int IstplineCount = LineCount + 1;
                 // AutoSize is turned off so the Height set at the end is kept.
                 this.AutoSize = false;

@@ -327,13 +327,13 @@ namespace OwnDrawControl.Zenvovel.Control.MyListBox
                 return 'q';
             else if (In(51387, 51445, letter))
                 return 'r';
-            else if (In(51446, 52208, letter))
+            else if (In(51446, 52217, letter))
                 return 's';
             else if (In(52218, 52697, letter))
                 return 't';
             else if (In(52698, 52979, letter))
                 return 'w';
-            else if (In(52980, 53640, letter))
+            else if (In(52980, 53688, letter))
                 return 'x';
             else if (In(53689, 54480, letter))
                 return 'y';

@@ -3,7 +3,7 @@ using System.Drawing;
 namespace OwnDrawControl.Zenvovel.Control.MyScrollV
 {
     /// <summary>
-    /// 控制滚动条的相关信息结构
+    /// 控制滚动条的相关信息结构（垂直滚动条用高度字段，水平滚动条MyScrollH用宽度字段）
     /// </summary>
     internal struct ScrollInfo
     {
@@ -31,5 +31,21 @@ namespace OwnDrawControl.Zenvovel.Control.MyScrollV
         /// 面板的高度
         /// </summary>
         internal int pnlBarHeight;
+        /// <summary>
+        /// 轨道长度（水平滚动条）
+        /// </summary>
+        internal int controlWidth;
+        /// <summary>
+        /// 滚动块的宽度（水平滚动条）
+        /// </summary>
+        internal int scrollWidth;
+        /// <summary>
+        /// 面板的宽度（水平滚动条）
+        /// </summary>
+        internal int pnlBarWidth;
+        /// <summary>
+        /// 需要滑动区域的宽度（水平滚动条）
+        /// </summary>
+        internal int contentWidth;
     }
 }

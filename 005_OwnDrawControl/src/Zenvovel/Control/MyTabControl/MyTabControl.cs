@@ -14,7 +14,15 @@ namespace OwnDrawControl.Zenvovel.Control.MyTabControl
         /// <summary>
         /// 类型2
         /// </summary>
-        Style2
+        Style2,
+        /// <summary>
+        /// 普通（梯形选项卡）
+        /// </summary>
+        Normal,
+        /// <summary>
+        /// 矩形选项卡
+        /// </summary>
+        Rectangle
     }
     /// <summary>
     /// UpDownButton按钮的Paint事件处理句柄

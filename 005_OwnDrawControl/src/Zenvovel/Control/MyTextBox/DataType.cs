@@ -18,6 +18,14 @@ namespace OwnDrawControl.Zenvovel.Control.MyTextBox
         /// <summary>
         /// 整数
         /// </summary>
-        Uinteger
+        Uinteger,
+        /// <summary>
+        /// 字符串（所有字符）
+        /// </summary>
+        String,
+        /// <summary>
+        /// 只能输入数字
+        /// </summary>
+        Onlynum
     }
 }

@@ -155,6 +155,11 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
             }
             //初始化颜色索引为0
             colorIndex = 0;
+            //文字画刷没有设置时用前景色
+            if (stringBrush == null)
+            {
+                stringBrush = new SolidBrush(ForeColor);
+            }
             //预处理绘图的双缓存
             Bitmap bitmap = new Bitmap(rect.Width, rect.Height);
             Graphics graph = SetDoubleBuffer(graphic, bitmap, rect);
@@ -162,11 +167,11 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
             //初始化饼状图绘图参数
             double total = 0;//计算总数
 
-            //计算饼状图的矩形区域
-            pieRect = new Rectangle(rect.X, rect.Y, rect.Width * 3 / 4, rect.Height);
+            //计算饼状图的矩形区域（位图坐标，位图最后画到rect的左上角）
+            pieRect = new Rectangle(0, 0, rect.Width * 3 / 4, rect.Height);
            
             //图例矩形区，固定在右边区域
-            introRect = new Rectangle(rect.X + rect.Width * 3 / 4, rect.Y, rect.Width * 3 / 4, rect.Height);
+            introRect = new Rectangle(rect.Width * 3 / 4, 0, rect.Width / 4, rect.Height);
            
             //画饼时开始的弧度
             float drawInnerStartAngle = 0;
@@ -179,6 +184,8 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
             if (numberCount == 0)
             {
                 //如果有数值的数据为0，就不需要绘图了
+                graph.Dispose();
+                bitmap.Dispose();
                 return;
             }
 
@@ -256,6 +263,8 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
                             }
 
                             graphic.DrawImage(bitmap, new Point(rect.X,rect.Y));
+                            graph.Dispose();
+                            bitmap.Dispose();
                         }
                     }
                 }

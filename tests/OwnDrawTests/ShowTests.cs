@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using OwnDrawControl;
+using OwnDrawControl.Zenvovel.Control.MyDataGridView;
+using OwnDrawControl.Zenvovel.Control.MyLable;
+using OwnDrawControl.Zenvovel.Control.MyListBox;
+using OwnDrawControl.Zenvovel.Control.MyMessageBox;
+using OwnDrawControl.Zenvovel.Control.MyRoundTip;
+using OwnDrawControl.Zenvovel.Control.MyScrollV;
+using OwnDrawControl.Zenvovel.Control.MyTabControl;
+using OwnDrawControl.Zenvovel.ReportControl;
+using OwnDrawControl.Zenvovel.ReportControl.MyPieChart;
+using Xunit;
+
+namespace OwnDrawTests
+{
+    public class ShowTests
+    {
+        private static bool Near(Color a, Color b, int tolerance = 12)
+        {
+            return Math.Abs(a.R - b.R) <= tolerance && Math.Abs(a.G - b.G) <= tolerance && Math.Abs(a.B - b.B) <= tolerance;
+        }
+
+        [Fact]
+        public void ScrollBarsMoveTheGridAndTheList()
+        {
+            Ui.Run(() =>
+            {
+                using (Form form = new Form())
+                {
+                    MyDataGridView grid = new MyDataGridView { Bounds = new Rectangle(0, 0, 300, 200), AllowUserToAddRows = false, RowHeadersVisible = false };
+                    grid.Columns.Add("A", "A");
+                    MyListBox list = new MyListBox { Bounds = new Rectangle(320, 0, 120, 100), ItemHeight = 17 };
+                    form.Controls.Add(grid);
+                    form.Controls.Add(list);
+                    grid.ScrollVStyle = new MyScrollVStyle { IsLeftRightBtnShow = false, ScrollBarBackColor = Color.Red };
+                    Ui.Show(form);
+
+                    // Few rows: no bar; many rows: the bar shows at the grid's right edge.
+                    grid.Rows.Add("only");
+                    Ui.Pump();
+                    Assert.False(grid.scrollV.Visible);
+                    for (int i = 0; i < 99; i++) grid.Rows.Add("row" + i);
+                    Ui.Pump();
+                    Assert.True(grid.scrollV.Visible);
+                    // Inside the grid's border: 18 pixels in from its right edge.
+                    Assert.Equal(grid.Right - 18, grid.scrollV.Left);
+
+                    // Dragging the thumb halfway down scrolls the grid to about the middle row.
+                    grid.scrollV.MoveScrollBar(grid.Height / 2);
+                    Ui.Pump();
+                    Assert.InRange(grid.FirstDisplayedScrollingRowIndex, 40, 60);
+                    grid.scrollV.MoveScrollBar(-grid.Height);
+                    Assert.Equal(0, grid.FirstDisplayedScrollingRowIndex);
+
+                    for (int i = 0; i < 30; i++) list.Items.Add("item" + i);
+                    list.RefreshControl();
+                    Ui.Pump();
+                    Assert.True(list.scrollV.Visible);
+                    list.scrollV.MoveScrollBar(list.Height);
+                    Assert.True(list.TopIndex > 20, "TopIndex " + list.TopIndex);
+                }
+            });
+        }
+
+        [Fact]
+        public void TabControlRoundTipAndLableShowWhatCallersSet()
+        {
+            Ui.Run(() =>
+            {
+                using (Form form = new Form())
+                {
+                    TabControlEx tabs = new TabControlEx
+                    {
+                        Bounds = new Rectangle(0, 0, 300, 150),
+                        Style = StyleEnum.Rectangle,
+                        ItemSize = new Size(100, 30),
+                        TabHeaderBackColor = Color.FromArgb(13, 103, 242),
+                        TabHeaderSelectedBackColor = Color.FromArgb(9, 165, 254),
+                        TabPagePadding = new Padding(4)
+                    };
+                    tabs.TabPages.Add("持仓");
+                    tabs.TabPages.Add("委托");
+                    Label label = new Label { Text = "商品", Bounds = new Rectangle(10, 200, 60, 20) };
+                    MyLable lable = new MyLable { Bounds = new Rectangle(10, 240, 200, 20) };
+                    form.Controls.AddRange(new System.Windows.Forms.Control[] { tabs, label, lable });
+                    Ui.Show(form);
+
+                    tabs.SelectedIndex = 1;
+                    Ui.Pump();
+                    using (Bitmap shot = Ui.Snapshot(tabs))
+                    {
+                        Assert.True(Near(shot.GetPixel(10, 8), tabs.TabHeaderBackColor), "first tab " + shot.GetPixel(10, 8));
+                        Assert.True(Near(shot.GetPixel(tabs.GetTabRect(1).X + 8, 8), tabs.TabHeaderSelectedBackColor), "selected tab");
+                    }
+                    Assert.Equal(new Rectangle(4, 36, 292, 110), tabs.TabPages[1].Bounds);
+
+                    MyRoundTip tip = new MyRoundTip { TipBack = Color.LightYellow };
+                    tip.ShowTip(label, "商品代码：AU");
+                    Ui.Pump();
+                    Assert.True(tip.Visible);
+                    Assert.Same(form, tip.Parent);
+                    Assert.Equal("商品代码：AU", tip.Text);
+                    Assert.Equal(label.Bottom + 2, tip.Top);
+                    tip.HideTip();
+                    Assert.False(tip.Visible);
+
+                    lable.ShowText = "短";
+                    Assert.Equal("短", lable.ShowText);
+                    int oneRow = lable.Height;
+                    lable.ShowText = new string('长', 60);
+                    Assert.True(lable.Height >= oneRow * 3, oneRow + " / " + lable.Height);
+                }
+            });
+        }
+
+        [Fact]
+        public void PieChartDrawsTwoRingsAndLegendInsideItsRectangle()
+        {
+            using (Bitmap canvas = new Bitmap(600, 400))
+            using (Graphics g = Graphics.FromImage(canvas))
+            {
+                g.Clear(Color.White);
+                List<DataVO> data = new List<DataVO>
+                {
+                    new DataVO { Name = "买", value = 60, subData = new List<DataVO> { new DataVO { Name = "a", value = 1 }, new DataVO { Name = "b", value = 1 } } },
+                    new DataVO { Name = "卖", value = 40, subData = new List<DataVO> { new DataVO { Name = "c", value = 1 } } }
+                };
+                Rectangle rect = new Rectangle(150, 60, 400, 300);
+                DrawPieCharts chart = new DrawPieCharts();
+                chart.DrawPieChart(g, rect, data);
+
+                // The pie is centred in the left three quarters: inner disc, the BackColor band, the outer ring.
+                Point centre = new Point(rect.X + 150, rect.Y + 150);
+                List<Color> colors = DefineColors.ColorList;
+                Color inner = canvas.GetPixel(centre.X + 20, centre.Y + 5);
+                Assert.True(colors.Any(c => Near(c, inner)), "inner " + inner);
+                Color outer = canvas.GetPixel(centre.X + 100, centre.Y + 20);
+                Assert.True(colors.Any(c => Near(c, outer)), "outer " + outer);
+                Assert.False(Near(inner, outer, 0), "two rings");
+                // The legend swatches sit in the right quarter of rect.
+                int legendX = rect.X + 300 + 15;
+                Assert.Contains(Enumerable.Range(rect.Y, rect.Height).Select(y => canvas.GetPixel(legendX, y)), c => colors.Any(p => Near(p, c, 0)));
+                // Nothing is drawn outside rect.
+                Assert.Equal(Color.White.ToArgb(), canvas.GetPixel(rect.X - 5, centre.Y).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), canvas.GetPixel(centre.X, rect.Bottom + 5).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void Form3OpensAndItsButtonShowsTheMessageBox()
+        {
+            Ui.Run(() =>
+            {
+                using (Form3 form = new Form3())
+                {
+                    form.Show();
+                    Ui.Pump(300);
+                    MyMessageBox seen = null;
+                    string content = null;
+                    Timer timer = new Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        seen = Application.OpenForms.OfType<MyMessageBox>().FirstOrDefault();
+                        if (seen == null) return;
+                        timer.Stop();
+                        content = seen.Controls.Find("txtContent", true)[0].Text;
+                        ((Button)seen.Controls.Find("btnOK", true)[0]).PerformClick();
+                    };
+                    timer.Start();
+                    ((Button)form.Controls.Find("button1", true)[0]).PerformClick();
+                    timer.Dispose();
+                    Assert.NotNull(seen);
+                    Assert.Equal("提示", seen.Text);
+                    Assert.StartsWith("确定申请撤销挂单号为：", content);
+                    Assert.True(form.Visible);
+                }
+            });
+        }
+    }
+}
