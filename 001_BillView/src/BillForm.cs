@@ -10,7 +10,6 @@ using BillView.Library;
 using BillProtocol.Zenvovel.VO.BillResponseVO;
 using BillService.Service;
 using System.Threading;
-using BillProtocol.Zenvovel.BillRequester;
 using UtilSendMessage.SendMessage;
 using UtilSendMessage.Enum;
 using BillService;

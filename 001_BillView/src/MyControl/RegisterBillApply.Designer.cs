@@ -30,8 +30,8 @@ namespace BillView.MyControl
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RegisterBillApply));
             this.pnlFilter = new System.Windows.Forms.Panel();
-            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
-            this.btnQuery = new OwnDrawControl.Zenvovel.Control.MyButton.GnntButton();
+            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnQuery = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.txtBillID = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.labBillID = new System.Windows.Forms.Label();
             this.dgvRegisterBillApply = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage();
@@ -154,9 +154,9 @@ namespace BillView.MyControl
         private System.Windows.Forms.ContextMenuStrip contextMenuStripUnRegisterBill;
         private System.Windows.Forms.Panel pnlFilter;
         private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox txtBillID;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnQuery;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnQuery;
         private System.Windows.Forms.Label labBillID;
-        private OwnDrawControl.Zenvovel.Control.MyButton.GnntButton btnReset;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnReset;
 
     }
 }

@@ -172,8 +172,8 @@ namespace BillView.MyControl
 
         private void GoClick(object sender, EventArgs e)
         {
-            // StrToLong returns -1 for text that is not a number, and this check uses that value.
-            if (UtilCommon.ConvertType.StrToLong(this.dgvRegisterBillApply.SearchPage) == -1)
+            // StrToLong returns -1 for text that is not a number; page numbers start at 1.
+            if (UtilCommon.ConvertType.StrToLong(this.dgvRegisterBillApply.SearchPage) <= 0)
             {
                 OwnDrawControl.Zenvovel.Control.MyMessageBox.MyMessageBox.Show("确保输入为数字", Library.ReaderResourceObject.GetResourceString("Reminder"), MessageBoxButtons.OK, (Icon)BillService.BillMemoryData.GetInstance().BillResourceManager.GetObject("Icon"));
                 return;
@@ -276,10 +276,10 @@ namespace BillView.MyControl
                     string strWhere = GetRegisterBillSql();
 
                     // The BillID filter applies only to the rows of the page already fetched, not
-                    // to the server query, and the result is sorted by BillID descending whatever
-                    // sortDirect says. For example, text 123 gives " 1=1  and BillID ='123'".
-                    DataTable dt = BillView.Library.DataGridViewHandle.DataTableSort(registerBillApplyDataSet.Tables["RegisterBillApplyTable"], strWhere, "BillID", "Desc");
-                    this.dgvRegisterBillApply.TotalCount = BillService.BillMemoryData.GetInstance().UnRegisterBilltotalCount;
+                    // to the server query, and the page is sorted by BillID in the sortDirect the
+                    // server was asked for. For example, text 123 gives " 1=1  and BillID ='123'".
+                    DataTable dt = BillView.Library.DataGridViewHandle.DataTableSort(registerBillApplyDataSet.Tables["RegisterBillApplyTable"], strWhere, "BillID", this.sortDirect);
+                    this.dgvRegisterBillApply.TotalCount = BillService.BillMemoryData.GetInstance().RegisterBillApplytotalCount;
                     this.dgvRegisterBillApply.DataSource = dt.DefaultView;
 
                 }
