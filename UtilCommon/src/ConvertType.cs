@@ -13,7 +13,7 @@ namespace UtilCommon
         /// Null or empty text gives 0; any other text that is not a whole number gives -1, which
         /// callers test for (the page number boxes).
         /// </summary>
-        public static long StrToLong(string value)
+        public static long StrToLong(this string value)
         {
             if (string.IsNullOrEmpty(value))
             {
@@ -27,7 +27,7 @@ namespace UtilCommon
             return -1;
         }
 
-        public static long StrToLong(string value, long defaultValue)
+        public static long StrToLong(this string value, long defaultValue)
         {
             long result;
             if (long.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out result))
@@ -37,7 +37,7 @@ namespace UtilCommon
             return defaultValue;
         }
 
-        public static short StrToShort(string value)
+        public static short StrToShort(this string value)
         {
             short result;
             if (short.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out result))
@@ -47,12 +47,12 @@ namespace UtilCommon
             return 0;
         }
 
-        public static int StrToInt(string value)
+        public static int StrToInt(this string value)
         {
             return StrToInt(value, 0);
         }
 
-        public static int StrToInt(string value, int defaultValue)
+        public static int StrToInt(this string value, int defaultValue)
         {
             int result;
             if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out result))
@@ -62,12 +62,12 @@ namespace UtilCommon
             return defaultValue;
         }
 
-        public static double StrToDouble(string value)
+        public static double StrToDouble(this string value)
         {
             return StrToDouble(value, 0);
         }
 
-        public static double StrToDouble(string value, double defaultValue)
+        public static double StrToDouble(this string value, double defaultValue)
         {
             double result;
             if (double.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out result))
@@ -77,7 +77,7 @@ namespace UtilCommon
             return defaultValue;
         }
 
-        public static decimal StrToDecimal(string value)
+        public static decimal StrToDecimal(this string value)
         {
             decimal result;
             if (decimal.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out result))
@@ -87,7 +87,7 @@ namespace UtilCommon
             return 0;
         }
 
-        public static bool StrToBool(string value)
+        public static bool StrToBool(this string value)
         {
             return StrToBool(value, false);
         }
@@ -95,7 +95,7 @@ namespace UtilCommon
         /// <summary>
         /// Accepts "True"/"False" in any case (as bool.ToString writes them) and "1"/"0".
         /// </summary>
-        public static bool StrToBool(string value, bool defaultValue)
+        public static bool StrToBool(this string value, bool defaultValue)
         {
             if (value == null)
             {
