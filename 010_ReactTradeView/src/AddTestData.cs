@@ -4,7 +4,6 @@ using System.Reflection;
 
 using SYSCommon;
 using SYSCommon.VO.CommonVO;
-using ReactProtocol.Condition;
 using ReactProtocol.Zenvovel.VO.ReactResultVO;
 using ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
 using ReactService;

@@ -7,27 +7,18 @@ using System.Text;
 
 
 using SYSCommon;
-using SYSCommon.CommonControl;
 using UtilCommon;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using UtilSendMessage.SendMessage;
 using UtilSendMessage.Enum;
-using ReactProtocol.Zenvovel.Protocol;
-using OwnDrawControl.DrawControl;
-using CommunicateInterface.Gnnt.Protocol.Protocol3001.Request;
 using ReactProtocol.Zenvovel.VO.ReactResultVO;
 using ReactTradeView.Library;
 using ReactService;
-using UtilCommon.XmlUtil;
 using UtilFile;
 using UtilLog;
-using Newtonsoft.Json;
 using OwnDrawControl.Zenvovel;
-using OwnDrawControl.Zenvovel.Control.MyHQTrade.HQCommodityControl;
 using ReactService.Service;
-using ReactService.ReactAlert;
-using ReactService.ReactLog;
 using ReactProtocol.Zenvovel.VO.ReactRequestVO;
 using SYSCommon.Library;
 using SYSCommon.Enum;
@@ -83,7 +74,7 @@ namespace ReactTradeView
             foreach (Control c in this.pnlOrderQueryCondition.Controls)
             {
 
-                if (c is Label || c is OwnDrawControl.Zenvovel.Control.MyButton.GnntButton)
+                if (c is Label || c is OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton)
                 {
                     c.Font = ReactFont.SixTeenFont;
 
@@ -96,7 +87,7 @@ namespace ReactTradeView
             //调整成交查询控件大小
             foreach (Control c in this.pnlTradeQueryCondition.Controls)
             {
-                if (c is Label || c is OwnDrawControl.Zenvovel.Control.MyButton.GnntButton)
+                if (c is Label || c is OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton)
                 {
                     c.Font = ReactFont.SixTeenFont;
                 }
@@ -235,8 +226,8 @@ namespace ReactTradeView
         private void SysStatusQueryResult(object o)
         {
             // A null result is reported to the EDemo form as the string "false" and the method
-            // returns. The "true" message below is sent on every non-null reply, before RetCode is
-            // checked.
+            // returns with the flag restored, so the next due tick queries again. The "true" message
+            // below is sent on every non-null reply, before RetCode is checked.
             if (o == null)
             {
                 UtilSendMessage.SendMessage.UtilSendMessage.SendMessage(new MessageInfoVO()
@@ -247,6 +238,7 @@ namespace ReactTradeView
                     MessageFormat = EMessageFormat.EString,
                     MessageContent = "false"
                 });
+                refreshSysStateFlag = true;
                 return;
             }
             UtilSendMessage.SendMessage.UtilSendMessage.SendMessage(new MessageInfoVO()
@@ -690,8 +682,7 @@ namespace ReactTradeView
             tsmZJCloseWarehouseF5.Text = ReaderResourceObject.GetResourceString("ECloseTradeType2");
             tsmWithdrawLossPriceF5.Text = ReaderResourceObject.GetResourceString("WithdrawLossPrice");
             tsmWithdrawProfitPriceF5.Text = ReaderResourceObject.GetResourceString("WithdrawProfitPrice");
-            // The Refresh menu item here uses the "CANCEL" resource key.
-            tsmRefreshF5.Text = ReaderResourceObject.GetResourceString("CANCEL");
+            tsmRefreshF5.Text = ReaderResourceObject.GetResourceString("Refresh");
 
             tsmSJOpenWarehouseHQ.Text = "市价摘牌单";
             tsmSJCloseWarehouseHQ.Text = "市价回购单";

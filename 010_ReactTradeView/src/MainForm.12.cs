@@ -9,14 +9,10 @@ using UtilCommon;
 using SYSCommon;
 using SYSCommon.Enum;
 using SYSCommon.Library;
-using SYSCommon.Event;
 
 using UtilLog;
 
-using OwnDrawControl.Zenvovel.Control.DataGridView;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
-using OwnDrawControl.Zenvovel.Control.TabControl;
-using OwnDrawControl.Zenvovel.Control.TradeCtrl;
 
 
 using ReactTradeView.VO;
@@ -25,7 +21,6 @@ using ReactTradeView.Library;
 
 using ReactService;
 using ReactService.Enum;
-using ReactService.ParamSetting;
 using ReactService.Service;
 using ReactService.VO;
 using ReactService.Handle;
@@ -37,7 +32,6 @@ using UtilSendMessage;
 using UtilSendMessage.Enum;
 using UtilSendMessage.SendMessage;
 
-using ReactTradeView.Language.Lan;
 using ReactTradeView.DialogForm;
 
 namespace ReactTradeView
@@ -669,7 +663,7 @@ namespace ReactTradeView
             }
             
             CloseOrder vCloseOrder = new CloseOrder(this);
-            vCloseOrder.CloseTradeType = ETradeType.Review;
+            vCloseOrder.CloseTradeType = ETradeType.Market;
             
             foreach (KeyValuePair<string, CommodityCollectionVO> kp in commodityDictionary)
             {
@@ -849,7 +843,7 @@ namespace ReactTradeView
                     case (int)EMainControlName.MuchHold:
                         if (refreshFlagF5 || (DateTime.Now - RefreshTime).TotalSeconds >= speTime)
                         {
-                            QueryMuchHoldDetailF2();
+                            QueryMuchHoldDetailF5();
                             RefreshTime = DateTime.Now;
                         }
                         break;

@@ -320,8 +320,8 @@ namespace ReactTradeView
                     orderDataSetF2 = GetOrderDataSet(orderCollectionVOList, dictOrderColumnInfoF2);
                     if (orderDataSetF2 != null)
                     {
-                        //委托状态:(1、已委托，4、部份成交)
-                        string sqlStr = " OrderStateVal='" + (int)EOrderInfoState.Already + "' and CommissionTypeVal='" + (int)ETradeType.Market + "' and OrderTypeVal='" + (int)ESettleBasis.No + "' or OrderStateVal='" + (int)EOrderInfoState.SoftPart + "' and CommissionTypeVal='" + (int)ETradeType.Market + "' and OrderTypeVal='" + (int)ESettleBasis.No + "'";
+                        //委托状态:(1、已委托，4、部份成交)；F2 列出指价单（委托类型为指价）
+                        string sqlStr = " OrderStateVal='" + (int)EOrderInfoState.Already + "' and CommissionTypeVal='" + (int)ETradeType.Limit + "' and OrderTypeVal='" + (int)ESettleBasis.No + "' or OrderStateVal='" + (int)EOrderInfoState.SoftPart + "' and CommissionTypeVal='" + (int)ETradeType.Limit + "' and OrderTypeVal='" + (int)ESettleBasis.No + "'";
 
                         DataTable dTable = DataTableSort(orderDataSetF2.Tables["OrderTable"], sqlStr, "OrderNo", "Desc");
                         DataViewAddOrderSumF2(dTable.DefaultView);

@@ -1,27 +1,23 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using OwnDrawControl.Zenvovel.DataGridView.SuperColumn;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using UtilFile.INI;
 using SYSCommon.Library;
 using System.Data;
 using UtilCommon;
 using SYSCommon;
-using SYSCommon.ErrorPrompt;
 using System.Drawing;
 using OwnDrawControl.Zenvovel.Control;
 using OwnDrawControl.Zenvovel.Control.MyPanel;
 using ReactService;
 using ReactService.Enum;
-using ReactService.Reactor;
-using ReactProtocol.Zenvovel.ProtVal;
 using ReactTradeView.MyControl;
 using ReactTradeView.Library;
 using ReactProtocol.Zenvovel.VO;
-using ReactProtocol.Zenvovel.ProtReq;
 using ReactTradeView.VO;
 
+using ReactResultCollectionVO = ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
 namespace ReactTradeView
 {
     /// <summary>
@@ -338,6 +334,7 @@ namespace ReactTradeView
                     {
                         TraderControlLib traderControlLib = new TraderControlLib(this);
                         traderControlLib.Parent = pnlReactCard;
+                        traderControlLib.TradeRefreashed += TradeCtrlEvent;
                         // Cards are keyed by CommodityID. A duplicate ID makes Add throw, which is
                         // caught below, and the layout steps after the loop are then skipped.
                         m_MyTradeCtrl.Add(kv.Value.CommodityID, traderControlLib);

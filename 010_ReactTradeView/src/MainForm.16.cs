@@ -7,20 +7,12 @@ using System.Threading;
 using System.Windows.Forms;
 
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
-using OwnDrawControl.Zenvovel.Control.SkinTreeView;
-using OwnDrawControl.Zenvovel.Control.MyList;
-using OwnDrawControl.Zenvovel.Control.ToolBar;
-using OwnDrawControl.Zenvovel.Control.TaskBar;
 
-using Zenvovel.Util.Utility.Global;
 using UtilSendMessage;
-using UtilSendMessage.Library;
 
-using Newtonsoft.Json.Linq;
 
 using SYSCommon;
 using SYSCommon.Library;
-using SYSCommon.FormCommon;
 
 using UtilCommon;
 
@@ -29,11 +21,8 @@ using ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
 using ReactService;
 using ReactService.Enum;
 using ReactService.VO;
-using ReactService.Common;
-using ReactService.HTTP.BLL;
 using ReactService.Handle;
 using ReactService.Service;
-using ReactService.Service.Queue;
 
 using ReactTradeView.Library;
 using ReactTradeView.VO;
@@ -130,7 +119,7 @@ namespace ReactTradeView
                         // buySell true gets the sell code, otherwise the buy code.
                         delistForm.CurrentBuySell = buySell ? ReactService.Enum.EBuySell.卖.ToString("d") : ReactService.Enum.EBuySell.买.ToString("d");
                         delistForm.CurrentCommodityID = commodityID;
-                        delistForm.TradeType = ReactService.Enum.ETradeType.挂牌;
+                        delistForm.TradeType = ReactService.Enum.ETradeType.Market;
                         delistForm.ShowDialog();
 
                         // The refresh only runs when the dialog reports it was closed by its OK or
@@ -154,7 +143,7 @@ namespace ReactTradeView
                         delistForm = new DelistForm(this, order);
                         delistForm.CurrentBuySell = buySell ? ReactService.Enum.EBuySell.卖.ToString("d") : ReactService.Enum.EBuySell.买.ToString("d");
                         delistForm.CurrentCommodityID = commodityID;
-                        delistForm.TradeType = ReactService.Enum.ETradeType.摘牌;
+                        delistForm.TradeType = ReactService.Enum.ETradeType.Limit;
                         delistForm.ShowDialog();
 
                         if (delistForm.IsButtonOKOrCancel)
@@ -185,7 +174,7 @@ namespace ReactTradeView
                         {
                             buyBackForm.CurrentBuySell = ReactService.Enum.EBuySell.卖.ToString("d");
                         }
-                        buyBackForm.CloseTradeType = ReactService.Enum.ETradeType.挂牌;
+                        buyBackForm.CloseTradeType = ReactService.Enum.ETradeType.Market;
                         buyBackForm.CurrentCommodityID = order.commodityID;
                         buyBackForm.IsCloseAppointHolding = false;
                         Dictionary<String, CommodityCollectionVO> commodityCollection = CommodityCollectionHandle.GetCommodityCollection();

@@ -13,7 +13,6 @@ using ReactService;
 using UtilFile.INI;
 using ReactService.Service;
 using SYSCommon;
-using ReactService.WebUtility;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using SYSCommon.Enum;
 using SYSCommon.Library;
@@ -40,23 +39,25 @@ namespace ReactTradeView
                 {
                     lock (lockHoldDetailTable)
                     {
-                        // floatingPT is reset here and passed as-is to the summary updates below.
-                        floatingPT = 0.0;
                         int rowCount = holdDetailDataSetF2.Tables[0].Rows.Count;
-                        // A single row cannot be a totals row, so its margin is summed directly.
-                        // When the last row is the totals row, its margin already holds the sum.
-                        // Otherwise the column is summed.
+                        // A single row cannot be a totals row, so its margin and floating P/L are
+                        // summed directly. When the last row is the totals row, its margin already
+                        // holds the sum and the floating P/L is summed over the other rows.
+                        // Otherwise the columns are summed.
                         if (holdDetailDataSetF2.Tables[0].Rows.Count == 1)
                         {
                             realMargin = ConvertType.StrToDouble(holdDetailDataSetF2.Tables[0].Compute("Sum(OccupyMargin)", "").ToString());
+                            floatingPT = ConvertType.StrToDouble(holdDetailDataSetF2.Tables[0].Compute("Sum(FloatingPL)", "").ToString());
                         }
                         else if (holdDetailDataSetF2.Tables[0].Rows[rowCount - 1]["CommodityName"].ToString() == ReaderResourceObject.TOTAL)
                         {
                             realMargin = ConvertType.StrToDouble(holdDetailDataSetF2.Tables[0].Rows[rowCount - 1]["OccupyMargin"].ToString());
+                            floatingPT = ConvertType.StrToDouble(holdDetailDataSetF2.Tables[0].Compute("Sum(FloatingPL)", "CommodityName <> '" + ReaderResourceObject.TOTAL + "'").ToString());
                         }
                         else
                         {
                             realMargin = ConvertType.StrToDouble(holdDetailDataSetF2.Tables[0].Compute("Sum(OccupyMargin)", "").ToString());
+                            floatingPT = ConvertType.StrToDouble(holdDetailDataSetF2.Tables[0].Compute("Sum(FloatingPL)", "").ToString());
                         }
                     }
                 }

@@ -614,7 +614,7 @@ namespace ReactTradeView
                 }
                 // The form closes the whole position for the commodity, not one chosen holding.
                 ReactTradeView.DialogForm.BuyBackForm form = new ReactTradeView.DialogForm.BuyBackForm(this, info);
-                form.CloseTradeType = ReactService.Enum.ETradeType.EClosePosition;
+                form.CloseTradeType = ReactService.Enum.ETradeType.Market;
                 form.CurrentCommodityID = commodityID;
                 form.IsCloseAppointHolding = false;
                 form.IsCloseFromTotalHolding = true;

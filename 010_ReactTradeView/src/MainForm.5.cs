@@ -22,7 +22,6 @@ using SYSCommon.Enum;
 using SYSCommon.Library;
 using UtilCommon;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
-using OwnDrawControl.Zenvovel.Control.Skin;
 using UtilFile.INI;
 
 

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using ReactService.DomainModel;
 using ReactProtocol.Zenvovel;
-using ReactTradeView.TradeViewBll;
-using ReactTradeView.NoContract;
 using ReactService;
 using ReactService.Service;
 using System.Threading;
@@ -18,18 +15,15 @@ using UtilFile.INI;
 using OwnDrawControl.Zenvovel.Control.MyButton;
 using OwnDrawControl.Zenvovel.Control.MyComboBox;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
-using OwnDrawControl.Zenvovel.Control.MyLabel;
 using OwnDrawControl.Zenvovel.Control.MyPanel;
 using ReactService.VO;
 using ReactTradeView.Library;
 using ReactProtocol.Zenvovel.VO;
 using ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
 using ReactProtocol.Zenvovel.VO.ReactResultVO;
-using ReactProtocol.Constant;
 using UtilSendMessage;
 using UtilLog;
 using ReactService.Handle;
-using Zenvovel.ClientTransmissionModule;
 
 namespace ReactTradeView
 {

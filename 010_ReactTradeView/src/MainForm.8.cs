@@ -32,17 +32,17 @@ namespace ReactTradeView
                     return;
                 }
 
-                // identityType decides which quote dictionary is used: Member reads
-                // CommDataCollection and Client reads the member collection. Any other identity
+                // identityType decides which quote dictionary is used: Client reads
+                // CommDataCollection and Member reads the member collection. Any other identity
                 // leaves both null and skips the null guards.
                 EIdentity identityType = (EIdentity)UtilCommon.ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
                 Dictionary<string, CommDataCollectionVO> commDataCollection = null;
                 Dictionary<string, CommDataMemberCollectionVO> commDataMemberCollection = null;
-                if (identityType == EIdentity.Member)
+                if (identityType == EIdentity.Client)
                 {
                     commDataCollection = CommDataCollectionHandle.GetCommDataCollection();
                 }
-                else if (identityType == EIdentity.Client)
+                else if (identityType == EIdentity.Member)
                 {
                     commDataMemberCollection = MemberCommDataColletionHandle.GetCommDataMemberCollection();
                 }
@@ -51,14 +51,14 @@ namespace ReactTradeView
                 // again under the lock below, and those fetched copies are the ones the loop uses.
                 lock (HQCommDataLock)
                 {
-                    if (identityType == EIdentity.Member)
+                    if (identityType == EIdentity.Client)
                     {
                         if (commDataCollection == null)
                         {
                             return;
                         }
                     }
-                    else if (identityType == EIdentity.Client && commDataMemberCollection == null)
+                    else if (identityType == EIdentity.Member && commDataMemberCollection == null)
                     {
                         return;
                     }
@@ -98,24 +98,24 @@ namespace ReactTradeView
 
                 lock (HQCommDataLock)
                 {
-                    if (identityType == EIdentity.Member)
+                    if (identityType == EIdentity.Client)
                     {
                         commDataCol = CommDataCollectionHandle.GetCommDataCollection();
                     }
-                    else if (identityType == EIdentity.Client)
+                    else if (identityType == EIdentity.Member)
                     {
                         commDataMemberCol = MemberCommDataColletionHandle.GetCommDataMemberCollection();
                     }
                 }
 
-                if (identityType == EIdentity.Member)
+                if (identityType == EIdentity.Client)
                 {
                     if (commDataCol == null)
                     {
                         return;
                     }
                 }
-                else if (identityType == EIdentity.Client && commDataMemberCol == null)
+                else if (identityType == EIdentity.Member && commDataMemberCol == null)
                 {
                     return;
                 }
@@ -154,7 +154,7 @@ namespace ReactTradeView
                         switch (dr["AlertType"].ToString())
                         {
                             case "0":
-                                if (identityType == EIdentity.Member)
+                                if (identityType == EIdentity.Client)
                                 {
                                     // Before any quote is read, the commodity must exist both in
                                     // the commodity list and in the quote dictionary. The indexers
@@ -169,7 +169,7 @@ namespace ReactTradeView
                                         continue;
                                     }
                                 }
-                                else if (identityType == EIdentity.Client && (cmdDic == null || !cmdDic.ContainsKey(dr["AlertOption"].ToString()) || commDataMemberCol == null))
+                                else if (identityType == EIdentity.Member && (cmdDic == null || !cmdDic.ContainsKey(dr["AlertOption"].ToString()) || commDataMemberCol == null))
                                 {
                                     continue;
                                 }
@@ -181,7 +181,7 @@ namespace ReactTradeView
                                 switch (dr["AlertCondition"].ToString())
                                 {
                                     case "0":
-                                        if (identityType == EIdentity.Member)
+                                        if (identityType == EIdentity.Client)
                                         {
                                             if (UtilCommon.ConvertType.StrToDecimal(commDataCol[dr["AlertOption"].ToString()].BuyPrice.ToString()) > UtilCommon.ConvertType.StrToDecimal(YuJingFZ))
                                             {
@@ -201,7 +201,7 @@ namespace ReactTradeView
                                         }
                                         break;
                                     case "1":
-                                        if (identityType == EIdentity.Member)
+                                        if (identityType == EIdentity.Client)
                                         {
                                             if (UtilCommon.ConvertType.StrToDecimal(commDataCol[dr["AlertOption"].ToString()].BuyPrice.ToString()) == UtilCommon.ConvertType.StrToDecimal(YuJingFZ))
                                             {
@@ -210,7 +210,7 @@ namespace ReactTradeView
                                                 AlertHandle(rowCount);
                                             }
                                         }
-                                        else if (identityType == EIdentity.Client)
+                                        else if (identityType == EIdentity.Member)
                                         {
                                             if (UtilCommon.ConvertType.StrToDecimal(commDataMemberCol[dr["AlertOption"].ToString()].BuyPrice.ToString()) == UtilCommon.ConvertType.StrToDecimal(YuJingFZ))
                                             {
@@ -221,7 +221,7 @@ namespace ReactTradeView
                                         }
                                         break;
                                     case "2":
-                                        if (identityType == EIdentity.Member)
+                                        if (identityType == EIdentity.Client)
                                         {
                                             if (UtilCommon.ConvertType.StrToDecimal(commDataCol[dr["AlertOption"].ToString()].BuyPrice.ToString()) < UtilCommon.ConvertType.StrToDecimal(YuJingFZ))
                                             {
@@ -230,7 +230,7 @@ namespace ReactTradeView
                                                 AlertHandle(rowCount);
                                             }
                                         }
-                                        else if (identityType == EIdentity.Client)
+                                        else if (identityType == EIdentity.Member)
                                         {
                                             if (UtilCommon.ConvertType.StrToDecimal(commDataMemberCol[dr["AlertOption"].ToString()].BuyPrice.ToString()) < UtilCommon.ConvertType.StrToDecimal(YuJingFZ))
                                             {
@@ -241,7 +241,7 @@ namespace ReactTradeView
                                         }
                                         break;
                                     case "3":
-                                        if (identityType == EIdentity.Member)
+                                        if (identityType == EIdentity.Client)
                                         {
                                             if (UtilCommon.ConvertType.StrToDecimal(commDataCol[dr["AlertOption"].ToString()].SellPrice.ToString()) > UtilCommon.ConvertType.StrToDecimal(YuJingFZ))
                                             {
@@ -261,7 +261,7 @@ namespace ReactTradeView
                                         }
                                         break;
                                     case "4":
-                                        if (identityType == EIdentity.Member)
+                                        if (identityType == EIdentity.Client)
                                         {
                                             if (UtilCommon.ConvertType.StrToDecimal(commDataCol[dr["AlertOption"].ToString()].SellPrice.ToString()) == UtilCommon.ConvertType.StrToDecimal(YuJingFZ))
                                             {
@@ -281,7 +281,7 @@ namespace ReactTradeView
                                         }
                                         break;
                                     case "5":
-                                        if (identityType == EIdentity.Member)
+                                        if (identityType == EIdentity.Client)
                                         {
                                             if (UtilCommon.ConvertType.StrToDecimal(commDataCol[dr["AlertOption"].ToString()].SellPrice.ToString()) < UtilCommon.ConvertType.StrToDecimal(YuJingFZ))
                                             {
@@ -607,7 +607,7 @@ namespace ReactTradeView
                         Rectangle workingArea = new Rectangle();
                         // SPI_GETWORKAREA gives the desktop area without the taskbar. Taking the
                         // form size away from it places the popup in the bottom-right corner.
-                        AlertSystemApi.SystemParametersInfo((int)AlertSystemApi.SystemParameters.SPI_GETWORKAREA, 0, ref workingArea, 0);
+                        AlertSystemApi.SystemParametersInfo(AlertSystemApi.SPI_GETWORKAREA, 0, ref workingArea, 0);
 
                         Rectangle alertMessageFormBounds = this.alertMessageForm.Bounds;
                         iAlertLeft = workingArea.Width - alertMessageFormBounds.Width;
@@ -725,7 +725,7 @@ namespace ReactTradeView
         }
 
         #region 线程化行情信息
-        public delegate void HQRefreshCallBack();
+        public delegate void HQRefreshCallBack(object o);
         public event HQRefreshCallBack HQRefreshEvent;
 
 

@@ -6,32 +6,24 @@ namespace ReactTradeView
 
     using global::ReactService;
     using global::ReactService.Handle;
-    using global::ReactService.IService;
     using global::ReactService.Service;
     using global::ReactService.VO;
     using ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
-    using ReactTradeView.Class;
+    using ReactResultCollectionVO = ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
     using ReactTradeView.Library;
-    using ReactTradeView.Properties;
     using ReactTradeView.VO;
-    using ReactTradeView.WGXml;
 
     using CommodityCollectionVO = ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.CommodityCollectionVO;
-    using FirmInfoCollectionVO = ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.FirmInfoCollectionVO;
 
-    using SYSCommon.Tool.Stack;
-    using SYSCommon.Tool;
 
     using UtilLog;
     using OwnDrawControl.Zenvovel;
-    using OwnDrawControl.Zenvovel.Control.Loading;
     using OwnDrawControl.Zenvovel.Control.MyButton;
     using OwnDrawControl.Zenvovel.Control.MyComboBox;
     using OwnDrawControl.Zenvovel.Control.MyDataGridView;
     using OwnDrawControl.Zenvovel.Control.MyNumericUpDown;
     using OwnDrawControl.Zenvovel.Control.MyPanel;
     using OwnDrawControl.Zenvovel.Control.MyTabControl;
-    using OwnDrawControl.Zenvovel.Item;
     using SYSCommon.Enum;
 
     using System;
@@ -41,16 +33,13 @@ namespace ReactTradeView
     using System.Threading;
     using System.Windows.Forms;
     using ReactProtocol.Zenvovel;
-    using SYSCommon.Tool.SuperXml;
     using UtilFile.INI;
     using UtilFile.XML;
-    using UtilSendMessage.MFlash;
 
     using CommunicateInterface;
 
     using Microsoft.CSharp;
 
-    using Parameters = ReactService.Library.Parameters;
 
     using Timer = System.Windows.Forms.Timer;
 

@@ -5,13 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using UtilLog;
-using Newtonsoft.Json;
 using UtilCommon;
 using ReactProtocol;
 using ReactService;
-using ReactService.Entity;
-using ReactService.Network;
-using ReactService.Queue;
 using ReactService.Handle;
 using ReactTradeView.Library;
 using Timer = System.Threading.Timer;
@@ -21,17 +17,13 @@ using OwnDrawControl.Zenvovel.Control.MyComboBox;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using UtilFile.INI;
 using CommunicateInterface;
-using ReactProtocol.Protocol;
-using ReactProtocol.DataFormat;
 using ZenvovelDIYForm;
 using ReactService.Enum;
-using ReactTradeView.ReactMessage;
 using ReactProtocol.Zenvovel.VO;
 using System.Drawing.Drawing2D;
-using ReactTradeView.dialog;
-using ReactTradeView.trade;
 using ReactTradeView.VO;
 
+using ReactResultCollectionVO = ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
 namespace ReactTradeView
 {
     public partial class MainForm : Form

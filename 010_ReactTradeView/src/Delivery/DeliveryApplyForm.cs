@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using ZenvovelDIYForm;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
-using OwnDrawControl.Zenvovel.SchemeManagement.ToolBar;
 using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
 using ReactService;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using UtilFile.INI;
 using ReactTradeView.Library;
-using OwnDrawControl.Zenvovel.Control.MySplitContainer;
 using OwnDrawControl.Zenvovel.Control.MyScrollH;
 using OwnDrawControl.Zenvovel.Control.MyScrollV;
 

@@ -8,7 +8,7 @@ using SYSCommon.Library;
 
 namespace ReactTradeView.DialogForm
 {
-    public partial class AlertMessage : GnntDIYForm.MyForm
+    public partial class AlertMessage : ZenvovelDIYForm.MyForm
     {
 
         MainForm mainForm;

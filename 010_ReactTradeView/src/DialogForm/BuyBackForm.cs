@@ -15,7 +15,6 @@ using SYSCommon.Library;
 using SYSCommon.VO.CommonVO;
 using UtilCommon;
 using UtilFile.INI;
-using UtilLog.Zenvovel;
 using ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
 using ReactService;
 using ReactService.Handle;
@@ -75,7 +74,7 @@ namespace ReactTradeView.DialogForm
         /// <summary>
         /// 当前下单的类型 市价/指价 默认市价
         /// </summary>
-        private ETradeType closeTradeType = ETradeType.市价;
+        private ETradeType closeTradeType = ETradeType.Market;
 
         /// <summary>
         /// 数量最大值
@@ -636,7 +635,7 @@ namespace ReactTradeView.DialogForm
                     // holding, every trade type is listed except limit for the 会员 identity.
                     if (!IsCloseAppointHolding)
                     {
-                        if (val == ETradeType.市价.ToString("d"))
+                        if (val == ETradeType.Market.ToString("d"))
                         {
                             CBListItemVO cb = new CBListItemVO(val, key);
                             cboTradeType.Items.Add(cb);
@@ -645,7 +644,7 @@ namespace ReactTradeView.DialogForm
                     else
                     {
                         EIdentity idType = (EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                        if (!(value == (int)ETradeType.指价 && idType == EIdentity.会员))
+                        if (!(value == (int)ETradeType.Limit && idType == EIdentity.会员))
                         {
                             CBListItemVO cb = new CBListItemVO(val, key);
                             cboTradeType.Items.Add(cb);
@@ -844,7 +843,7 @@ namespace ReactTradeView.DialogForm
             this.rdoButtonBuy.Enabled = !isCloseAppointHolding && !IsCloseFromTotalHolding;
             this.rdoButtonSell.Enabled = !isCloseAppointHolding && !IsCloseFromTotalHolding;
 
-            if (CloseTradeType == ETradeType.指价)
+            if (CloseTradeType == ETradeType.Limit)
             {
                 this.nudUpDownQty.Enabled = !isCloseAppointHolding;
             }
@@ -1095,14 +1094,14 @@ namespace ReactTradeView.DialogForm
             // An int formatted with "d" gives the same digit string as the enum formatted with
             // "d", so the two sides compare as equal text.
             string type = ((int)closeTradeType).ToString("d");
-            if (type == ETradeType.市价.ToString("d"))
+            if (type == ETradeType.Market.ToString("d"))
             {
                 this.pnlS.Visible = true;//市价单
                 this.pnlS.Enabled = true; 
                 this.pnlX.Visible = false;//指价单
                 this.pnlX.Enabled = false;
             }
-            else if (type == ETradeType.指价.ToString("d"))
+            else if (type == ETradeType.Limit.ToString("d"))
             {
                 this.pnlS.Visible = false;
                 this.pnlS.Enabled = false;
@@ -1364,7 +1363,7 @@ namespace ReactTradeView.DialogForm
             
                 string tradeType = ((CBListItemVO)combox.SelectedItem).Key;
 
-                if (tradeType == ((int)ETradeType.指价).ToString("d"))
+                if (tradeType == ((int)ETradeType.Limit).ToString("d"))
                 {
                     SetZSZY();
                      
@@ -1380,7 +1379,7 @@ namespace ReactTradeView.DialogForm
                 {
                     // For a specific holding, the quantity can be edited only for market orders.
                     // Any other trade type fixes it to the holding's amount.
-                    nudUpDownQty.Enabled = tradeType == ((int)ETradeType.市价).ToString("d");
+                    nudUpDownQty.Enabled = tradeType == ((int)ETradeType.Market).ToString("d");
                 }
                 ResetStatusInfo();
             }
@@ -1729,12 +1728,12 @@ namespace ReactTradeView.DialogForm
                     return;
                 }
                 UpdateConfirmSet();
-                if (tradeType == ETradeType.市价.ToString("d"))
+                if (tradeType == ETradeType.Market.ToString("d"))
                 {
                     SubmitOrderS();
                 }
                 else
-                    if (tradeType == ((int)ETradeType.指价).ToString("d"))
+                    if (tradeType == ((int)ETradeType.Limit).ToString("d"))
                     {
                         SubmitOrderX();
                     }
@@ -1757,7 +1756,7 @@ namespace ReactTradeView.DialogForm
                 if (chkBoxConfirm.Checked != ReactSetInfo.ShowDialog)
                 {
                     ReactSetInfo.ShowDialog = chkBoxConfirm.Checked;
-                    IniFile iniFile = new IniFile(EnvironmentUtil.GetFullPath(@"ReactModule/Config/ReactTradeSet.ini"));
+                    IniFile iniFile = new IniFile(EnvironmentUtil.GetFullPath(@"ReactModule/Config/" + CommonMemoryData.GetInstance().CurUserID + "ReactTradeSet.ini"));
                     iniFile.IniWriteValue("Set", "ShowDialog", ReactSetInfo.ShowDialog.ToString());
                 }
             }
@@ -2000,7 +1999,7 @@ namespace ReactTradeView.DialogForm
             orderSConditionVOFSJC.CommodityID = orderSConditionVO.CommodityID;
             orderSConditionVOFSJC.OrderPrice = orderSConditionVO.OrderPrice;
             orderSConditionVOFSJC.OrderQuantity = orderSConditionVO.FSJCQuantity;
-            orderSConditionVOFSJC.OrderType = (short)ETradeType.市价;
+            orderSConditionVOFSJC.OrderType = (short)ETradeType.Market;
             orderSConditionVOFSJC.TradeTargerID = orderSConditionVO.TradeTargerID;
             orderSConditionVOFSJC.DotDiff = orderSConditionVO.DotDiff;
             return orderSConditionVOFSJC;
@@ -2367,7 +2366,7 @@ namespace ReactTradeView.DialogForm
                 // cboTradeType to have a selected item.
                 string tradeType = ((CBListItemVO)this.cboTradeType.SelectedItem).Key;
 
-                if (tradeType == ETradeType.市价.ToString("d"))
+                if (tradeType == ETradeType.Market.ToString("d"))
                 {
                     this.pnlS.Visible = true;//市价单
                     this.pnlS.Enabled = true;
@@ -2375,7 +2374,7 @@ namespace ReactTradeView.DialogForm
                     this.pnlX.Enabled = false;
                 }
                 else
-                    if (tradeType == ((int)ETradeType.指价).ToString("d"))
+                    if (tradeType == ((int)ETradeType.Limit).ToString("d"))
                     {
                         this.pnlS.Visible = false;
                         this.pnlS.Enabled = false;
@@ -2428,7 +2427,7 @@ namespace ReactTradeView.DialogForm
         {
             bool checkSign = true;
             string promptInfo = "";
-            if (tradeType == ETradeType.市价.ToString("d"))
+            if (tradeType == ETradeType.Market.ToString("d"))
             {
                 if (chkBoxDianCha.Checked)
                 {

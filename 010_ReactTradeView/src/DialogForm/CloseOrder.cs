@@ -2342,7 +2342,7 @@ namespace ReactTradeView.DialogForm
                 {
                     ReactSetInfo.ShowDialog = this.chkBoxConfirm.Checked;
 
-                    IniFile iniFile = new IniFile(EnvironmentUtil.GetFullPath("ReactModule/Config/ReactTradeSet.ini"));
+                    IniFile iniFile = new IniFile(EnvironmentUtil.GetFullPath("ReactModule/Config/" + CommonMemoryData.GetInstance().CurUserID + "ReactTradeSet.ini"));
                     iniFile.IniWriteValue("Set", "ShowDialog", ReactSetInfo.ShowDialog.ToString());
                 }
             }

@@ -7,7 +7,6 @@ using ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
 using ReactTradeView.VO;
 using SYSCommon.Library;
 using SYSCommon;
-using ReactService.Handle.ResultMessage.DelistMessage;
 using System.Drawing;
 
 namespace ReactTradeView.DialogForm

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using GnntDIYForm;
+using ZenvovelDIYForm;
 
 using OwnDrawControl;
 using OwnDrawControl.Zenvovel.Control.MyButton;
@@ -723,8 +723,8 @@ namespace ReactTradeView.DialogForm
         {
             this.components = new System.ComponentModel.Container();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.btnCancel = new GnntButton();
-            this.btnSubmit = new GnntButton();
+            this.btnCancel = new ZenvovelButton();
+            this.btnSubmit = new ZenvovelButton();
             this.tabControlSet = new TabControlEx();
             this.tpSetCommodity = new System.Windows.Forms.TabPage();
             this.btnAllDelete = new MyButtonEx();
@@ -1323,8 +1323,8 @@ namespace ReactTradeView.DialogForm
         private MyButtonEx btnAdd;
         private MyButtonEx btnAllAdd;
         private MyButtonEx btnAllDelete;
-        private GnntButton btnCancel;
-        private GnntButton btnSubmit;
+        private ZenvovelButton btnCancel;
+        private ZenvovelButton btnSubmit;
         private Timer timer1;
         private Button button1;
         private Button button2;

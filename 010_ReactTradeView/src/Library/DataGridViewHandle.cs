@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
-using OwnDrawControl.Zenvovel.Control.TabControl;
 using SYSCommon.Library;
 
 using ReactTradeView.VO;

@@ -106,7 +106,7 @@ namespace ReactTradeView.Library
 
                 try
                 {
-                    HQAgreement = 0;
+                    HQAgreement = ConvertType.StrToInt(ifile.IniReadValue("Set", "HQAgreement"));
                 }
                 catch (Exception)
                 {

@@ -59,8 +59,6 @@ namespace ReactTradeView.MyControl
         }
         private void SetLocation1()
         {
-            lbHighPrice.BringToFront();
-            lbLowPrice.BringToFront();
             int leftSell = SYSCommon.Library.ControlLayout.ResizeX(97) - lbSellPrice.Width + 4;
             int TopSell = mainForm.ControlsRectangle["TraderControlLib"]["lbSellPrice"].Y;
             lbSellPrice.Location = new Point(leftSell, TopSell);
@@ -77,6 +75,10 @@ namespace ReactTradeView.MyControl
 
         private void SetLocation()
         {
+            // The price labels are raised once here: SetLocation1 runs on every paint, and raising a
+            // label there repaints it, which paints the card again.
+            lbHighPrice.BringToFront();
+            lbLowPrice.BringToFront();
             this.Width = mainForm.ControlsRectangle["TraderControlLib"]["ControlLib"].Width;
             this.Height = mainForm.ControlsRectangle["TraderControlLib"]["ControlLib"].Height;
             SetControl(pnlTop);
