@@ -5,6 +5,7 @@ using System.IO;
 using System.Net;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Xml.Linq;
 using CommunicateInterface.Zenvovel.Interface;
 using CommunicateInterface.Zenvovel.VO.BinaryVO;
@@ -28,6 +29,16 @@ namespace CommunicateInterface.Zenvovel
         private readonly string url;
 
         private int timeout = 30000;
+
+        /// <summary>
+        /// 调用方在线程池线程上阻塞等待每个回应；Mono 的线程池增加线程很慢，最小线程数不够时一批请求会互相等待。
+        /// </summary>
+        static HttpCommunicate()
+        {
+            int workerThreads, completionPortThreads;
+            ThreadPool.GetMinThreads(out workerThreads, out completionPortThreads);
+            ThreadPool.SetMinThreads(Math.Max(workerThreads, 64), Math.Max(completionPortThreads, 64));
+        }
 
         public HttpCommunicate(string safeUrl, string url)
         {
