@@ -95,7 +95,8 @@ namespace ReactViewTests
                     Press(form, Keys.F5);
                     Pump(() => Column(detail, "HoldID").Contains("1001") && Find<Label>(form, "labCurrentCapitalValue").Text != "0.00");
                     int row = Column(detail, "HoldID").IndexOf("1001");
-                    Assert.Equal("10", Convert.ToString(detail.Rows[row].Cells["CurHoldQuantity"].Value));
+                    long held = Convert.ToInt64(detail.Rows[row].Cells["CurHoldQuantity"].Value);
+                    Assert.True(held > 4);
                     MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, row, MouseButtons.Right);
                     var boxes = Answering(() =>
                     {
@@ -116,11 +117,11 @@ namespace ReactViewTests
                         }
                     });
                     Assert.Contains(boxes, b => b.Contains("操作成功"));
-                    // The overview (F2) queries the holdings again: 4 of the 10 are closed.
+                    // The overview (F2) queries the holdings again: 4 of them are closed.
                     DataGridView overview = Grid(form, "dgvHoldDetailF2");
                     Press(form, Keys.F2);
                     Pump(() => Column(overview, "HoldID").Contains("1001")
-                        && Convert.ToString(overview.Rows[Column(overview, "HoldID").IndexOf("1001")].Cells["CurHoldQuantity"].Value) == "6");
+                        && Convert.ToString(overview.Rows[Column(overview, "HoldID").IndexOf("1001")].Cells["CurHoldQuantity"].Value) == (held - 4).ToString());
                 }
             });
         }
@@ -143,6 +144,382 @@ namespace ReactViewTests
                     }, box => box.DialogResult = DialogResult.OK);
                     Assert.Contains(boxes, b => b.Contains("确定撤销指价单吗"));
                     Assert.Contains(boxes, b => b.Contains("撤销委托操作成功"));
+                }
+            });
+        }
+
+        /// <summary>The held quantity of one side of a commodity in the F6 summary (the totals row left out).</summary>
+        private static long Held(DataGridView hold, string commodityID, string buySell)
+        {
+            return hold.Rows.Cast<DataGridViewRow>()
+                .Where(r => Convert.ToString(r.Cells["CommodityID"].Value) == commodityID && Convert.ToString(r.Cells["BuySell"].Value) == buySell)
+                .Sum(r => Convert.ToInt64(r.Cells["CurHoldQuantity"].Value));
+        }
+
+        /// <summary>Fills a close dialog (CloseOrder/BuyBackForm) with the quantity and submits; answers other boxes with OK.</summary>
+        private static Action<Form> Submit(Type dialog, int quantity, Action<Form> choose = null)
+        {
+            return box =>
+            {
+                if (box.GetType() != dialog)
+                {
+                    box.DialogResult = DialogResult.OK;
+                    return;
+                }
+                if (Find<Button>(box, "btnSubmit").Enabled)
+                {
+                    if (choose != null)
+                    {
+                        choose(box);
+                    }
+                    Find<NumericUpDown>(box, "nudUpDownQty").Value = quantity;
+                    Find<CheckBox>(box, "chkBoxConfirm").Checked = false;
+                    Find<CheckBox>(box, "chkBoxDianCha").Checked = false;
+                    // Clicked after the tick, so that a box the dialog opens is answered on the next tick.
+                    Button submit = Find<Button>(box, "btnSubmit");
+                    submit.Enabled = false;
+                    box.BeginInvoke((Action)(() => { submit.Enabled = true; submit.PerformClick(); }));
+                }
+            };
+        }
+
+        [Fact]
+        public void Job3_ClosesFromTheToolbarTheHoldSummaryAndAQuote()
+        {
+            Run(() =>
+            {
+                using (MainForm form = Open(standIn, "trader1", "111111"))
+                {
+                    DataGridView hold = Grid(form, "dgvHold");
+                    Press(form, Keys.F6);
+                    Pump(() => Held(hold, "OIL01", "2") > 0 && Held(hold, "AG01", "1") > 0);
+                    // Toolbar 平仓: buy back one barrel of the sold oil.
+                    long oil = Held(hold, "OIL01", "2");
+                    var boxes = Answering(() => Find<Button>(form, "btnCloseWarehouse").PerformClick(), Submit(typeof(CloseOrder), 1, close =>
+                    {
+                        ComboBox commodity = Find<ComboBox>(close, "cboCommodity");
+                        commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "OIL01");
+                        Find<RadioButton>(close, "rdoButtonBuy").Checked = true;
+                    }));
+                    Assert.Contains(boxes, b => b.Contains("操作成功"));
+                    Pump(() => Held(hold, "OIL01", "2") == oil - 1, "toolbar close");
+                    // F6: 平仓 of the bought silver through BuyBackForm.
+                    long silver = Held(hold, "AG01", "1");
+                    int row = hold.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Convert.ToString(r.Cells["CommodityID"].Value) == "AG01" && Convert.ToString(r.Cells["BuySell"].Value) == "1");
+                    MouseDown(form, "dgvHold_CellMouseDown", 0, row, MouseButtons.Right);
+                    Answering(() => Field<ToolStripMenuItem>(form, "tsmCloseWarehouse").PerformClick(), Submit(typeof(BuyBackForm), 2));
+                    Pump(() => Held(hold, "AG01", "1") == silver - 2, "F6 close");
+                    // 市价回购 from the quote grid: the silver row's buy price, i.e. sell back the bought silver.
+                    MouseDown(form, "dgvHQ_CellMouseDown", 3, 0, MouseButtons.Right);
+                    Answering(() => Field<ToolStripMenuItem>(form, "tsmSJCloseWarehouseHQ").PerformClick(), Submit(typeof(BuyBackForm), 1));
+                    Pump(() => Held(hold, "AG01", "1") == silver - 3, "quote buy-back");
+                }
+            });
+        }
+
+        [Fact]
+        public void Job4_SetsStopLossAndProfitOfAHoldingAndWithdrawsThemFromF5()
+        {
+            Run(() =>
+            {
+                using (MainForm form = Open(standIn, "trader1", "111111"))
+                {
+                    DataGridView detail = Grid(form, "dgvHoldDetailF5");
+                    Press(form, Keys.F5);
+                    Func<string, string> cell = c => Convert.ToString(detail.Rows[Column(detail, "HoldID").IndexOf("1003")].Cells[c].Value);
+                    Pump(() => Column(detail, "HoldID").Contains("1003"));
+                    // 指价平仓 of the sold silver 1003 (the limit panel): stop loss above, stop profit below the price.
+                    MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, Column(detail, "HoldID").IndexOf("1003"), MouseButtons.Right);
+                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmZJCloseWarehouseF5").PerformClick(), Submit(typeof(CloseOrder), 4, close =>
+                    {
+                        Find<CheckBox>(close, "checkBoxZS").Checked = true;
+                        Find<NumericUpDown>(close, "nudUpDownZS").Value = 4200;
+                        Find<CheckBox>(close, "checkBoxZY").Checked = true;
+                        Find<NumericUpDown>(close, "nudUpDownZY").Value = 3900;
+                    }));
+                    Assert.Contains(boxes, b => b.Contains("指价平仓下单成功"));
+                    Pump(() => cell("StopLossPrice").StartsWith("4200") && cell("StopProfitPrice").StartsWith("3900"), "stop levels set");
+                    // 撤销止损价, then 撤销止盈价: confirmation and result boxes answered with OK.
+                    foreach (string item in new[] { "tsmWithdrawLossPriceF5", "tsmWithdrawProfitPriceF5" })
+                    {
+                        MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, Column(detail, "HoldID").IndexOf("1003"), MouseButtons.Right);
+                        Assert.True(Field<ToolStripMenuItem>(form, item).Enabled, item);
+                        boxes = Answering(() =>
+                        {
+                            Field<ToolStripMenuItem>(form, item).PerformClick();
+                            Pump(() => item.Contains("Loss") ? Convert.ToDouble(cell("StopLossPrice")) == 0 : Convert.ToDouble(cell("StopProfitPrice")) == 0, item);
+                        }, box => box.DialogResult = DialogResult.OK);
+                    }
+                    Assert.Equal(0, Convert.ToDouble(cell("StopLossPrice")));
+                }
+            });
+        }
+
+        [Fact]
+        public void Job7_AlertIsCreatedListedToggledAndDeleted()
+        {
+            Logon(standIn, "trader1", "111111");
+            System.IO.File.Delete(AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/trader1alert.xml");
+            Run(() =>
+            {
+                using (MainForm form = Open(standIn, "trader1", "111111"))
+                {
+                    DataGridView alerts = Grid(form, "dgvAlertInfo");
+                    Press(form, Keys.F10);
+                    // 新建: silver, 买价大于 4100, shown in a window.
+                    Answering(() => Field<ToolStripMenuItem>(form, "tsmCreate").PerformClick(), box =>
+                    {
+                        if (!(box is AlertSet))
+                        {
+                            box.DialogResult = DialogResult.OK;
+                            return;
+                        }
+                        Find<ComboBox>(box, "cboAlertType").SelectedIndex = 0;
+                        ComboBox item = Find<ComboBox>(box, "cboAlertItem");
+                        item.SelectedIndex = item.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "AG01");
+                        Find<ComboBox>(box, "cboAlertCondition").SelectedIndex = 0;
+                        Find<TextBox>(box, "txtThreshold").Text = "4100";
+                        Find<CheckBox>(box, "chkShowForm").Checked = true;
+                        Find<DateTimePicker>(box, "dtStartTime").Value = DateTime.Today;
+                        Find<DateTimePicker>(box, "dtEndTime").Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+                        Button sure = Find<Button>(box, "btnSure");
+                        if (sure.Enabled)
+                        {
+                            sure.Enabled = false;
+                            box.BeginInvoke((Action)(() => { sure.Enabled = true; sure.PerformClick(); }));
+                        }
+                    });
+                    Pump(() => alerts.Rows.Count == 1, "alert listed");
+                    // 启用/停用 toggles the flag.
+                    MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
+                    string valid = Convert.ToString(alerts.Rows[0].Cells["AlertValidValue"].Value);
+                    Field<ToolStripMenuItem>(form, "tsmStart").PerformClick();
+                    Assert.NotEqual(valid, Convert.ToString(alerts.Rows[0].Cells["AlertValidValue"].Value));
+                    MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
+                    Field<ToolStripMenuItem>(form, "tsmStart").PerformClick();
+                    Assert.Equal("Y", Convert.ToString(alerts.Rows[0].Cells["AlertValidValue"].Value));
+                    // 删除, confirmed.
+                    MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
+                    Answering(() => Field<ToolStripMenuItem>(form, "tsmDelete").PerformClick(), box => box.DialogResult = DialogResult.OK);
+                    Pump(() => alerts.Rows.Count == 0, "alert deleted");
+                }
+            });
+        }
+
+        /// <summary>A window registered for the market-analysis form: records the messages it receives.</summary>
+        private sealed class Receiver : Form
+        {
+            public readonly System.Collections.Generic.List<string> Got = new System.Collections.Generic.List<string>();
+
+            protected override void WndProc(ref Message m)
+            {
+                if (m.Msg == (int)UtilSendMessage.Enum.EMessageType.OpenMarketAnalyzeForm)
+                {
+                    UtilSendMessage.SendMessage.MessageInfoVO info = (UtilSendMessage.SendMessage.MessageInfoVO)m.GetLParam(typeof(UtilSendMessage.SendMessage.MessageInfoVO));
+                    Got.Add(info.SendFormName + ":" + info.MessageContent);
+                    return;
+                }
+                base.WndProc(ref m);
+            }
+        }
+
+        private static void Send(UtilSendMessage.Enum.EDemoMessageType type)
+        {
+            UtilSendMessage.SendMessage.MessageInfoVO info = new UtilSendMessage.SendMessage.MessageInfoVO();
+            info.FormName = UtilSendMessage.Enum.EFormName.ReactTradeView;
+            info.MessageType = (int)type;
+            info.MessageContent = "1";
+            UtilSendMessage.SendMessage.UtilSendMessage.SendMessage(info);
+        }
+
+        [Fact]
+        public void Job10_MarketAnalysisMessageAndTheTradeMessagesTheWindowHandles()
+        {
+            Run(() =>
+            {
+                using (MainForm form = Open(standIn, "trader1", "111111"))
+                using (Receiver analyze = new Receiver())
+                {
+                    UtilSendMessage.SendMessage.UtilSendMessage.AddHwnd(UtilSendMessage.Enum.EFormName.MarketAnalyzeForm, analyze.Handle);
+                    Find<Button>(form, "btnHQAnalyze").PerformClick();
+                    Assert.Equal(new[] { "MainForm:true" }, analyze.Got);
+                    // 交易类指令成功: a trade made elsewhere (a new holding on the server) shows in F6.
+                    DataGridView hold = Grid(form, "dgvHold");
+                    Press(form, Keys.F6);
+                    Pump(() => hold.Rows.Count > 0);
+                    lock (standIn.Server.State.Sync)
+                    {
+                        TradeServer.Row added = standIn.Server.State.Table("ReactHoldDetail").First(h => h["HN"] == "1002").Copy();
+                        added["HN"] = "1999";
+                        added["COI"] = "AG01";
+                        added["BS"] = "2";
+                        added["HQ"] = "7";
+                        added["UT"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                        standIn.Server.State.Table("ReactHoldDetail").Add(added);
+                    }
+                    long sold = Held(hold, "AG01", "2");
+                    Send(UtilSendMessage.Enum.EDemoMessageType.ETradeEenturst);
+                    Pump(() => Held(hold, "AG01", "2") == sold + 7, "trade message");
+                    // 交易类指令失败 stops the quote and lock timers.
+                    Send(UtilSendMessage.Enum.EDemoMessageType.ETradError);
+                    Assert.False(Field<System.Windows.Forms.Timer>(form, "timerHQ").Enabled);
+                }
+            });
+        }
+
+        /// <summary>Opens UserSet from the toolbar and hands it to answer; other boxes get OK.</summary>
+        private static void Settings(MainForm form, Action<Form> answer)
+        {
+            bool done = false;
+            Answering(() => Find<Button>(form, "btnConfig").PerformClick(), box =>
+            {
+                if (!(box is UserSet))
+                {
+                    box.DialogResult = DialogResult.OK;
+                    return;
+                }
+                if (!done)
+                {
+                    // After the tick, once the dialog has loaded, so that a box it opens is answered.
+                    done = true;
+                    box.BeginInvoke(answer, box);
+                }
+            });
+        }
+
+        [Fact]
+        public void Job8_UserSettingsAreSavedAndReadBackAtTheNextStart()
+        {
+            string setFile = AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/trader1ReactTradeSet.ini";
+            try
+            {
+                bool showDialog = false;
+                Run(() =>
+                {
+                    using (MainForm form = Open(standIn, "trader1", "111111"))
+                    {
+                        // Favourites: only 原油; the confirmation switch flipped; vertical cards.
+                        Settings(form, set =>
+                        {
+                            Find<Button>(set, "btnAllDelete").PerformClick();
+                            ListBox all = Find<ListBox>(set, "lstCommodity");
+                            all.SelectedIndex = all.Items.IndexOf("原油");
+                            Find<Button>(set, "btnAdd").PerformClick();
+                            CheckBox confirm = Find<CheckBox>(set, "chkShowDialog");
+                            showDialog = !confirm.Checked;
+                            confirm.Checked = showDialog;
+                            Find<RadioButton>(set, "rdoVertical").Checked = true;
+                            Find<Button>(set, "btnSubmit").PerformClick();
+                        });
+                    }
+                });
+                Run(() =>
+                {
+                    using (MainForm form = Open(standIn, "trader1", "111111"))
+                    {
+                        string read = null;
+                        Settings(form, set =>
+                        {
+                            read = string.Join(",", Find<ListBox>(set, "lstMyCommodity").Items.Cast<object>().Select(Convert.ToString))
+                                + "|" + Find<CheckBox>(set, "chkShowDialog").Checked + "|" + Find<RadioButton>(set, "rdoVertical").Checked;
+                            set.Close();
+                        });
+                        Assert.Equal("原油|" + showDialog + "|True", read);
+                    }
+                });
+            }
+            finally
+            {
+                // The next start makes the user's settings from the defaults again.
+                System.IO.File.Delete(setFile);
+            }
+        }
+    }
+
+    /// <summary>Delivery of a holding (issue 9, job 6): on its own stand-in, as it takes the whole holding 1001.</summary>
+    public class DeliveryTests : IClassFixture<ReactStandIn>
+    {
+        private readonly ReactStandIn standIn;
+
+        public DeliveryTests(ReactStandIn standIn)
+        {
+            this.standIn = standIn;
+        }
+
+        [Fact]
+        public void Job6_AppliesForDeliveryOfAHoldingFromF5()
+        {
+            Run(() =>
+            {
+                using (MainForm form = Open(standIn, "trader1", "111111"))
+                {
+                    DataGridView apply = Grid(form, "dgvDeliveryApply");
+                    Press(form, Keys.F9);
+                    Pump(() => apply.Rows.Count > 0);
+                    int before = apply.Rows.Count;
+                    DataGridView detail = Grid(form, "dgvHoldDetailF5");
+                    Press(form, Keys.F5);
+                    Pump(() => Column(detail, "HoldID").Contains("1001"));
+                    // The bought silver 1001: a buyer names no bills; the confirmation and result boxes get OK.
+                    MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, Column(detail, "HoldID").IndexOf("1001"), MouseButtons.Right);
+                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDeliveryApplyF5").PerformClick(), box =>
+                    {
+                        if (!(box is ReactTradeView.Delivery.DeliveryApplyForm))
+                        {
+                            box.DialogResult = DialogResult.OK;
+                            return;
+                        }
+                        Button applyButton = Find<Button>(box, "btnApply");
+                        if (applyButton.Enabled)
+                        {
+                            applyButton.Enabled = false;
+                            box.BeginInvoke((Action)(() => { applyButton.Enabled = true; applyButton.PerformClick(); }));
+                        }
+                    });
+                    Assert.Contains(boxes, b => b.Contains("交收申请成功"));
+                    // The whole holding is applied for: it leaves F5, and F9 lists the application.
+                    Pump(() => !Column(detail, "HoldID").Contains("1001"), "holding gone");
+                    Press(form, Keys.F9);
+                    Pump(() => apply.Rows.Count == before + 1, "application listed");
+                }
+            });
+        }
+
+        [Fact]
+        public void Job6_DelistDeliveryFromTheQuoteGrid()
+        {
+            Run(() =>
+            {
+                using (MainForm form = Open(standIn, "trader1", "111111"))
+                {
+                    DataGridView apply = Grid(form, "dgvDeliveryApply");
+                    Press(form, Keys.F9);
+                    Pump(() => apply.Rows.Count > 0);
+                    int before = apply.Rows.Count;
+                    // A listing row of the quote grid that buys (a buyer names no bills).
+                    DataGridView hq = Grid(form, "dgvHQ");
+                    int row = hq.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Convert.ToString(r.Cells["DaySurplusNum"].Value) != ""
+                        && Convert.ToString(r.Cells["HQBuySell"].Value) == ReactTradeView.Library.ReaderResourceObject.GetResourceString("HQBuySell1"));
+                    Assert.True(row >= 0);
+                    MouseDown(form, "dgvHQ_CellMouseDown", 0, row, MouseButtons.Right);
+                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDelistDelivery").PerformClick(), box =>
+                    {
+                        if (!(box is DelistDelivery))
+                        {
+                            box.DialogResult = DialogResult.OK;
+                            return;
+                        }
+                        Button delivery = Find<Button>(box, "btnDelivery");
+                        if (delivery.Enabled)
+                        {
+                            Find<NumericUpDown>(box, "numericUpDownQty").Value = 1;
+                            delivery.Enabled = false;
+                            box.BeginInvoke((Action)(() => { delivery.Enabled = true; delivery.PerformClick(); }));
+                        }
+                    });
+                    Assert.Contains(boxes, b => b.Contains("交收申请成功"));
+                    Press(form, Keys.F9);
+                    Pump(() => apply.Rows.Count == before + 1, "application listed");
                 }
             });
         }

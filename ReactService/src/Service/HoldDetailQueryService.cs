@@ -97,16 +97,21 @@ namespace ReactService.Service
         }
 
         /// <summary>
-        /// 取得内存中的持仓明细(最后一次查询的结果)
+        /// 查询持仓明细(同步): the forced refresh after a trade; queries the server and returns the merged list
         /// </summary>
-        /// <returns>持仓明细, null before the first query</returns>
+        /// <returns>持仓明细, null when the query failed</returns>
         public List<HoldDetailCollectionVO> GetHoldDetailViewInfo()
         {
-            UserDataVO userData = ReactMemoryData.GetInstance().GetUserDataInfo();
-            lock (userData)
+            try
             {
-                return (List<HoldDetailCollectionVO>)userData.HtDataInfo[EUserDataName.HoldDetailData.ToString()];
+                int newCount;
+                return QueryHoldDetail(out newCount);
             }
+            catch (Exception err)
+            {
+                ReactMemoryData.GetInstance().ReactLogger.Error(err.Message);
+            }
+            return null;
         }
     }
 }

@@ -391,8 +391,9 @@ namespace TradeServer.Protocols
         public static object SpotDeliveryApply(Request r)
         {
             if (r["BS"] != "1" && r["BS"] != "2") return Reply.Error(BuySellWrong, "买卖方向不正确");
-            // The listing taken is the counterparty's (BI) for the commodity on the other side.
-            Row listing = r.State.Table("ReactSpotPending").FirstOrDefault(p => p["COI"] == r["COI"] && p["BI"] == r["BI"] && p["BS"] != r["BS"]);
+            // The listing taken is the counterparty's (BI) for the commodity: the service sends the
+            // taker's side, the window's DelistDelivery the side of the listing row it was opened on.
+            Row listing = r.State.Table("ReactSpotPending").FirstOrDefault(p => p["COI"] == r["COI"] && p["BI"] == r["BI"]);
             if (listing == null) return Reply.Error(ListingUnknown, "挂牌信息不存在");
             long quantity = r.Long("DQ");
             if (quantity <= 0) return Reply.Error(QuantityWrong, "委托数量不正确");
