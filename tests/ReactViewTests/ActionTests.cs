@@ -85,6 +85,48 @@ namespace ReactViewTests
         }
 
         [Fact]
+        public void Job2_LimitDelistFromTheQuoteGridAndACardTradesAtTheGivenPrice()
+        {
+            Run(() =>
+            {
+                using (MainForm form = Open(standIn, "trader1", "111111"))
+                {
+                    DataGridView trades = Grid(form, "dgvTradeF4");
+                    Press(form, Keys.F4);
+                    Pump(() => trades.Rows.Count > 0);
+                    int before = Column(trades, "TradeNo").Count;
+                    // 指价摘牌单 from the quote grid (right-click on the sell price of the first row), then from
+                    // the first quote card's menu; each time with a price of one's own.
+                    MouseDown(form, "dgvHQ_CellMouseDown", 4, 0, MouseButtons.Right);
+                    var card = AllControls(form).OfType<ReactTradeView.MyControl.TraderControlLib>().First(c => c.Visible);
+                    foreach (ToolStripMenuItem menu in new[] { Field<ToolStripMenuItem>(form, "tsmZJOpenWarehouseHQ"), Field<ToolStripMenuItem>(card, "tsmZJOpenWarehouseHQCard") })
+                    {
+                        decimal price = 0;
+                        Answering(() => menu.PerformClick(), box =>
+                        {
+                            DelistForm delist = box as DelistForm;
+                            if (delist == null)
+                            {
+                                box.Close();
+                                return;
+                            }
+                            Assert.Equal("指价摘牌单", delist.Text);
+                            NumericUpDown limit = Find<NumericUpDown>(delist, "nudUpDownPrice");
+                            Assert.True(limit.Enabled);
+                            price = limit.Value = limit.Value - 1;
+                            Find<NumericUpDown>(delist, "nudUpDownQty").Value = 1;
+                            Find<CheckBox>(delist, "chkBoxConfirm").Checked = false;
+                            Find<Button>(delist, "btnSubmit").PerformClick();
+                        });
+                        before++;
+                        Pump(() => Column(trades, "TradeNo").Count == before, menu.Name);
+                        Assert.Contains((double)price, Column(trades, "TradePrice").Select(Convert.ToDouble));
+                    }
+                }
+            });
+        }
+
+        [Fact]
         public void Job3_MarketCloseOfOneHoldingFromF5()
         {
             Run(() =>
@@ -433,6 +475,73 @@ namespace ReactViewTests
                 // The next start makes the user's settings from the defaults again.
                 System.IO.File.Delete(setFile);
             }
+        }
+
+        [Fact]
+        public void Job9_GridMenuOfF5HidesAColumnSavesTheLayoutExportsAndSortsByHeader()
+        {
+            string items = AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/ReactItems/";
+            string[] inis = { items + "ReactHoldDetailItemF5.ini", items + "ReactHoldDetaiMemberlItemF5.ini" };
+            string[] shipped = inis.Select(System.IO.File.ReadAllText).ToArray();
+            string xls = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ReactViewTests_" + Guid.NewGuid().ToString("N") + ".xls");
+            try
+            {
+                Run(() =>
+                {
+                    using (MainForm form = Open(standIn, "trader1", "111111"))
+                    {
+                        DataGridView detail = Grid(form, "dgvHoldDetailF5");
+                        Press(form, Keys.F5);
+                        Pump(() => Column(detail, "HoldID").Count >= 2);
+                        ContextMenuStrip menu = Field<ContextMenuStrip>(form, "contextMenuStripHoldDetailF5");
+                        Func<string, ToolStripMenuItem> item = key => menu.Items.OfType<ToolStripMenuItem>()
+                            .Single(i => i.Text == ReactTradeView.Library.ReaderResourceObject.GetResourceString(key));
+                        // 显示项 → 开仓时间 unticked hides the column; 保存列宽 writes the layout.
+                        ToolStripMenuItem openTime = (ToolStripMenuItem)item("ShowItems").DropDownItems["OpenTime"];
+                        openTime.PerformClick();
+                        Assert.False(openTime.Checked);
+                        Assert.False(detail.Columns["OpenTime"].Visible);
+                        item("SavePlotItem").PerformClick();
+                        // 数据导出 → 导出为Excel: the save dialog gets the path, the result box is closed.
+                        var boxes = Answering(() => item("DataExport").DropDownItems["XLS"].PerformClick(), box => SaveAs(box, xls));
+                        Assert.Contains(boxes, b => b.Contains("导出完毕"));
+                        Assert.True(new System.IO.FileInfo(xls).Length > 0);
+                        // A click on the 合同号 header sorts the rows, a second click the other way round.
+                        MouseDown(form, "dgvHoldDetailF5_ColumnHeaderMouseClick", detail.Columns["HoldID"].Index, -1, MouseButtons.Left);
+                        var first = Column(detail, "HoldID").Select(long.Parse).ToList();
+                        MouseDown(form, "dgvHoldDetailF5_ColumnHeaderMouseClick", detail.Columns["HoldID"].Index, -1, MouseButtons.Left);
+                        var second = Column(detail, "HoldID").Select(long.Parse).ToList();
+                        Assert.True(first.SequenceEqual(first.OrderBy(h => h)) || first.SequenceEqual(first.OrderByDescending(h => h)));
+                        Assert.Equal(Enumerable.Reverse(first), second);
+                    }
+                    // The next start reads the saved layout.
+                    using (MainForm form = Open(standIn, "trader1", "111111"))
+                    {
+                        Assert.False(Grid(form, "dgvHoldDetailF5").Columns["OpenTime"].Visible);
+                    }
+                });
+            }
+            finally
+            {
+                for (int i = 0; i < inis.Length; i++)
+                {
+                    System.IO.File.WriteAllText(inis[i], shipped[i]);
+                }
+                System.IO.File.Delete(xls);
+            }
+        }
+
+        /// <summary>Answers Mono's save dialog with the path (file-name box, then Save); closes any other box.</summary>
+        private static void SaveAs(Form box, string path)
+        {
+            ComboBox name = AllControls(box).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle != ComboBoxStyle.DropDownList);
+            if (name == null)
+            {
+                box.Close();
+                return;
+            }
+            name.Text = path;
+            AllControls(box).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
         }
     }
 
