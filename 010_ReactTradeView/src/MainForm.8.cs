@@ -605,20 +605,20 @@ namespace ReactTradeView
                         int iAlertLeft;
 
                         Rectangle workingArea = new Rectangle();
-                        // SPI_GETWORKAREA gives the desktop area without the taskbar. Taking the
-                        // form size away from it places the popup in the bottom-right corner.
-                        AlertSystemApi.SystemParametersInfo(AlertSystemApi.SPI_GETWORKAREA, 0, ref workingArea, 0);
+                        // The working area is the desktop area without the taskbar. Taking the
+                        // form size away from its right and bottom places the popup in the
+                        // bottom-right corner.
+                        workingArea = Screen.PrimaryScreen.WorkingArea;
 
                         Rectangle alertMessageFormBounds = this.alertMessageForm.Bounds;
-                        iAlertLeft = workingArea.Width - alertMessageFormBounds.Width;
-                        iAlertTop = workingArea.Height - alertMessageFormBounds.Height;
+                        iAlertLeft = workingArea.Right - alertMessageFormBounds.Width;
+                        iAlertTop = workingArea.Bottom - alertMessageFormBounds.Height;
 
-                        // The form is shown first so that Handle is created before MoveWindow uses
-                        // it. The final argument 1 asks for a repaint.
+                        // The form is shown first and then moved to the corner.
                         this.alertMessageForm.Show();
 
-                        AlertSystemApi.MoveWindow(this.alertMessageForm.Handle.ToInt32(), iAlertLeft, iAlertTop,
-                            this.alertMessageForm.Width, this.alertMessageForm.Height, 0x0001);
+                        this.alertMessageForm.SetBounds(iAlertLeft, iAlertTop,
+                            this.alertMessageForm.Width, this.alertMessageForm.Height);
 
                         #endregion
                     }

@@ -348,6 +348,65 @@ namespace ReactViewTests
             });
         }
 
+        [Fact]
+        public void Job7_AQuoteCrossingTheAlertPriceShowsAlertMessage()
+        {
+            Logon(standIn, "trader1", "111111");
+            string config = AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/trader1";
+            System.IO.File.Delete(config + "alert.xml");
+            System.IO.File.Delete(config + "alertMessage.xml");
+            try
+            {
+                Run(() =>
+                {
+                    using (MainForm form = Open(standIn, "trader1", "111111"))
+                    {
+                        DataGridView alerts = Grid(form, "dgvAlertInfo");
+                        Press(form, Keys.F10);
+                        // 白银买价大于 4300 in a window, valid the whole day.
+                        Answering(() => Field<ToolStripMenuItem>(form, "tsmCreate").PerformClick(), box =>
+                        {
+                            if (!(box is AlertSet))
+                            {
+                                box.DialogResult = DialogResult.OK;
+                                return;
+                            }
+                            Find<ComboBox>(box, "cboAlertType").SelectedIndex = 0;
+                            ComboBox item = Find<ComboBox>(box, "cboAlertItem");
+                            item.SelectedIndex = item.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "AG01");
+                            Find<ComboBox>(box, "cboAlertCondition").SelectedIndex = 0;
+                            Find<TextBox>(box, "txtThreshold").Text = "4300";
+                            Find<CheckBox>(box, "chkShowForm").Checked = true;
+                            Find<DateTimePicker>(box, "dtStartTime").Value = DateTime.Today;
+                            Find<DateTimePicker>(box, "dtEndTime").Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+                            Button sure = Find<Button>(box, "btnSure");
+                            if (sure.Enabled)
+                            {
+                                sure.Enabled = false;
+                                box.BeginInvoke((Action)(() => { sure.Enabled = true; sure.PerformClick(); }));
+                            }
+                        });
+                        Pump(() => alerts.Rows.Count == 1, "alert listed");
+                        Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is AlertMessage);
+                        lock (standIn.Server.State.Sync)
+                        {
+                            standIn.Server.State.Table("ReactQuote").Single(q => q["C"] == "AG01")["B"] = "4350";
+                        }
+                        Pump(() => Application.OpenForms.Cast<Form>().Any(f => f is AlertMessage && f.Visible), "alert shown");
+                        Form shown = Application.OpenForms.Cast<Form>().First(f => f is AlertMessage);
+                        Assert.Equal("预警提示", shown.Text);
+                        Assert.Contains("白银买价大于4300", Grid(shown, "dataGridYJMessage").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["AlertCondition"].Value)));
+                        shown.Close();
+                    }
+                });
+            }
+            finally
+            {
+                System.IO.File.Delete(config + "alert.xml");
+                System.IO.File.Delete(config + "alertMessage.xml");
+            }
+        }
+
         /// <summary>A window registered for the market-analysis form: records the messages it receives.</summary>
         private sealed class Receiver : Form
         {
@@ -590,6 +649,24 @@ namespace ReactViewTests
                     Pump(() => !Column(detail, "HoldID").Contains("1001"), "holding gone");
                     Press(form, Keys.F9);
                     Pump(() => apply.Rows.Count == before + 1, "application listed");
+                }
+            });
+        }
+
+        [Fact]
+        public void Job6_ListingDetailFromTheQuoteGridShowsTheListing()
+        {
+            Run(() =>
+            {
+                using (MainForm form = Open(standIn, "trader1", "111111"))
+                {
+                    DataGridView hq = Grid(form, "dgvHQ");
+                    Pump(() => hq.Rows.Count > 0);
+                    DataGridViewRow listing = hq.Rows[0];
+                    MouseDown(form, "dgvHQ_CellMouseDown", 0, 0, MouseButtons.Right);
+                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDelistDetail").PerformClick(), box => box.Close());
+                    string[] shown = { "GuaPaiID", "CommodityName", "SurplusNum" };
+                    Assert.Contains(boxes, b => shown.All(c => b.Split('|').Contains(Convert.ToString(listing.Cells[c].Value))));
                 }
             });
         }

@@ -32,7 +32,9 @@ namespace ReactTradeView.DialogForm
         private void AlertMessage_Load(object sender, EventArgs e)
         {
             //禁止移动窗体
-            IntPtr hMenu = ReactTradeView.Library.AlertSystemApi.GetSystemMenu(this.Handle, false);
+            // user32 exists only on Windows; under Mono the call throws and Load would stop before
+            // the messages are bound, so the system menu is left alone there.
+            IntPtr hMenu = Environment.OSVersion.Platform == PlatformID.Win32NT ? ReactTradeView.Library.AlertSystemApi.GetSystemMenu(this.Handle, false) : IntPtr.Zero;
             if (hMenu != IntPtr.Zero)
             {
                 // 0xF010 is the system menu's Move command; removing it stops the window being

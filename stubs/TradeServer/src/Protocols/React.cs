@@ -2,6 +2,7 @@
 // Tables (react.xml), columns named by wire tag, U = owner:
 //   ReactSystem       SS DAY                          (system status, trade day yyyyMMdd)
 //   ReactCommodity    COI CON MPM CTS MAV ... (every CommodityCollectionVO tag; flags "0"/"1")
+//   ReactYanQi        COI STEPV STEPL YAA YAV (late-fee steps, sent as YARS/YAS inside each commodity)
 //   ReactQuote        C H L LT B S T BQ SQ BLQ SLQ MS DP SDP MF WH LTT BASE MBD MSD SMBD SMSD
 //                     (binary quotes; BASE and the four spreads are the member layout)
 //   ReactFirm         U + FirmInfoQueryResultVO tags (IF RM ORF US ...)
@@ -108,7 +109,14 @@ namespace TradeServer.Protocols
         [Protocol("commodity_query")]
         public static object CommodityQuery(Request r)
         {
-            return Reply.List(r.State.Table("ReactCommodity").Where(c => r.Matches(c, "COI")));
+            // Each commodity carries its late-fee steps (YARS, one YAS per step of ReactYanQi).
+            XElement[] reply = Reply.List(r.State.Table("ReactCommodity").Where(c => r.Matches(c, "COI")));
+            foreach (XElement rec in reply[1].Elements("REC"))
+            {
+                rec.Add(new XElement("YARS", r.State.Table("ReactYanQi").Where(y => y["COI"] == (string)rec.Element("COI"))
+                    .Select(y => new XElement("YAS", Reply.Tag("STEPV", y["STEPV"]), Reply.Tag("STEPL", y["STEPL"]), Reply.Tag("YAA", y["YAA"]), Reply.Tag("YAV", y["YAV"])))));
+            }
+            return reply;
         }
 
         [Protocol("firm_info")]
