@@ -85,6 +85,39 @@ namespace ReactViewTests
         }
 
         [Fact]
+        public void Job2_MarketDelistFromAQuoteCardButton()
+        {
+            Run(() =>
+            {
+                using (MainForm form = Open(standIn, "trader1", "111111"))
+                {
+                    DataGridView trades = Grid(form, "dgvTradeF4");
+                    Press(form, Keys.F4);
+                    Pump(() => trades.Rows.Count > 0);
+                    int before = Column(trades, "TradeNo").Count;
+                    // The sell button of the first quote card opens the market delist form.
+                    var card = AllControls(form).OfType<ReactTradeView.MyControl.TraderControlLib>().First(c => c.Visible);
+                    bool opened = false;
+                    Answering(() => Find<Button>(card, "btnSell").PerformClick(), box =>
+                    {
+                        DelistForm delist = box as DelistForm;
+                        if (delist == null)
+                        {
+                            box.Close();
+                            return;
+                        }
+                        opened = true;
+                        Find<NumericUpDown>(delist, "nudUpDownQty").Value = 1;
+                        Find<CheckBox>(delist, "chkBoxConfirm").Checked = false;
+                        Find<Button>(delist, "btnSubmit").PerformClick();
+                    });
+                    Assert.True(opened);
+                    Pump(() => Column(trades, "TradeNo").Count == before + 1, "card trade");
+                }
+            });
+        }
+
+        [Fact]
         public void Job2_LimitDelistFromTheQuoteGridAndACardTradesAtTheGivenPrice()
         {
             Run(() =>
@@ -346,6 +379,61 @@ namespace ReactViewTests
                     Pump(() => alerts.Rows.Count == 0, "alert deleted");
                 }
             });
+        }
+
+        [Fact]
+        public void Job7_AlertIsEditedThroughAlertSet()
+        {
+            Logon(standIn, "trader1", "111111");
+            string file = AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/trader1alert.xml";
+            System.IO.File.Delete(file);
+            try
+            {
+                Run(() =>
+                {
+                    using (MainForm form = Open(standIn, "trader1", "111111"))
+                    {
+                        DataGridView alerts = Grid(form, "dgvAlertInfo");
+                        Press(form, Keys.F10);
+                        // 新建 (threshold 4100), then 修改 the listed alert to 4200.
+                        foreach (string threshold in new[] { "4100", "4200" })
+                        {
+                            ToolStripMenuItem item = Field<ToolStripMenuItem>(form, threshold == "4100" ? "tsmCreate" : "tsmChange");
+                            Answering(() => item.PerformClick(), box =>
+                            {
+                                if (!(box is AlertSet))
+                                {
+                                    box.DialogResult = DialogResult.OK;
+                                    return;
+                                }
+                                ComboBox commodity = Find<ComboBox>(box, "cboAlertItem");
+                                if (threshold == "4100")
+                                {
+                                    commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "AG01");
+                                }
+                                // 修改 opens with the saved alert filled in.
+                                Assert.Equal(threshold == "4100" ? "" : "4100|AG01", threshold == "4100" ? "" : Find<TextBox>(box, "txtThreshold").Text + "|" + ((CBListItemVO)commodity.SelectedItem).Key);
+                                Find<TextBox>(box, "txtThreshold").Text = threshold;
+                                Find<DateTimePicker>(box, "dtStartTime").Value = DateTime.Today;
+                                Find<DateTimePicker>(box, "dtEndTime").Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+                                Button sure = Find<Button>(box, "btnSure");
+                                if (sure.Enabled)
+                                {
+                                    sure.Enabled = false;
+                                    box.BeginInvoke((Action)(() => { sure.Enabled = true; sure.PerformClick(); }));
+                                }
+                            });
+                            Pump(() => alerts.Rows.Count == 1 && Convert.ToString(alerts.Rows[0].Cells["AlertCondition"].Value).EndsWith(threshold), "alert " + threshold);
+                            MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
+                        }
+                    }
+                });
+                Assert.Contains("<AlertThreshold>4200</AlertThreshold>", System.IO.File.ReadAllText(file));
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
         }
 
         [Fact]
