@@ -46,7 +46,7 @@ namespace ReactService
 
         /// <summary>
         /// 用户能否交易该商品: only the commodities that the commodity query returned for the
-        /// logged-on user are handled.
+        /// logged-on user are handled, and of those only the favourites when the user saved any.
         /// </summary>
         public static bool HandleMyCommodity(string commodityID)
         {
@@ -55,7 +55,12 @@ namespace ReactService
                 return false;
             }
             Dictionary<string, CommodityCollectionVO> commodityCollection = CommodityCollectionHandle.GetCommodityCollection();
-            return commodityCollection != null && commodityCollection.ContainsKey(commodityID);
+            if (commodityCollection == null || !commodityCollection.ContainsKey(commodityID))
+            {
+                return false;
+            }
+            string[] myCommodityID = ReactMemoryData.GetInstance().MyCommodityID;
+            return myCommodityID == null || myCommodityID.Length == 0 || Array.IndexOf(myCommodityID, commodityID) >= 0;
         }
 
         /// <summary>

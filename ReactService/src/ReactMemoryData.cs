@@ -110,6 +110,11 @@ namespace ReactService
             set { memberType = value; }
         }
 
+        /// <summary>
+        /// 常买品种: the favourites of the user's settings; null shows every commodity.
+        /// </summary>
+        public string[] MyCommodityID { get; set; }
+
         #endregion
         #region 构造函数及单例实现
 

@@ -556,6 +556,12 @@ namespace ReactViewTests
             });
         }
 
+        private static string Listed(MainForm form)
+        {
+            return string.Join(",", Grid(form, "dgvHQ").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["TraderType"].Value) != "现货挂牌")
+                .Select(r => Convert.ToString(r.Cells["CommodityName"].Value)).Distinct());
+        }
+
         /// <summary>Opens UserSet from the toolbar and hands it to answer; other boxes get OK.</summary>
         private static void Settings(MainForm form, Action<Form> answer)
         {
@@ -600,6 +606,10 @@ namespace ReactViewTests
                             Find<RadioButton>(set, "rdoVertical").Checked = true;
                             Find<Button>(set, "btnSubmit").PerformClick();
                         });
+                        // The window keeps only the favourites: one card and the listing rows of 原油
+                        // (the pending spot orders, 现货挂牌, are not filtered).
+                        Pump(() => Field<System.Collections.Generic.Dictionary<string, ReactTradeView.MyControl.TraderControlLib>>(form, "m_MyTradeCtrl").Keys.SequenceEqual(new[] { "OIL01" })
+                            && Listed(form) == "原油", "favourites filter");
                     }
                 });
                 Run(() =>
@@ -614,6 +624,7 @@ namespace ReactViewTests
                             set.Close();
                         });
                         Assert.Equal("原油|" + showDialog + "|True", read);
+                        Assert.Equal("原油", Listed(form));
                     }
                 });
             }

@@ -146,6 +146,7 @@ namespace ReactTradeView.Library
                 {
                     MyCommodityID = null;
                 }
+                ReactMemoryData.GetInstance().MyCommodityID = MyCommodityID;
             }
             catch (Exception ex)
             {

@@ -99,6 +99,18 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
             scrollH.RefreshScroll();
         }
 
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            // An image cell without an image (DBNull from its DataTable) paints empty, as on .NET;
+            // Mono would try to convert DBNull to Image while painting and end the program.
+            if (!e.FormattingApplied && e.Value is DBNull && e.DesiredType == typeof(Image))
+            {
+                e.Value = null;
+                e.FormattingApplied = true;
+            }
+        }
+
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
