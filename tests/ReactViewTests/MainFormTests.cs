@@ -101,9 +101,14 @@ namespace ReactViewTests
                 {
                     DataGridView detail = Grid(form, "dgvHoldDetailF2");
                     Pump(() => Column(detail, "HoldID").Count == 3);
-                    double sum = Column(detail, "FloatingPL").Sum(v => double.Parse(v, CultureInfo.InvariantCulture));
-                    Assert.NotEqual(0, sum);
-                    Pump(() => double.Parse(Find<Label>(form, "labCurDayFLValue").Text, NumberStyles.Any, CultureInfo.InvariantCulture) == sum);
+                    Func<double> sum = () => Column(detail, "FloatingPL").Sum(v => double.Parse(v, CultureInfo.InvariantCulture));
+                    Assert.NotEqual(0, sum());
+                    // The account reply writes this label too; the next quote refresh writes it from the holds.
+                    lock (standIn.Server.State.Sync)
+                    {
+                        standIn.Server.State.Table("ReactQuote").Single(q => q["C"] == "AG01")["B"] = "4048";
+                    }
+                    Pump(() => double.Parse(Find<Label>(form, "labCurDayFLValue").Text, NumberStyles.Any, CultureInfo.InvariantCulture) == sum());
                 }
             });
         }

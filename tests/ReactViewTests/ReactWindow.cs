@@ -69,16 +69,20 @@ namespace ReactViewTests
             {
                 work.Add(() =>
                 {
+                    // An exception the window's message loop meets (on Mono it would end the program) fails the test.
+                    ThreadExceptionEventHandler unhandled = (s, e) => failure = failure ?? e.Exception;
+                    Application.ThreadException += unhandled;
                     try
                     {
                         body();
                     }
                     catch (Exception ex)
                     {
-                        failure = ex;
+                        failure = failure ?? ex;
                     }
                     finally
                     {
+                        Application.ThreadException -= unhandled;
                         done.Set();
                     }
                 });
