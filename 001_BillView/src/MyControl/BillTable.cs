@@ -24,6 +24,17 @@ namespace BillView.MyControl
         }
 
         /// <summary>
+        /// Sets the field only if the ini file defines that column.
+        /// </summary>
+        internal static void SetField(DataRow dataRow, string column, object value)
+        {
+            if (dataRow.Table.Columns.Contains(column))
+            {
+                dataRow[column] = value;
+            }
+        }
+
+        /// <summary>
         /// Each field is copied only if the ini file defines that column. Unit is read from
         /// CommodityUnit; BillStyle shows the resource text "BillStyle{BillType}" and BillStyleValue
         /// the code itself.
@@ -31,46 +42,16 @@ namespace BillView.MyControl
         internal static DataRow AddBillRow(DataTable dataTable, long billID, string breedName, string warehouseID, double commodityQty, string commodityUnit, short billType, string warehouseVoucherID, string createTime, string updateTime)
         {
             DataRow dataRow = dataTable.NewRow();
-            if (dataTable.Columns.Contains("BillID"))//仓单号
-            {
-                dataRow["BillID"] = billID;
-            }
-            if (dataTable.Columns.Contains("BreedName"))//品种名称
-            {
-                dataRow["BreedName"] = breedName;
-            }
-            if (dataTable.Columns.Contains("WarehouseID"))//仓库编号
-            {
-                dataRow["WarehouseID"] = warehouseID;
-            }
-            if (dataTable.Columns.Contains("CommodityQty"))//商品数量
-            {
-                dataRow["CommodityQty"] = commodityQty;
-            }
-            if (dataTable.Columns.Contains("Unit"))//单位
-            {
-                dataRow["Unit"] = commodityUnit;
-            }
-            if (dataTable.Columns.Contains("BillStyle"))//仓单类型
-            {
-                dataRow["BillStyle"] = Library.ReaderResourceObject.GetResourceString(string.Format("BillStyle{0}", billType));
-            }
-            if (dataTable.Columns.Contains("BillStyleValue"))//仓单类型值
-            {
-                dataRow["BillStyleValue"] = billType;
-            }
-            if (dataTable.Columns.Contains("WarehouseVoucherID"))//仓库凭证号
-            {
-                dataRow["WarehouseVoucherID"] = warehouseVoucherID;
-            }
-            if (dataTable.Columns.Contains("CreateTime"))//创建时间
-            {
-                dataRow["CreateTime"] = createTime;
-            }
-            if (dataTable.Columns.Contains("UpdateTime"))//最后修改时间
-            {
-                dataRow["UpdateTime"] = updateTime;
-            }
+            SetField(dataRow, "BillID", billID);//仓单号
+            SetField(dataRow, "BreedName", breedName);//品种名称
+            SetField(dataRow, "WarehouseID", warehouseID);//仓库编号
+            SetField(dataRow, "CommodityQty", commodityQty);//商品数量
+            SetField(dataRow, "Unit", commodityUnit);//单位
+            SetField(dataRow, "BillStyle", Library.ReaderResourceObject.GetResourceString(string.Format("BillStyle{0}", billType)));//仓单类型
+            SetField(dataRow, "BillStyleValue", billType);//仓单类型值
+            SetField(dataRow, "WarehouseVoucherID", warehouseVoucherID);//仓库凭证号
+            SetField(dataRow, "CreateTime", createTime);//创建时间
+            SetField(dataRow, "UpdateTime", updateTime);//最后修改时间
             dataTable.Rows.Add(dataRow);
             return dataRow;
         }
