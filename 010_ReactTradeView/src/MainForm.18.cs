@@ -114,25 +114,11 @@ namespace ReactTradeView
         /// </summary>
         private void QueryHoldDetailF2()
         {
-            WaitCallback callback = new WaitCallback(FillHoldDetailCallbackF2);
             if (holdDetailQueryServiceF2 == null)
             {
                 holdDetailQueryServiceF2 = new HoldDetailQueryService();
             }
-            try
-            {
-                holdDetailQueryServiceF2.QueryHoldDetailByAsync(callback);
-            }
-            catch (Exception exp)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("查询F2合同明细出错：错误原因为：" + exp.Message);
-            }
-        }
-
-        private void FillHoldDetailCallbackF2(object o)
-        {
-            SendOrPostCallback callback = new SendOrPostCallback(FillHoldDetailF2);
-            synchronizationContest.Send(callback, o);
+            QueryByAsync(holdDetailQueryServiceF2.QueryHoldDetailByAsync, FillHoldDetailF2, "查询F2合同明细出错：错误原因为：");
         }
 
         /// <summary>
@@ -476,18 +462,12 @@ namespace ReactTradeView
                 condition.StopLossPrice = isLoss ? 0 : ConvertType.StrToDouble(row.Cells["StopLossPrice"].Value.ToString());
                 condition.StopProfitPrice = isLoss ? ConvertType.StrToDouble(row.Cells["StopProfitPrice"].Value.ToString()) : 0;
                 SetLossProfitService service = new SetLossProfitService();
-                service.SetLossProfitByAsync(condition, new WaitCallback(WithdrawLossProfitCallback));
+                service.SetLossProfitByAsync(condition, SendToUI(WithdrawLossProfitMessage));
             }
             catch (Exception ex)
             {
                 ReactMemoryData.GetInstance().ReactLogger.Error("撤销止损止盈出错，错误原因：" + ex.Message);
             }
-        }
-
-        private void WithdrawLossProfitCallback(object o)
-        {
-            SendOrPostCallback callback = new SendOrPostCallback(WithdrawLossProfitMessage);
-            synchronizationContest.Send(callback, o);
         }
 
         /// <summary>
@@ -565,25 +545,11 @@ namespace ReactTradeView
         /// </summary>
         private void QueryTrade()
         {
-            WaitCallback queryCallback = new WaitCallback(FillTradeCallback);
             if (tradeQueryService == null)
             {
                 tradeQueryService = new TradeQueryService();
             }
-            try
-            {
-                tradeQueryService.QueryTradeByAsync(queryCallback);
-            }
-            catch (Exception ex)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("查询成交数据出错，错误原因：" + ex.Message);
-            }
-        }
-
-        private void FillTradeCallback(object o)
-        {
-            SendOrPostCallback resultCallBack = new SendOrPostCallback(FillTrade);
-            synchronizationContest.Send(resultCallBack, o);
+            QueryByAsync(tradeQueryService.QueryTradeByAsync, FillTrade, "查询成交数据出错，错误原因：");
         }
 
         /// <summary>
@@ -820,6 +786,33 @@ namespace ReactTradeView
             catch (Exception ex)
             {
                 ReactMemoryData.GetInstance().ReactLogger.Error("报价牌下单出错，错误原因：" + ex.Message);
+            }
+        }
+
+        #endregion
+
+        #region 异步查询
+
+        /// <summary>
+        /// 服务的回调在非UI线程上调用：经 SynchronizationContext 交给界面线程上的 fill 处理结果
+        /// </summary>
+        private WaitCallback SendToUI(SendOrPostCallback fill)
+        {
+            return o => synchronizationContest.Send(fill, o);
+        }
+
+        /// <summary>
+        /// 发出异步查询 query，结果在界面线程上交给 fill；发出查询出错时记日志（errorMessage 后接错误原因）
+        /// </summary>
+        private void QueryByAsync(Action<WaitCallback> query, SendOrPostCallback fill, string errorMessage)
+        {
+            try
+            {
+                query(SendToUI(fill));
+            }
+            catch (Exception ex)
+            {
+                ReactMemoryData.GetInstance().ReactLogger.Error(errorMessage + ex.Message);
             }
         }
 
