@@ -88,6 +88,8 @@ namespace ReactTradeView.DialogForm
             this.nudUpDownPrice = new OwnDrawControl.Zenvovel.Control.MyNumericUpDown.NumericUpDownEx();
             this.labQty = new System.Windows.Forms.Label();
             this.nudUpDownQty = new OwnDrawControl.Zenvovel.Control.MyNumericUpDown.NumericUpDownEx();
+            this.BeginInitializeOrderForm(this.labCommodity, this.txtCommodity, this.labOtherID, this.txtOtherID, this.labBuySell, this.txtBuySell,
+                                          this.labPrice, this.nudUpDownPrice, this.labQty, this.nudUpDownQty);
             // 
             // labCommodity
             // 
@@ -178,8 +180,7 @@ namespace ReactTradeView.DialogForm
             // 
             // DelistForm
             // 
-            this.InitializeOrderForm("DelistForm", "摘牌单", this.labCommodity, this.txtCommodity, this.labOtherID, this.txtOtherID, this.labBuySell, this.txtBuySell,
-                                     this.labPrice, this.nudUpDownPrice, this.labQty, this.nudUpDownQty);
+            this.EndInitializeOrderForm("DelistForm", "摘牌单");
             this.Load += new System.EventHandler(this.DelistForm_Load);
         }
 

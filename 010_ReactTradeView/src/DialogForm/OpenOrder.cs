@@ -56,6 +56,8 @@ namespace ReactTradeView.DialogForm
             this.nudUpDownQty = new OwnDrawControl.Zenvovel.Control.MyNumericUpDown.NumericUpDownEx();
             this.labelTrader = new System.Windows.Forms.Label();
             this.cboTrader = new System.Windows.Forms.TextBox();
+            this.BeginInitializeOrderForm(this.labCommodity, this.cboCommodity, this.labBuySell, this.rdoButtonBuy, this.rdoButtonSell,
+                                          this.labPrice, this.txtBoxPrice, this.labQty, this.nudUpDownQty, this.labelTrader, this.cboTrader);
             // 
             // labCommodity
             // 
@@ -159,8 +161,7 @@ namespace ReactTradeView.DialogForm
             // 
             // OpenOrder
             // 
-            this.InitializeOrderForm("OpenOrder", "市价建仓单", this.labCommodity, this.cboCommodity, this.labBuySell, this.rdoButtonBuy, this.rdoButtonSell,
-                                     this.labPrice, this.txtBoxPrice, this.labQty, this.nudUpDownQty, this.labelTrader, this.cboTrader);
+            this.EndInitializeOrderForm("OpenOrder", "市价建仓单");
             this.Load += new System.EventHandler(this.OpenOrder_Load);
         }
 

@@ -77,9 +77,10 @@ namespace ReactTradeView.DialogForm
         }
 
         /// <summary>
-        /// 建立共有的控件和窗口属性：面板里先放各窗口自己的控件 rows，再放下单确认、状态、确定和取消按钮
+        /// 建立共有的控件并暂停布局：面板里先放各窗口自己的控件 rows，再放下单确认、状态、确定和取消按钮。
+        /// 各窗口随后设置 rows 的属性，最后调用 EndInitializeOrderForm
         /// </summary>
-        protected void InitializeOrderForm(string name, string text, params Control[] rows)
+        protected void BeginInitializeOrderForm(params Control[] rows)
         {
             this.components = new System.ComponentModel.Container();
             this.panOpen = new System.Windows.Forms.Panel();
@@ -138,9 +139,13 @@ namespace ReactTradeView.DialogForm
             this.btnCancel.TabIndex = 14;
             this.btnCancel.Text = "取消";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
-            // 
-            // 窗口
-            // 
+        }
+
+        /// <summary>
+        /// 设置窗口属性并恢复布局
+        /// </summary>
+        protected void EndInitializeOrderForm(string name, string text)
+        {
             this.ClientSize = new System.Drawing.Size(340, 270);
             this.Controls.Add(this.panOpen);
             this.KeyPreview = true;
