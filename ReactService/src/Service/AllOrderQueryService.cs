@@ -1,12 +1,12 @@
-using System;
 using System.Collections.Generic;
 using System.Threading;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
 using ReactProtocol.Zenvovel.VO.ReactRequestVO;
 using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
+using ReactProtocol.Zenvovel.VO.ReactResultVO;
 using ReactService.Enum;
 using ReactService.VO;
-using SYSCommon;
 using SYSCommon.VO.CommonVO;
 
 namespace ReactService.Service
@@ -15,22 +15,20 @@ namespace ReactService.Service
     /// 委托查询服务: an incremental query; the server sends the rows changed since the update time
     /// of the last reply, and they are merged into the user's cached list.
     /// </summary>
-    public class AllOrderQueryService
+    public class AllOrderQueryService : IncrementalQueryService<OrderInfoCollectionVO>
     {
+        public AllOrderQueryService()
+            : base("委托查询", EUserDataName.OrderData, x => x.OrderNO.ToString(), null)
+        {
+        }
+
         /// <summary>
         /// 委托查询(异步)
         /// </summary>
         /// <param name="callback">回调函数: called with the user's whole list, or null when the query failed</param>
         public void QueryAllOrderAsync(WaitCallback callback)
         {
-            if (callback == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("委托查询异步出错，参数callback值为空");
-                return;
-            }
-            WaitCallStateVO stateVO = new WaitCallStateVO();
-            stateVO.CallBack = callback;
-            ThreadPool.QueueUserWorkItem(new WaitCallback(QueryAllOrderState), stateVO);
+            QueryAsync(callback, false);
         }
 
         /// <summary>
@@ -40,101 +38,25 @@ namespace ReactService.Service
         /// <param name="callback">回调函数: called with the user's whole list, or null when the query failed</param>
         public void QueryMuchAllOrderAsync(WaitCallback callback)
         {
-            if (callback == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("委托查询异步出错，参数callback值为空");
-                return;
-            }
-            WaitCallStateVO stateVO = new WaitCallStateVO();
-            stateVO.CallBack = callback;
-            ThreadPool.QueueUserWorkItem(new WaitCallback(TryQueryAllOrderState), stateVO);
+            QueryAsync(callback, true);
         }
 
-        private void TryQueryAllOrderState(object o)
+        protected override void SetUpdateTime(UserDataVO userData, string updateTime)
         {
-            try
-            {
-                WaitCallStateVO state = (WaitCallStateVO)o;
-                List<OrderInfoCollectionVO> list = null;
-                for (int i = 0; i < Constans.TRYCOUNT; i++)
-                {
-                    int newCount;
-                    list = QueryAllOrder(out newCount);
-                    if (list == null || newCount > 0)
-                    {
-                        break;
-                    }
-                    Thread.Sleep(Constans.TRYINTERVAL);
-                }
-                state.CallBack(list);
-            }
-            catch (Exception err)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error(err.Message);
-            }
+            userData.OrderUpdateTime = updateTime;
         }
 
-        private void QueryAllOrderState(object o)
+        protected override ResultVO Send(UserInfoVO userInfo, UserDataVO userData, out List<OrderInfoCollectionVO> rows, out string newUpdateTime)
         {
-            try
-            {
-                WaitCallStateVO state = (WaitCallStateVO)o;
-                int newCount;
-                List<OrderInfoCollectionVO> list = QueryAllOrder(out newCount);
-                state.CallBack(list);
-            }
-            catch (Exception err)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error(err.Message);
-            }
-        }
-
-        /// <summary>
-        /// 委托查询
-        /// </summary>
-        /// <param name="newCount">返回包中的记录数</param>
-        /// <returns>合并后的列表, null when the query failed</returns>
-        private List<OrderInfoCollectionVO> QueryAllOrder(out int newCount)
-        {
-            newCount = 0;
-            UserInfoVO userInfo = CommonMemoryData.GetInstance().GetCurUserInfo();
-            if (userInfo == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("委托查询出错，用户信息为空");
-                return null;
-            }
-            UserDataVO userData = ReactMemoryData.GetInstance().GetUserDataInfo();
             OrderQueryRequestVO reqVO = new OrderQueryRequestVO();
             reqVO.UserID = userInfo.UserID;
             reqVO.SessionID = userInfo.UserLogoedInfo.SessionID;
             reqVO.UpdateTime = userData.OrderUpdateTime;
             OrderQueryResponseVO repVO = (OrderQueryResponseVO)ReactMemoryData.GetInstance().GetResponseVO(reqVO);
-            if (repVO == null || repVO.Result == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("委托查询出错，返回包为空");
-                return null;
-            }
-            if (repVO.Result.RetCode < 0)
-            {
-                ReactMemoryData.GetInstance().SetRetMessage(repVO.Result);
-                ReactMemoryData.GetInstance().ReactLogger.Error(string.Format("委托查询出错：{0}({1})", repVO.Result.RetMessage, repVO.Result.RetCode));
-                return null;
-            }
-            lock (userData)
-            {
-                List<OrderInfoCollectionVO> newList = new List<OrderInfoCollectionVO>();
-                if (repVO.ResultList != null && repVO.ResultList.OrderList != null)
-                {
-                    newList = repVO.ResultList.OrderList;
-                }
-                newCount = newList.Count;
-                List<OrderInfoCollectionVO> list = CommonMethod.MergeList(
-                    (List<OrderInfoCollectionVO>)userData.HtDataInfo[EUserDataName.OrderData.ToString()], newList,
-                    x => x.OrderNO.ToString(), null);
-                userData.HtDataInfo[EUserDataName.OrderData.ToString()] = list;
-                userData.OrderUpdateTime = repVO.Result.UpdateTime;
-                return list;
-            }
+            OrderQueryResultVO result = repVO == null ? null : repVO.Result;
+            rows = result == null || repVO.ResultList == null ? null : repVO.ResultList.OrderList;
+            newUpdateTime = result == null ? null : result.UpdateTime;
+            return result;
         }
     }
 }
