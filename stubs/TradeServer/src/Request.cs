@@ -1,6 +1,5 @@
 // STAND-IN request and reply helpers of the trading-server stand-in (see Server.cs).
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using UtilCommon.IO;
@@ -13,12 +12,12 @@ namespace TradeServer
         {
             Name = name;
             State = state;
-            Tags = new Dictionary<string, string>();
+            Tags = new Row();
             foreach (XElement tag in tags) Tags[tag.Name.LocalName] = tag.Value;
         }
 
         public string Name { get; private set; }
-        public Dictionary<string, string> Tags { get; private set; }
+        public Row Tags { get; private set; }
         public State State { get; private set; }
         public Session Session { get; private set; }
 
@@ -29,19 +28,23 @@ namespace TradeServer
 
         public string this[string tag]
         {
-            get { string value; return Tags.TryGetValue(tag, out value) && value != null ? value : ""; }
+            get { return Tags[tag] ?? ""; }
         }
 
         public long Long(string tag)
         {
-            long value;
-            return long.TryParse(this[tag], NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? value : 0;
+            return Tags.Long(tag);
         }
 
         public double Double(string tag)
         {
-            double value;
-            return double.TryParse(this[tag], NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? value : 0;
+            return Tags.Double(tag);
+        }
+
+        /// <summary>The rows of the table that belong to the user (column U).</summary>
+        public IEnumerable<Row> Mine(string table)
+        {
+            return State.Table(table).Where(row => row["U"] == UserId);
         }
 
         /// <summary>True when every given request tag is empty or equals the row's column of the same name.</summary>
@@ -89,6 +92,12 @@ namespace TradeServer
             return new XElement("RESULT", Tag("RETCODE", 0), Tag("MESSAGE", ""), extra);
         }
 
+        /// <summary>RESULT with the given columns of the row as tags.</summary>
+        public static XElement Fields(Row row, params string[] columns)
+        {
+            return Ok(columns.Select(c => Tag(c, row[c])));
+        }
+
         public static XElement Error(long code, string message)
         {
             return new XElement("RESULT", Tag("RETCODE", code), Tag("MESSAGE", message));
@@ -102,6 +111,12 @@ namespace TradeServer
         public static XElement[] List(IEnumerable<Row> rows, params XElement[] resultExtra)
         {
             return new[] { Ok(resultExtra), new XElement("RESULTLIST", rows.Select(r => Rec(r))) };
+        }
+
+        /// <summary>RESULT and the rows, each with only the given columns.</summary>
+        public static XElement[] Pick(IEnumerable<Row> rows, params string[] columns)
+        {
+            return List(rows.Select(row => row.Pick(columns)));
         }
 
         /// <summary>RESULT with the total under totalTag, and one page of rows (pageNo from 1; pageSize &lt;= 0 = all).</summary>

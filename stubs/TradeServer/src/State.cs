@@ -1,5 +1,6 @@
 // STAND-IN state of the trading-server stand-in (see Server.cs).
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -20,6 +21,28 @@ namespace TradeServer
             Row row = new Row();
             foreach (KeyValuePair<string, string> pair in this) row[pair.Key] = pair.Value;
             return row;
+        }
+
+        /// <summary>A new row with only the given columns, in that order.</summary>
+        public Row Pick(params string[] columns)
+        {
+            Row row = new Row();
+            foreach (string column in columns) row[column] = this[column];
+            return row;
+        }
+
+        /// <summary>The column as a number (0 when it is not one).</summary>
+        public long Long(string column)
+        {
+            long value;
+            return long.TryParse(this[column], NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? value : 0;
+        }
+
+        /// <summary>The column as a number (0 when it is not one).</summary>
+        public double Double(string column)
+        {
+            double value;
+            return double.TryParse(this[column], NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? value : 0;
         }
     }
 

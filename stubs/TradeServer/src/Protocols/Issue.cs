@@ -60,34 +60,31 @@ namespace TradeServer.Protocols
         [Protocol("commdata_query", Market = M)]
         public static object CommDataQuery(Request r)
         {
-            return Reply.List(T(r, "IssueCommodity").Where(c => r.Matches(c, "COI")).Select(c => Cols(c, "COI", "NP", "BP", "SP", "TQ")));
+            return Reply.Pick(T(r, "IssueCommodity").Where(c => r.Matches(c, "COI")), "COI", "NP", "BP", "SP", "TQ");
         }
 
         [Protocol("commodity_query", Market = M)]
         public static object CommodityQuery(Request r)
         {
-            return Reply.List(T(r, "IssueCommodity").Where(c => r.Matches(c, "COI")).Select(c => Cols(c, "COI", "CN", "P", "ST")));
+            return Reply.Pick(T(r, "IssueCommodity").Where(c => r.Matches(c, "COI")), "COI", "CN", "P", "ST");
         }
 
         [Protocol("firm_info", Market = M)]
         public static object FirmInfo(Request r)
         {
-            Row firm = Firm(r);
-            return Reply.Ok(Reply.Tag("FI", firm["FI"]), Reply.Tag("FN", firm["FN"]), Reply.Tag("FS", firm["FS"]));
+            return Reply.Fields(Firm(r), "FI", "FN", "FS");
         }
 
         [Protocol("firmsum_info", Market = M)]
         public static object FirmSumInfo(Request r)
         {
-            Row firm = Firm(r);
-            return Reply.Ok(Reply.Tag("BAL", firm["BAL"]), Reply.Tag("UF", firm["UF"]), Reply.Tag("FF", firm["FF"]));
+            return Reply.Fields(Firm(r), "BAL", "UF", "FF");
         }
 
         [Protocol("sysstatus_query", Market = M)]
         public static object SysStatusQuery(Request r)
         {
-            Row sys = T(r, "IssueSys").First();
-            return Reply.Ok(Reply.Tag("SS", sys["SS"]), Reply.Tag("TD", sys["TD"]));
+            return Reply.Fields(T(r, "IssueSys").First(), "SS", "TD");
         }
 
         /// <summary>Each reply carries a new number; the next request must send it DES-encrypted in EC.</summary>
@@ -121,7 +118,7 @@ namespace TradeServer.Protocols
             if (r["BS"] == "1")
             {
                 if (qty <= 0) return Fail(QtyWrong, "委托数量必须大于0");
-                if (price * qty > Num(firm["UF"])) return Fail(FundsShort, "可用资金不足");
+                if (price * qty > firm.Double("UF")) return Fail(FundsShort, "可用资金不足");
                 Move(firm, price * qty);
             }
             else if (qty <= 0 || qty > HeldQty(r, r["COI"]) - OpenSellQty(r, r["COI"]))
@@ -144,9 +141,9 @@ namespace TradeServer.Protocols
         [Protocol("order_wd", Market = M)]
         public static object OrderWithdraw(Request r)
         {
-            Row order = Mine(r, "IssueOrder").FirstOrDefault(o => o["ON"] == r["ON"] && (o["OS"] == "1" || o["OS"] == "2"));
+            Row order = r.Mine("IssueOrder").FirstOrDefault(o => o["ON"] == r["ON"] && (o["OS"] == "1" || o["OS"] == "2"));
             if (order == null) return Fail(OrderNotFound, "委托不存在或不可撤销");
-            if (order["BS"] == "1") Move(Firm(r), -Num(order["OP"]) * Num(order["BQ"]));
+            if (order["BS"] == "1") Move(Firm(r), -order.Double("OP") * order.Double("BQ"));
             order["OS"] = "5";
             order["WDT"] = Now();
             order["UT"] = NextUT(r);
@@ -156,54 +153,34 @@ namespace TradeServer.Protocols
         [Protocol("my_order_query", Market = M)]
         public static object MyOrderQuery(Request r)
         {
-            return Changed(r, Mine(r, "IssueOrder"), "ON", "OT", "OS", "BS", "COI", "OP", "OQ", "BQ", "WDT");
+            return Changed(r, r.Mine("IssueOrder"), "ON", "OT", "OS", "BS", "COI", "OP", "OQ", "BQ", "WDT");
         }
 
         [Protocol("holddetail_query", Market = M)]
         public static object HoldDetailQuery(Request r)
         {
-            return Changed(r, Mine(r, "IssueHold").Where(h => r.Matches(h, "COI")), "HN", "COI", "BS", "HQ", "HP", "HT");
+            return Changed(r, r.Mine("IssueHold").Where(h => r.Matches(h, "COI")), "HN", "COI", "BS", "HQ", "HP", "HT");
         }
 
         [Protocol("hold_query", Market = M)]
         public static object HoldQuery(Request r)
         {
-            IEnumerable<Row> sums = Mine(r, "IssueHold").Where(h => r.Matches(h, "COI")).GroupBy(h => h["COI"] + "|" + h["BS"]).Select(g =>
-            {
-                double qty = g.Sum(h => Num(h["HQ"]));
-                Row sum = new Row();
-                sum["COI"] = g.First()["COI"];
-                sum["BS"] = g.First()["BS"];
-                sum["HQ"] = qty.ToString(CultureInfo.InvariantCulture);
-                sum["AP"] = (qty == 0 ? 0 : g.Sum(h => Num(h["HQ"]) * Num(h["HP"])) / qty).ToString("0.##", CultureInfo.InvariantCulture);
-                return sum;
-            });
-            return Reply.List(sums.ToList(), Reply.Tag("UT", LastUT(r)));
+            return Reply.List(Sums(r.Mine("IssueHold").Where(h => r.Matches(h, "COI")), "HQ", "HP"), Reply.Tag("UT", LastUT(r)));
         }
 
         /// <summary>Trades after LTI in trade order, at most RECCNT of them when RECCNT &gt; 0.</summary>
         [Protocol("trade_query", Market = M)]
         public static object TradeQuery(Request r)
         {
-            IEnumerable<Row> trades = Mine(r, "IssueTrade").Where(t => Num(t["TN"]) > r.Long("LTI")).OrderBy(t => Num(t["TN"]));
+            IEnumerable<Row> trades = r.Mine("IssueTrade").Where(t => t.Double("TN") > r.Long("LTI")).OrderBy(t => t.Double("TN"));
             if (r.Long("RECCNT") > 0) trades = trades.Take((int)r.Long("RECCNT"));
-            return Reply.List(trades.Select(t => Cols(t, "TN", "ON", "TT", "BS", "COI", "TP", "TQ", "TPM", "TRP", "CPL", "CAT", "TF", "ACF", "SF", "IF", "TSF", "TRT")).ToList());
+            return Reply.Pick(trades, "TN", "ON", "TT", "BS", "COI", "TP", "TQ", "TPM", "TRP", "CPL", "CAT", "TF", "ACF", "SF", "IF", "TSF", "TRT");
         }
 
         [Protocol("tradesum_query", Market = M)]
         public static object TradeSumQuery(Request r)
         {
-            IEnumerable<Row> sums = Mine(r, "IssueTrade").GroupBy(t => t["COI"] + "|" + t["BS"]).Select(g =>
-            {
-                double qty = g.Sum(t => Num(t["TQ"]));
-                Row sum = new Row();
-                sum["COI"] = g.First()["COI"];
-                sum["BS"] = g.First()["BS"];
-                sum["TQ"] = qty.ToString(CultureInfo.InvariantCulture);
-                sum["AP"] = (qty == 0 ? 0 : g.Sum(t => Num(t["TQ"]) * Num(t["TP"])) / qty).ToString("0.##", CultureInfo.InvariantCulture);
-                return sum;
-            });
-            return Reply.List(sums.ToList());
+            return Reply.List(Sums(r.Mine("IssueTrade"), "TQ", "TP"));
         }
 
         /// <summary>Buy: what the usable funds pay for at the price; sell: the holding not yet offered.</summary>
@@ -212,7 +189,7 @@ namespace TradeServer.Protocols
         {
             if (Commodity(r, r["COI"]) == null) return Fail(CommodityNotFound, "商品不存在");
             if (r["BS"] == "1" && r.Double("P") <= 0) return Fail(PriceWrong, "价格必须大于0");
-            double qty = r["BS"] == "1" ? Math.Floor(Num(Firm(r)["UF"]) / r.Double("P")) : HeldQty(r, r["COI"]) - OpenSellQty(r, r["COI"]);
+            double qty = r["BS"] == "1" ? Math.Floor(Firm(r).Double("UF") / r.Double("P")) : HeldQty(r, r["COI"]) - OpenSellQty(r, r["COI"]);
             return Reply.Ok(Reply.Tag("Q", qty));
         }
 
@@ -232,7 +209,7 @@ namespace TradeServer.Protocols
         [Protocol("condition_revoke", Market = M)]
         public static object ConditionRevoke(Request r)
         {
-            Row order = Mine(r, "IssueCondOrder").FirstOrDefault(o => o["ORDER_NO"] == r["ORDER_NO"] && o["ORDER_S"] == "1");
+            Row order = r.Mine("IssueCondOrder").FirstOrDefault(o => o["ORDER_NO"] == r["ORDER_NO"] && o["ORDER_S"] == "1");
             if (order == null) return Fail(CondOrderNotFound, "条件单不存在或不可撤销");
             order["ORDER_S"] = "3";
             order["UT"] = NextUT(r);
@@ -244,9 +221,9 @@ namespace TradeServer.Protocols
         public static object ConditionOrderQuery(Request r)
         {
             string[] keys = { "COMMODITY_ID", "BUY_SELL", "CONTYPE", "ORDER_NO", "ORDER_S" };
-            IEnumerable<Row> rows = Mine(r, "IssueCondOrder")
-                .Where(o => keys.All(k => r[k] == "" || r[k] == "0" || r[k] == o[k]) && Num(o["UT"]) > r.Long("UT"))
-                .OrderBy(o => Num(o["ORDER_NO"]));
+            IEnumerable<Row> rows = r.Mine("IssueCondOrder")
+                .Where(o => keys.All(k => r[k] == "" || r[k] == "0" || r[k] == o[k]) && o.Double("UT") > r.Long("UT"))
+                .OrderBy(o => o.Double("ORDER_NO"));
             return Reply.Page(rows.ToList(), r.Long("PAGENUM"), r.Long("RECCNT"), "TTLREC", "ORDER_NO", "COMMODITY_ID", "BUY_SELL", "PRICE", "QTY", "CONTYPE", "CONPRICE", "ORDER_S");
         }
 
@@ -257,74 +234,55 @@ namespace TradeServer.Protocols
         [Protocol("issue_commodity_query", Market = M)]
         public static object IssueCommodityQuery(Request r)
         {
-            return Reply.List(T(r, "IssuePlan").Select(p => Cols(p, "COI", "CN", "TPI", "P")));
+            return Reply.Pick(T(r, "IssuePlan"), "COI", "CN", "TPI", "P");
         }
 
         [Protocol("trustplan_query", Market = M)]
         public static object TrustPlanQuery(Request r)
         {
-            return Reply.List(T(r, "IssuePlan").Select(p => Cols(p, "TPI", "COI", "P", "PQ")));
+            return Reply.Pick(T(r, "IssuePlan"), "TPI", "COI", "P", "PQ");
         }
 
         [Protocol("purchase_maxqty_query", Market = M)]
         public static object PurchaseMaxQtyQuery(Request r)
         {
-            Row plan = T(r, "IssuePlan").FirstOrDefault(p => p["TPI"] == r["TPI"]);
-            if (plan == null) return Fail(PlanNotFound, "发行方案不存在");
-            return Reply.Ok(Reply.Tag("MQ", MaxQty(r, plan)));
+            return PlanMaxQty(r, "IssuePlan", "TPI");
         }
 
         [Protocol("purchase", Market = M)]
         public static object Purchase(Request r)
         {
-            Row plan = T(r, "IssuePlan").FirstOrDefault(p => p["TPI"] == r["TPI"] && p["COI"] == r["COI"]);
-            if (plan == null) return Fail(PlanNotFound, "发行方案不存在");
-            long qty = r.Long("IQ");
-            if (qty <= 0 || qty > MaxQty(r, plan)) return Fail(QtyWrong, "申购数量必须大于0且不超过最大可申购数量");
-            plan["PQ"] = (Num(plan["PQ"]) - qty).ToString(CultureInfo.InvariantCulture);
-            Move(Firm(r), qty * Num(plan["P"]));
-            Row purchase = New(r, "IssuePurchase", "PI");
-            purchase["TPI"] = r["TPI"];
-            purchase["COI"] = r["COI"];
-            purchase["IQ"] = qty.ToString();
-            purchase["STA"] = "1";
-            return Reply.Ok();
+            return PlanApply(r, "IssuePlan", "TPI", true, "IssuePurchase", "IQ");
         }
 
         [Protocol("deletepurchase", Market = M)]
         public static object DeletePurchase(Request r)
         {
-            Row purchase = Mine(r, "IssuePurchase").FirstOrDefault(p => p["PI"] == r["PI"] && p["STA"] == "1");
-            if (purchase == null) return Fail(PurchaseNotFound, "申购记录不存在或不可撤销");
-            Row plan = T(r, "IssuePlan").First(p => p["TPI"] == purchase["TPI"]);
-            plan["PQ"] = (Num(plan["PQ"]) + Num(purchase["IQ"])).ToString(CultureInfo.InvariantCulture);
-            Move(Firm(r), -Num(purchase["IQ"]) * Num(plan["P"]));
-            purchase["STA"] = "2";
-            return Reply.Ok();
+            return PlanRevoke(r, "IssuePurchase", "IQ", "IssuePlan", "TPI");
         }
 
         [Protocol("purchaseorder_query", Market = M)]
         public static object PurchaseOrderQuery(Request r)
         {
-            return Reply.List(Mine(r, "IssuePurchase").Select(p => Cols(p, "PI", "TPI", "COI", "IQ", "STA")));
+            return Reply.Pick(r.Mine("IssuePurchase"), "PI", "TPI", "COI", "IQ", "STA");
         }
 
         [Protocol("purchasetrade_query", Market = M)]
         public static object PurchaseTradeQuery(Request r)
         {
-            return Reply.List(Mine(r, "IssuePurchaseTrade").Select(p => Cols(p, "PI", "COI", "TQ", "P")));
+            return Reply.Pick(r.Mine("IssuePurchaseTrade"), "PI", "COI", "TQ", "P");
         }
 
         [Protocol("ratioassign_query", Market = M)]
         public static object RatioAssignQuery(Request r)
         {
-            return Reply.List(Mine(r, "IssueRatioAssign").Select(a => Cols(a, "AI", "COI", "MQ", "AQ", "STA")));
+            return Reply.Pick(r.Mine("IssueRatioAssign"), "AI", "COI", "MQ", "AQ", "STA");
         }
 
         [Protocol("ratioassign_maxqty_query", Market = M)]
         public static object RatioAssignMaxQtyQuery(Request r)
         {
-            Row assign = Mine(r, "IssueRatioAssign").FirstOrDefault(a => a["AI"] == r["AI"]);
+            Row assign = r.Mine("IssueRatioAssign").FirstOrDefault(a => a["AI"] == r["AI"]);
             if (assign == null) return Fail(AssignNotFound, "配售记录不存在");
             return Reply.Ok(Reply.Tag("MQ", AssignLeft(r, assign)));
         }
@@ -332,13 +290,13 @@ namespace TradeServer.Protocols
         [Protocol("ratioassign_sure", Market = M)]
         public static object RatioAssignSure(Request r)
         {
-            Row assign = Mine(r, "IssueRatioAssign").FirstOrDefault(a => a["AI"] == r["AI"]);
+            Row assign = r.Mine("IssueRatioAssign").FirstOrDefault(a => a["AI"] == r["AI"]);
             if (assign == null) return Fail(AssignNotFound, "配售记录不存在");
             long qty = r.Long("AQ");
             if (qty <= 0 || qty > AssignLeft(r, assign)) return Fail(QtyWrong, "配售数量必须大于0且不超过可配售数量");
-            assign["AQ"] = (Num(assign["AQ"]) + qty).ToString(CultureInfo.InvariantCulture);
+            assign["AQ"] = (assign.Double("AQ") + qty).ToString(CultureInfo.InvariantCulture);
             assign["STA"] = "1";
-            Move(Firm(r), qty * Num(assign["P"]));
+            Move(Firm(r), qty * assign.Double("P"));
             Row trade = new Row();
             trade["AI"] = assign["AI"];
             trade["U"] = r.UserId;
@@ -352,22 +310,23 @@ namespace TradeServer.Protocols
         [Protocol("radiotrade_query", Market = M)]
         public static object RadioTradeQuery(Request r)
         {
-            return Reply.List(Mine(r, "IssueRadioTrade").Select(t => Cols(t, "AI", "COI", "TQ", "P")));
+            return Reply.Pick(r.Mine("IssueRadioTrade"), "AI", "COI", "TQ", "P");
         }
 
         [Protocol("specassign_order_query", Market = M)]
         public static object SpecAssignOrderQuery(Request r)
         {
-            return Reply.List(Mine(r, "IssueSpecOrder").Select(o => Cols(o, "AI", "COI", "AQ", "P", "STA")));
+            return Reply.Pick(r.Mine("IssueSpecOrder"), "AI", "COI", "AQ", "P", "STA");
         }
 
         [Protocol("specassign_trade_query", Market = M)]
         public static object SpecAssignTradeQuery(Request r)
         {
-            return Reply.List(Mine(r, "IssueSpecTrade").Select(t => Cols(t, "AI", "COI", "TQ", "P")));
+            return Reply.Pick(r.Mine("IssueSpecTrade"), "AI", "COI", "TQ", "P");
         }
 
         [Protocol("warehouse_query", Market = M)]
+        [Protocol("commodity_warehouse_query", Market = M)]
         public static object WarehouseQuery(Request r)
         {
             return Reply.List(T(r, "IssueWarehouse").Where(w => r.Matches(w, "COI")).ToList());
@@ -376,18 +335,18 @@ namespace TradeServer.Protocols
         [Protocol("trust_bill_query", Market = M)]
         public static object TrustBillQuery(Request r)
         {
-            return Reply.List(Mine(r, "IssueBill").Where(b => r.Matches(b, "COI", "WI") && Num(b["Q"]) > 0).Select(b => Cols(b, "BI", "COI", "WI", "Q")));
+            return Reply.Pick(r.Mine("IssueBill").Where(b => r.Matches(b, "COI", "WI") && b.Double("Q") > 0), "BI", "COI", "WI", "Q");
         }
 
         [Protocol("trust_apply", Market = M)]
         public static object TrustApply(Request r)
         {
             if (!T(r, "IssuePlan").Any(p => p["TPI"] == r["TPI"])) return Fail(PlanNotFound, "托管方案不存在");
-            Row bill = Mine(r, "IssueBill").FirstOrDefault(b => b["BI"] == r["BI"] && b["WI"] == r["WI"]);
+            Row bill = r.Mine("IssueBill").FirstOrDefault(b => b["BI"] == r["BI"] && b["WI"] == r["WI"]);
             if (bill == null) return Fail(BillNotFound, "仓单不存在");
             long qty = r.Long("AQ");
-            if (qty <= 0 || qty > Num(bill["Q"])) return Fail(QtyWrong, "申请数量必须大于0且不超过仓单可托管数量");
-            bill["Q"] = (Num(bill["Q"]) - qty).ToString(CultureInfo.InvariantCulture);
+            if (qty <= 0 || qty > bill.Double("Q")) return Fail(QtyWrong, "申请数量必须大于0且不超过仓单可托管数量");
+            bill["Q"] = (bill.Double("Q") - qty).ToString(CultureInfo.InvariantCulture);
             Row apply = New(r, "IssueTrustApply", "AI");
             apply["TPI"] = r["TPI"];
             apply["BI"] = r["BI"];
@@ -400,10 +359,10 @@ namespace TradeServer.Protocols
         [Protocol("trustapply_revoke", Market = M)]
         public static object TrustApplyRevoke(Request r)
         {
-            Row apply = Mine(r, "IssueTrustApply").FirstOrDefault(a => a["AI"] == r["AI"] && a["STA"] == "1");
+            Row apply = r.Mine("IssueTrustApply").FirstOrDefault(a => a["AI"] == r["AI"] && a["STA"] == "1");
             if (apply == null) return Fail(TrustApplyNotFound, "托管申请不存在或不可撤销");
-            Row bill = Mine(r, "IssueBill").First(b => b["BI"] == apply["BI"]);
-            bill["Q"] = (Num(bill["Q"]) + Num(apply["AQ"])).ToString(CultureInfo.InvariantCulture);
+            Row bill = r.Mine("IssueBill").First(b => b["BI"] == apply["BI"]);
+            bill["Q"] = (bill.Double("Q") + apply.Double("AQ")).ToString(CultureInfo.InvariantCulture);
             apply["STA"] = "2";
             return Reply.Ok();
         }
@@ -411,7 +370,7 @@ namespace TradeServer.Protocols
         [Protocol("trustapply_query", Market = M)]
         public static object TrustApplyQuery(Request r)
         {
-            return Reply.List(Mine(r, "IssueTrustApply").Select(a => Cols(a, "AI", "TPI", "BI", "WI", "AQ", "STA")));
+            return Reply.Pick(r.Mine("IssueTrustApply"), "AI", "TPI", "BI", "WI", "AQ", "STA");
         }
 
         [Protocol("reissue_commodity_query", Market = M)]
@@ -423,72 +382,49 @@ namespace TradeServer.Protocols
         [Protocol("reissue_purchase_maxqty_query", Market = M)]
         public static object ReissuePurchaseMaxQtyQuery(Request r)
         {
-            Row plan = T(r, "IssueReissuePlan").FirstOrDefault(p => p["IPI"] == r["IPI"]);
-            if (plan == null) return Fail(PlanNotFound, "发行方案不存在");
-            return Reply.Ok(Reply.Tag("MQ", MaxQty(r, plan)));
+            return PlanMaxQty(r, "IssueReissuePlan", "IPI");
         }
 
         [Protocol("reissue_apply", Market = M)]
         public static object ReissueApply(Request r)
         {
-            Row plan = T(r, "IssueReissuePlan").FirstOrDefault(p => p["IPI"] == r["IPI"]);
-            if (plan == null) return Fail(PlanNotFound, "发行方案不存在");
-            long qty = r.Long("AQ");
-            if (qty <= 0 || qty > MaxQty(r, plan)) return Fail(QtyWrong, "申购数量必须大于0且不超过最大可申购数量");
-            plan["PQ"] = (Num(plan["PQ"]) - qty).ToString(CultureInfo.InvariantCulture);
-            Move(Firm(r), qty * Num(plan["P"]));
-            Row apply = New(r, "IssueReissueApply", "PI");
-            apply["IPI"] = r["IPI"];
-            apply["COI"] = plan["COI"];
-            apply["AQ"] = qty.ToString();
-            apply["STA"] = "1";
-            return Reply.Ok();
+            return PlanApply(r, "IssueReissuePlan", "IPI", false, "IssueReissueApply", "AQ");
         }
 
         [Protocol("reissue_deletepurchase", Market = M)]
         public static object ReissueDeletePurchase(Request r)
         {
-            Row apply = Mine(r, "IssueReissueApply").FirstOrDefault(a => a["PI"] == r["PI"] && a["STA"] == "1");
-            if (apply == null) return Fail(PurchaseNotFound, "申购记录不存在或不可撤销");
-            Row plan = T(r, "IssueReissuePlan").First(p => p["IPI"] == apply["IPI"]);
-            plan["PQ"] = (Num(plan["PQ"]) + Num(apply["AQ"])).ToString(CultureInfo.InvariantCulture);
-            Move(Firm(r), -Num(apply["AQ"]) * Num(plan["P"]));
-            apply["STA"] = "2";
-            return Reply.Ok();
+            return PlanRevoke(r, "IssueReissueApply", "AQ", "IssueReissuePlan", "IPI");
         }
 
         [Protocol("reissue_apply_query", Market = M)]
         public static object ReissueApplyQuery(Request r)
         {
-            return Reply.List(Mine(r, "IssueReissueApply").Select(a => Cols(a, "PI", "IPI", "COI", "AQ", "STA")));
+            return Reply.Pick(r.Mine("IssueReissueApply"), "PI", "IPI", "COI", "AQ", "STA");
         }
 
         [Protocol("reissue_trade_query", Market = M)]
         public static object ReissueTradeQuery(Request r)
         {
-            return Reply.List(Mine(r, "IssueReissueTrade").Select(t => Cols(t, "PI", "IPI", "COI", "TQ", "P")));
+            return Reply.Pick(r.Mine("IssueReissueTrade"), "PI", "IPI", "COI", "TQ", "P");
         }
 
         #endregion
 
         #region delivery, numbers, transfer (IssueDelivery)
 
-        [Protocol("commodity_warehouse_query", Market = M)]
-        public static object CommodityWarehouseQuery(Request r)
-        {
-            return WarehouseQuery(r);
-        }
-
+        /// <summary>Per commodity bought: the holding that delivery and transfer applications do not claim yet.</summary>
         [Protocol("enable_delivery_query", Market = M)]
-        public static object EnableDeliveryQuery(Request r)
-        {
-            return Reply.List(Enable(r));
-        }
-
         [Protocol("enable_transfer_query", Market = M)]
-        public static object EnableTransferQuery(Request r)
+        public static object EnableQuery(Request r)
         {
-            return Reply.List(Enable(r));
+            return Reply.List(r.Mine("IssueHold").Where(h => h["BS"] == "1").Select(h => h["COI"]).Distinct().Select(c =>
+            {
+                Row row = new Row();
+                row["COI"] = c;
+                row["EQ"] = EnableQty(r, c).ToString(CultureInfo.InvariantCulture);
+                return row;
+            }).ToList());
         }
 
         [Protocol("verifycode_apply", Market = M)]
@@ -509,11 +445,7 @@ namespace TradeServer.Protocols
         [Protocol("delivery_fund_apply", Market = M)]
         public static object DeliveryFundApply(Request r)
         {
-            Row commodity = Commodity(r, r["COI"]);
-            if (commodity == null) return Fail(CommodityNotFound, "商品不存在");
-            long qty = r.Long("DQ");
-            if (qty <= 0 || qty > EnableQty(r, r["COI"])) return Fail(QtyWrong, "交收数量必须大于0且不超过可交收数量");
-            return Reply.Ok(Reply.Tag("AMT", (qty * Num(commodity["P"])).ToString(CultureInfo.InvariantCulture)));
+            return Amount(r, "DQ", 1, "交收数量必须大于0且不超过可交收数量");
         }
 
         [Protocol("delivery_apply", Market = M)]
@@ -540,7 +472,7 @@ namespace TradeServer.Protocols
         [Protocol("delivery_query", Market = M)]
         public static object DeliveryQuery(Request r)
         {
-            return Reply.List(Mine(r, "IssueDelivery").Select(d => Cols(d, "DAI", "COI", "WI", "DQ", "DD", "STA")));
+            return Reply.Pick(r.Mine("IssueDelivery"), "DAI", "COI", "WI", "DQ", "DD", "STA");
         }
 
         [Protocol("delivery_revoke", Market = M)]
@@ -558,7 +490,7 @@ namespace TradeServer.Protocols
         [Protocol("get_interval_num", Market = M)]
         public static object GetIntervalNum(Request r)
         {
-            Row apply = Mine(r, "IssueDelivery").FirstOrDefault(d => d["DAI"] == r["DAI"]);
+            Row apply = r.Mine("IssueDelivery").FirstOrDefault(d => d["DAI"] == r["DAI"]);
             if (apply == null) return Fail(DeliveryNotFound, "交收申请不存在");
             return Reply.Ok(Reply.Tag("SN", apply["SN"]), Reply.Tag("EN", apply["EN"]));
         }
@@ -567,10 +499,10 @@ namespace TradeServer.Protocols
         [Protocol("get_labelled", Market = M)]
         public static object GetLabelled(Request r)
         {
-            Row apply = Mine(r, "IssueDelivery").FirstOrDefault(d => d["DAI"] == r["DAI"] && (r["WI"] == "" || d["WI"] == r["WI"]));
+            Row apply = r.Mine("IssueDelivery").FirstOrDefault(d => d["DAI"] == r["DAI"] && (r["WI"] == "" || d["WI"] == r["WI"]));
             if (apply == null) return Fail(DeliveryNotFound, "交收申请不存在");
             long start = r.Long("SN"), end = r.Long("EN");
-            if (start > end || start < Num(apply["SN"]) || end > Num(apply["EN"])) return Fail(NumberWrong, "选号区间错误");
+            if (start > end || start < apply.Double("SN") || end > apply.Double("EN")) return Fail(NumberWrong, "选号区间错误");
             List<string> selected = Selected(apply);
             string free = string.Join(",", Enumerable.Range((int)start, (int)(end - start + 1)).Select(n => n.ToString()).Where(n => !selected.Contains(n)));
             return Reply.Ok(Reply.Tag("LN", free));
@@ -579,10 +511,10 @@ namespace TradeServer.Protocols
         [Protocol("submit_num", Market = M)]
         public static object SubmitNum(Request r)
         {
-            Row apply = Mine(r, "IssueDelivery").FirstOrDefault(d => d["DAI"] == r["DAI"] && d["STA"] == "1");
+            Row apply = r.Mine("IssueDelivery").FirstOrDefault(d => d["DAI"] == r["DAI"] && d["STA"] == "1");
             if (apply == null) return Fail(DeliveryNotFound, "交收申请不存在或当前状态不允许选号");
             long number = r.Long("N");
-            if (number < Num(apply["SN"]) || number > Num(apply["EN"]) || Selected(apply).Contains(r["N"])) return Fail(NumberWrong, "选号错误");
+            if (number < apply.Double("SN") || number > apply.Double("EN") || Selected(apply).Contains(r["N"])) return Fail(NumberWrong, "选号错误");
             apply["N"] = apply["N"] == "" ? r["N"] : apply["N"] + "," + r["N"];
             return Reply.Ok();
         }
@@ -590,7 +522,7 @@ namespace TradeServer.Protocols
         [Protocol("getselectnum_query", Market = M)]
         public static object GetSelectNum(Request r)
         {
-            Row apply = Mine(r, "IssueDelivery").FirstOrDefault(d => d["DAI"] == r["DAI"]);
+            Row apply = r.Mine("IssueDelivery").FirstOrDefault(d => d["DAI"] == r["DAI"]);
             if (apply == null) return Fail(DeliveryNotFound, "交收申请不存在");
             return Reply.Ok(Reply.Tag("N", apply["N"]));
         }
@@ -598,11 +530,7 @@ namespace TradeServer.Protocols
         [Protocol("transfer_fund_apply", Market = M)]
         public static object TransferFundApply(Request r)
         {
-            Row commodity = Commodity(r, r["COI"]);
-            if (commodity == null) return Fail(CommodityNotFound, "商品不存在");
-            long qty = r.Long("TQ");
-            if (qty <= 0 || qty > EnableQty(r, r["COI"])) return Fail(QtyWrong, "过户数量必须大于0且不超过可过户数量");
-            return Reply.Ok(Reply.Tag("AMT", (qty * Num(commodity["P"]) * 0.001).ToString(CultureInfo.InvariantCulture)));
+            return Amount(r, "TQ", 0.001, "过户数量必须大于0且不超过可过户数量");
         }
 
         [Protocol("transfer_apply", Market = M)]
@@ -624,7 +552,7 @@ namespace TradeServer.Protocols
         [Protocol("transfer_query", Market = M)]
         public static object TransferQuery(Request r)
         {
-            return Reply.List(Mine(r, "IssueTransfer").Select(t => Cols(t, "TAI", "COI", "TQ", "ABT", "ABI", "STA")));
+            return Reply.Pick(r.Mine("IssueTransfer"), "TAI", "COI", "TQ", "ABT", "ABI", "STA");
         }
 
         [Protocol("transfer_revoke", Market = M)]
@@ -646,11 +574,6 @@ namespace TradeServer.Protocols
             return r.State.Table(table);
         }
 
-        private static IEnumerable<Row> Mine(Request r, string table)
-        {
-            return T(r, table).Where(row => row["U"] == r.UserId);
-        }
-
         private static Row New(Request r, string table, string idColumn)
         {
             Row row = new Row();
@@ -660,13 +583,6 @@ namespace TradeServer.Protocols
             return row;
         }
 
-        private static Row Cols(Row row, params string[] columns)
-        {
-            Row copy = new Row();
-            foreach (string column in columns) copy[column] = row[column];
-            return copy;
-        }
-
         private static XElement Fail(long code, string message)
         {
             return Reply.Error(code, message);
@@ -674,10 +590,73 @@ namespace TradeServer.Protocols
 
         private static object SetState(Request r, string table, string idColumn, string state, long code, string message)
         {
-            Row apply = Mine(r, table).FirstOrDefault(a => a[idColumn] == r[idColumn] && a["STA"] == "1");
+            Row apply = r.Mine(table).FirstOrDefault(a => a[idColumn] == r[idColumn] && a["STA"] == "1");
             if (apply == null) return Fail(code, message);
             apply["STA"] = state;
             return Reply.Ok();
+        }
+
+        /// <summary>MQ: what the plan (its id in planColumn) has left and the usable funds pay for.</summary>
+        private static object PlanMaxQty(Request r, string planTable, string planColumn)
+        {
+            Row plan = T(r, planTable).FirstOrDefault(p => p[planColumn] == r[planColumn]);
+            if (plan == null) return Fail(PlanNotFound, "发行方案不存在");
+            return Reply.Ok(Reply.Tag("MQ", MaxQty(r, plan)));
+        }
+
+        /// <summary>Subscribes qtyTag of the plan and freezes its funds: a new application (STA 1) of the user in applyTable,
+        /// numbered PI. With sameCommodity the plan must be of the request's COI.</summary>
+        private static object PlanApply(Request r, string planTable, string planColumn, bool sameCommodity, string applyTable, string qtyTag)
+        {
+            Row plan = T(r, planTable).FirstOrDefault(p => p[planColumn] == r[planColumn] && (!sameCommodity || p["COI"] == r["COI"]));
+            if (plan == null) return Fail(PlanNotFound, "发行方案不存在");
+            long qty = r.Long(qtyTag);
+            if (qty <= 0 || qty > MaxQty(r, plan)) return Fail(QtyWrong, "申购数量必须大于0且不超过最大可申购数量");
+            plan["PQ"] = (plan.Double("PQ") - qty).ToString(CultureInfo.InvariantCulture);
+            Move(Firm(r), qty * plan.Double("P"));
+            Row apply = New(r, applyTable, "PI");
+            apply[planColumn] = r[planColumn];
+            apply["COI"] = plan["COI"];
+            apply[qtyTag] = qty.ToString();
+            apply["STA"] = "1";
+            return Reply.Ok();
+        }
+
+        /// <summary>Revokes (STA 2) the user's open application PI: the quantity goes back to the plan, the funds are released.</summary>
+        private static object PlanRevoke(Request r, string applyTable, string qtyColumn, string planTable, string planColumn)
+        {
+            Row apply = r.Mine(applyTable).FirstOrDefault(a => a["PI"] == r["PI"] && a["STA"] == "1");
+            if (apply == null) return Fail(PurchaseNotFound, "申购记录不存在或不可撤销");
+            Row plan = T(r, planTable).First(p => p[planColumn] == apply[planColumn]);
+            plan["PQ"] = (plan.Double("PQ") + apply.Double(qtyColumn)).ToString(CultureInfo.InvariantCulture);
+            Move(Firm(r), -apply.Double(qtyColumn) * plan.Double("P"));
+            apply["STA"] = "2";
+            return Reply.Ok();
+        }
+
+        /// <summary>AMT: the quantity qtyTag (within the enabled holding of COI) at the commodity's price, times rate.</summary>
+        private static object Amount(Request r, string qtyTag, double rate, string qtyWrong)
+        {
+            Row commodity = Commodity(r, r["COI"]);
+            if (commodity == null) return Fail(CommodityNotFound, "商品不存在");
+            long qty = r.Long(qtyTag);
+            if (qty <= 0 || qty > EnableQty(r, r["COI"])) return Fail(QtyWrong, qtyWrong);
+            return Reply.Ok(Reply.Tag("AMT", (qty * commodity.Double("P") * rate).ToString(CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>Per commodity and side: the summed quantity (qtyColumn) and AP, its average price (priceColumn).</summary>
+        private static List<Row> Sums(IEnumerable<Row> rows, string qtyColumn, string priceColumn)
+        {
+            return rows.GroupBy(x => x["COI"] + "|" + x["BS"]).Select(g =>
+            {
+                double qty = g.Sum(x => x.Double(qtyColumn));
+                Row sum = new Row();
+                sum["COI"] = g.First()["COI"];
+                sum["BS"] = g.First()["BS"];
+                sum[qtyColumn] = qty.ToString(CultureInfo.InvariantCulture);
+                sum["AP"] = (qty == 0 ? 0 : g.Sum(x => x.Double(qtyColumn) * x.Double(priceColumn)) / qty).ToString("0.##", CultureInfo.InvariantCulture);
+                return sum;
+            }).ToList();
         }
 
         private static Row Commodity(Request r, string commodityId)
@@ -688,7 +667,7 @@ namespace TradeServer.Protocols
         /// <summary>The user's IssueFirm row (created with zero funds when the seed has none).</summary>
         private static Row Firm(Request r)
         {
-            Row firm = Mine(r, "IssueFirm").FirstOrDefault();
+            Row firm = r.Mine("IssueFirm").FirstOrDefault();
             if (firm == null)
             {
                 firm = new Row();
@@ -704,48 +683,37 @@ namespace TradeServer.Protocols
         /// <summary>Freezes (amount &gt; 0) or releases (amount &lt; 0) usable funds.</summary>
         private static void Move(Row firm, double amount)
         {
-            firm["UF"] = (Num(firm["UF"]) - amount).ToString(CultureInfo.InvariantCulture);
-            firm["FF"] = (Num(firm["FF"]) + amount).ToString(CultureInfo.InvariantCulture);
+            firm["UF"] = (firm.Double("UF") - amount).ToString(CultureInfo.InvariantCulture);
+            firm["FF"] = (firm.Double("FF") + amount).ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>What the plan has left, limited by what the usable funds pay for.</summary>
         private static long MaxQty(Request r, Row plan)
         {
-            return (long)Math.Max(0, Math.Min(Num(plan["PQ"]), Math.Floor(Num(Firm(r)["UF"]) / Num(plan["P"]))));
+            return (long)Math.Max(0, Math.Min(plan.Double("PQ"), Math.Floor(Firm(r).Double("UF") / plan.Double("P"))));
         }
 
         private static long AssignLeft(Request r, Row assign)
         {
-            return (long)Math.Max(0, Math.Min(Num(assign["MQ"]) - Num(assign["AQ"]), Math.Floor(Num(Firm(r)["UF"]) / Num(assign["P"]))));
+            return (long)Math.Max(0, Math.Min(assign.Double("MQ") - assign.Double("AQ"), Math.Floor(Firm(r).Double("UF") / assign.Double("P"))));
         }
 
         private static double HeldQty(Request r, string commodityId)
         {
-            return Mine(r, "IssueHold").Where(h => h["COI"] == commodityId && h["BS"] == "1").Sum(h => Num(h["HQ"]));
+            return r.Mine("IssueHold").Where(h => h["COI"] == commodityId && h["BS"] == "1").Sum(h => h.Double("HQ"));
         }
 
         private static double OpenSellQty(Request r, string commodityId)
         {
-            return Mine(r, "IssueOrder").Where(o => o["COI"] == commodityId && o["BS"] == "2" && (o["OS"] == "1" || o["OS"] == "2")).Sum(o => Num(o["BQ"]));
+            return r.Mine("IssueOrder").Where(o => o["COI"] == commodityId && o["BS"] == "2" && (o["OS"] == "1" || o["OS"] == "2")).Sum(o => o.Double("BQ"));
         }
 
         /// <summary>Bought holding less what delivery and transfer applications (not revoked) already claim.</summary>
         private static double EnableQty(Request r, string commodityId)
         {
             return HeldQty(r, commodityId)
-                - Mine(r, "IssueDelivery").Where(d => d["COI"] == commodityId && d["STA"] != "3").Sum(d => Num(d["DQ"]))
-                - Mine(r, "IssueTransfer").Where(t => t["COI"] == commodityId && t["STA"] != "3").Sum(t => Num(t["TQ"]));
-        }
-
-        private static List<Row> Enable(Request r)
-        {
-            return Mine(r, "IssueHold").Where(h => h["BS"] == "1").Select(h => h["COI"]).Distinct().Select(c =>
-            {
-                Row row = new Row();
-                row["COI"] = c;
-                row["EQ"] = EnableQty(r, c).ToString(CultureInfo.InvariantCulture);
-                return row;
-            }).ToList();
+                - r.Mine("IssueDelivery").Where(d => d["COI"] == commodityId && d["STA"] != "3").Sum(d => d.Double("DQ"))
+                - r.Mine("IssueTransfer").Where(t => t["COI"] == commodityId && t["STA"] != "3").Sum(t => t.Double("TQ"));
         }
 
         private static List<string> Selected(Row apply)
@@ -761,20 +729,14 @@ namespace TradeServer.Protocols
         /// <summary>The newest update time of the user's orders and holdings (0 when none).</summary>
         private static string LastUT(Request r)
         {
-            return Mine(r, "IssueOrder").Concat(Mine(r, "IssueHold")).Select(x => Num(x["UT"])).DefaultIfEmpty(0).Max().ToString(CultureInfo.InvariantCulture);
+            return r.Mine("IssueOrder").Concat(r.Mine("IssueHold")).Select(x => x.Double("UT")).DefaultIfEmpty(0).Max().ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>The rows changed after the request's UT (all rows when UT is empty or negative), with the newest UT.</summary>
         private static object Changed(Request r, IEnumerable<Row> rows, params string[] columns)
         {
             long since = r.Long("UT");
-            return Reply.List(rows.Where(x => Num(x["UT"]) > since).Select(x => Cols(x, columns)).ToList(), Reply.Tag("UT", LastUT(r)));
-        }
-
-        private static double Num(string text)
-        {
-            double value;
-            return double.TryParse(text, NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? value : 0;
+            return Reply.List(rows.Where(x => x.Double("UT") > since).Select(x => x.Pick(columns)).ToList(), Reply.Tag("UT", LastUT(r)));
         }
 
         private static string Now()

@@ -62,31 +62,14 @@ namespace TradeServer.Protocols
             return r.State.NextId("SaleUT").ToString();
         }
 
-        private static IEnumerable<Row> Mine(Request r, string table)
-        {
-            return r.State.Table(table).Where(row => row["U"] == r.UserId);
-        }
-
         private static Row Find(Request r, string table, string column, string value, bool own = true)
         {
             return r.State.Table(table).FirstOrDefault(row => value != "" && row[column] == value && (!own || row["U"] == r.UserId));
         }
 
-        private static double D(Row row, string column)
-        {
-            double value;
-            return double.TryParse(row[column], NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? value : 0;
-        }
-
-        private static long L(Row row, string column)
-        {
-            long value;
-            return long.TryParse(row[column], NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? value : 0;
-        }
-
         private static void Add(Row row, string column, double delta)
         {
-            row[column] = Num(D(row, column) + delta);
+            row[column] = Num(row.Double(column) + delta);
         }
 
         /// <summary>Null when 0 &lt; qty &lt;= max, else the refusal.</summary>
@@ -110,8 +93,8 @@ namespace TradeServer.Protocols
         {
             List<Row> all = rows.ToList();
             long since = r.Long("UT");
-            long newest = all.Select(row => L(row, "UT")).DefaultIfEmpty(since).Max();
-            return Reply.List(all.Where(row => L(row, "UT") > since), Reply.Tag("UT", Math.Max(newest, since)));
+            long newest = all.Select(row => row.Long("UT")).DefaultIfEmpty(since).Max();
+            return Reply.List(all.Where(row => row.Long("UT") > since), Reply.Tag("UT", Math.Max(newest, since)));
         }
 
         // ---------------------------------------------------------------- commodities, quotes, system
@@ -125,14 +108,7 @@ namespace TradeServer.Protocols
         [Protocol("commdata_query", Market = M)]
         public static object CommDataQuery(Request r)
         {
-            return Reply.List(r.State.Table("SaleCommodity").Where(c => r.Matches(c, "COI")).Select(c => Pick(c, "COI", "B", "S", "LT")));
-        }
-
-        private static Row Pick(Row row, params string[] columns)
-        {
-            Row copy = new Row();
-            foreach (string c in columns) copy[c] = row[c];
-            return copy;
+            return Reply.Pick(r.State.Table("SaleCommodity").Where(c => r.Matches(c, "COI")), "COI", "B", "S", "LT");
         }
 
         [Protocol("sellcommodity_query", Market = M, NoSession = true)]
@@ -158,10 +134,10 @@ namespace TradeServer.Protocols
         {
             // SN..EN are 1-based positions in the book of the commodity (and side, when BS is sent).
             List<Row> book = r.State.Table("SalePending")
-                .Where(p => p["COI"] == r["COI"] && (r.Long("BS") == 0 || p["BS"] == r["BS"])).OrderBy(p => L(p, "PN")).ToList();
+                .Where(p => p["COI"] == r["COI"] && (r.Long("BS") == 0 || p["BS"] == r["BS"])).OrderBy(p => p.Long("PN")).ToList();
             long start = Math.Max(r.Long("SN"), 1);
             long end = r.Long("EN") > 0 ? r.Long("EN") : book.Count;
-            IEnumerable<Row> page = book.Skip((int)start - 1).Take((int)Math.Max(end - start + 1, 0)).Select(p => Pick(p, "PN", "COI", "BS", "P", "Q"));
+            IEnumerable<Row> page = book.Skip((int)start - 1).Take((int)Math.Max(end - start + 1, 0)).Select(p => p.Pick("PN", "COI", "BS", "P", "Q"));
             return Reply.List(page, Reply.Tag("TTLREC", book.Count));
         }
 
@@ -169,7 +145,7 @@ namespace TradeServer.Protocols
         public static object SysStatus(Request r)
         {
             Row sys = r.State.Table("SaleSys").FirstOrDefault() ?? new Row();
-            return Reply.Ok(Reply.Tag("SS", sys["SS"]), Reply.Tag("TD", sys["TD"]));
+            return Reply.Fields(sys, "SS", "TD");
         }
 
         [Protocol("systime_query", Market = M)]
@@ -189,17 +165,21 @@ namespace TradeServer.Protocols
         [Protocol("firm_info", Market = M)]
         public static object FirmInfo(Request r)
         {
-            Row firm = Mine(r, "SaleFirm").FirstOrDefault();
-            if (firm == null) return Reply.Error(NotFound, "交易商不存在");
-            return Reply.Ok(Reply.Tag("FI", firm["FI"]), Reply.Tag("FN", firm["FN"]), Reply.Tag("ST", firm["ST"]));
+            return Firm(r, "FI", "FN", "ST");
         }
 
         [Protocol("firmsum_info", Market = M)]
         public static object FirmSumInfo(Request r)
         {
-            Row firm = Mine(r, "SaleFirm").FirstOrDefault();
+            return Firm(r, "FI", "BAL", "UF", "FF");
+        }
+
+        /// <summary>The columns of the user's SaleFirm row, or the refusal when there is none.</summary>
+        private static object Firm(Request r, params string[] columns)
+        {
+            Row firm = r.Mine("SaleFirm").FirstOrDefault();
             if (firm == null) return Reply.Error(NotFound, "交易商不存在");
-            return Reply.Ok(Reply.Tag("FI", firm["FI"]), Reply.Tag("BAL", firm["BAL"]), Reply.Tag("UF", firm["UF"]), Reply.Tag("FF", firm["FF"]));
+            return Reply.Fields(firm, columns);
         }
 
         // ---------------------------------------------------------------- orders, trades, holdings
@@ -211,7 +191,7 @@ namespace TradeServer.Protocols
 
         private static long Enable(Row hold)
         {
-            return hold == null ? 0 : L(hold, "HQ") - L(hold, "FQ");
+            return hold == null ? 0 : hold.Long("HQ") - hold.Long("FQ");
         }
 
         [Protocol("order_buysell_qty_query", Market = M)]
@@ -225,8 +205,8 @@ namespace TradeServer.Protocols
             }
             else
             {
-                Row firm = Mine(r, "SaleFirm").FirstOrDefault();
-                qty = r.Double("P") <= 0 || firm == null ? 0 : Math.Min((long)(D(firm, "UF") / r.Double("P")), MaxOrderQty);
+                Row firm = r.Mine("SaleFirm").FirstOrDefault();
+                qty = r.Double("P") <= 0 || firm == null ? 0 : Math.Min((long)(firm.Double("UF") / r.Double("P")), MaxOrderQty);
             }
             return Reply.Ok(Reply.Tag("Q", qty));
         }
@@ -244,7 +224,7 @@ namespace TradeServer.Protocols
                 if (pending == null || pending["COI"] != r["COI"] || pending["BS"] == r["BS"]) return Reply.Error(NotFound, "挂单不存在");
             }
             Row hold = Hold(r, r.UserId, r["COI"]);
-            long max = pending != null ? L(pending, "Q") : MaxOrderQty;
+            long max = pending != null ? pending.Long("Q") : MaxOrderQty;
             if (pending != null && r.Long("BS") == 2) max = Math.Min(max, Enable(hold));
             XElement refused = CheckQty(qty, max);
             if (refused != null) return refused;
@@ -256,12 +236,12 @@ namespace TradeServer.Protocols
             {
                 // Against a pending order the order trades at once, at the pending price.
                 Add(pending, "Q", -qty);
-                if (L(pending, "Q") == 0) r.State.Table("SalePending").Remove(pending);
+                if (pending.Long("Q") == 0) r.State.Table("SalePending").Remove(pending);
                 order["OS"] = "3";
                 order["BQ"] = "0";
                 NewRow(r, "SaleTrade", "TN", r.State.NextId("SaleTrade").ToString(), "U", r.UserId, "ON", order["ON"], "TT", time,
                     "BS", r["BS"], "COI", r["COI"], "TP", pending["P"], "TQ", qty.ToString(), "TRP", "0", "CPL", "0", "CAT", "0",
-                    "TF", Num(qty * D(pending, "P") * 0.001), "ACF", "0", "TRT", "1");
+                    "TF", Num(qty * pending.Double("P") * 0.001), "ACF", "0", "TRT", "1");
                 if (hold == null) hold = NewRow(r, "SaleHold", "U", r.UserId, "COI", r["COI"], "BS", "1", "HQ", "0", "AH", pending["P"], "FQ", "0");
                 Add(hold, "HQ", r.Long("BS") == 2 ? -qty : qty);
                 hold["UT"] = Tick(r);
@@ -289,14 +269,14 @@ namespace TradeServer.Protocols
         [Protocol("my_order_query", Market = M)]
         public static object OrderQuery(Request r)
         {
-            return Changed(r, Mine(r, "SaleOrder").Select(o => Pick(o, "ON", "OT", "OS", "BS", "COI", "OP", "OQ", "BQ", "WDT", "UT")));
+            return Changed(r, r.Mine("SaleOrder").Select(o => o.Pick("ON", "OT", "OS", "BS", "COI", "OP", "OQ", "BQ", "WDT", "UT")));
         }
 
         [Protocol("trade_query", Market = M)]
         public static object TradeQuery(Request r)
         {
             // The trades after LTI (at most RECCNT when > 0), newest first: the client takes the first as its next LTI.
-            IEnumerable<Row> rows = Mine(r, "SaleTrade").Where(t => L(t, "TN") > r.Long("LTI")).OrderBy(t => L(t, "TN"));
+            IEnumerable<Row> rows = r.Mine("SaleTrade").Where(t => t.Long("TN") > r.Long("LTI")).OrderBy(t => t.Long("TN"));
             if (r.Long("RECCNT") > 0) rows = rows.Take((int)r.Long("RECCNT"));
             return Reply.List(rows.Reverse());
         }
@@ -305,10 +285,10 @@ namespace TradeServer.Protocols
         public static object TradeSum(Request r)
         {
             List<Row> sums = new List<Row>();
-            foreach (IGrouping<string, Row> g in Mine(r, "SaleTrade").GroupBy(t => t["COI"] + "/" + t["BS"]))
+            foreach (IGrouping<string, Row> g in r.Mine("SaleTrade").GroupBy(t => t["COI"] + "/" + t["BS"]))
             {
-                long qty = g.Sum(t => L(t, "TQ"));
-                double amount = g.Sum(t => L(t, "TQ") * D(t, "TP"));
+                long qty = g.Sum(t => t.Long("TQ"));
+                double amount = g.Sum(t => t.Long("TQ") * t.Double("TP"));
                 Row sum = new Row();
                 sum["COI"] = g.First()["COI"];
                 sum["BS"] = g.First()["BS"];
@@ -322,13 +302,13 @@ namespace TradeServer.Protocols
         [Protocol("hold_query", Market = M)]
         public static object HoldQuery(Request r)
         {
-            return Changed(r, Mine(r, "SaleHold").Where(h => r.Matches(h, "COI")).Select(h => Pick(h, "COI", "BS", "HQ", "AH", "FQ", "UT")));
+            return Changed(r, r.Mine("SaleHold").Where(h => r.Matches(h, "COI")).Select(h => h.Pick("COI", "BS", "HQ", "AH", "FQ", "UT")));
         }
 
         [Protocol("holddetail_query", Market = M)]
         public static object HoldDetailQuery(Request r)
         {
-            return Changed(r, Mine(r, "SaleHoldDetail").Where(h => r.Matches(h, "COI")).Select(h => Pick(h, "HN", "COI", "BS", "HQ", "HP", "OT", "UT")));
+            return Changed(r, r.Mine("SaleHoldDetail").Where(h => r.Matches(h, "COI")).Select(h => h.Pick("HN", "COI", "BS", "HQ", "HP", "OT", "UT")));
         }
 
         // ---------------------------------------------------------------- conditional orders
@@ -349,11 +329,11 @@ namespace TradeServer.Protocols
         public static object ConditionOrderQuery(Request r)
         {
             // Numeric filters sent as 0 mean "any"; UT selects the orders changed after it; PAGENUM/RECCNT page.
-            IEnumerable<Row> rows = Mine(r, "SaleCondOrder").Where(c => r.Matches(c, "COMMODITY_ID", "ORDER_S", "CUSTOMER_ID")
+            IEnumerable<Row> rows = r.Mine("SaleCondOrder").Where(c => r.Matches(c, "COMMODITY_ID", "ORDER_S", "CUSTOMER_ID")
                 && (r.Long("BUY_SELL") == 0 || c["BUY_SELL"] == r["BUY_SELL"])
                 && (r.Long("ORDER_NO") == 0 || c["ORDER_NO"] == r["ORDER_NO"])
-                && L(c, "UT") > r.Long("UT"));
-            rows = r["ISDESC"] == "1" ? rows.OrderByDescending(c => L(c, "ORDER_NO")) : rows.OrderBy(c => L(c, "ORDER_NO"));
+                && c.Long("UT") > r.Long("UT"));
+            rows = r["ISDESC"] == "1" ? rows.OrderByDescending(c => c.Long("ORDER_NO")) : rows.OrderBy(c => c.Long("ORDER_NO"));
             return Reply.Page(rows, r.Long("PAGENUM"), r.Long("RECCNT"), "TTLREC",
                 "ORDER_NO", "COMMODITY_ID", "BUY_SELL", "PRICE", "QTY", "CONPRICE", "ORDER_S");
         }
@@ -380,52 +360,37 @@ namespace TradeServer.Protocols
         [Protocol("trustplan_query", Market = M)]
         public static object TrustPlanQuery(Request r)
         {
-            return Reply.List(r.State.Table("SalePlan").Select(p => Pick(p, "TPI", "COI", "P", "Q")));
+            return Reply.Pick(r.State.Table("SalePlan"), "TPI", "COI", "P", "Q");
         }
 
         [Protocol("purchase_maxqty_query", Market = M)]
         public static object PurchaseMaxQty(Request r)
         {
-            Row plan = Find(r, "SalePlan", "TPI", r["TPI"], false);
-            if (plan == null) return Reply.Error(NotFound, "发售计划不存在");
-            return Reply.Ok(Reply.Tag("MQ", L(plan, "Q") - L(plan, "SQ")));
+            return PlanMaxQty(r, "SalePlan", "TPI");
         }
 
         [Protocol("purchase", Market = M)]
         public static object Purchase(Request r)
         {
-            Row plan = Find(r, "SalePlan", "TPI", r["TPI"], false);
-            if (plan == null || plan["COI"] != r["COI"]) return Reply.Error(NotFound, "发售计划不存在");
-            XElement refused = CheckQty(r.Long("IQ"), L(plan, "Q") - L(plan, "SQ"));
-            if (refused != null) return refused;
-            Add(plan, "SQ", r.Long("IQ"));
-            NewRow(r, "SalePurchase", "PI", r.State.NextId("SalePurchase").ToString(), "U", r.UserId, "TPI", r["TPI"], "COI", r["COI"],
-                "IQ", r.Long("IQ").ToString(), "S", "1");
-            return Reply.Ok();
+            return PlanApply(r, "SalePlan", "TPI", true, "SalePurchase", "IQ");
         }
 
         [Protocol("deletepurchase", Market = M)]
         public static object DeletePurchase(Request r)
         {
-            Row purchase = Find(r, "SalePurchase", "PI", r["PI"]);
-            if (purchase == null) return Reply.Error(NotFound, "申购单不存在");
-            if (purchase["S"] != "1") return Reply.Error(StateWrong, "申购单已撤销");
-            purchase["S"] = "3";
-            Row plan = Find(r, "SalePlan", "TPI", purchase["TPI"], false);
-            if (plan != null) Add(plan, "SQ", -L(purchase, "IQ"));
-            return Reply.Ok();
+            return PlanRevoke(r, "SalePurchase", "IQ", "SalePlan", "TPI");
         }
 
         [Protocol("purchaseorder_query", Market = M)]
         public static object PurchaseOrderQuery(Request r)
         {
-            return Reply.List(Mine(r, "SalePurchase").Select(p => Pick(p, "PI", "TPI", "COI", "IQ", "S")));
+            return Reply.Pick(r.Mine("SalePurchase"), "PI", "TPI", "COI", "IQ", "S");
         }
 
         [Protocol("purchasetrade_query", Market = M)]
         public static object PurchaseTradeQuery(Request r)
         {
-            return Reply.List(Mine(r, "SalePurchaseTrade").Select(p => Pick(p, "PI", "COI", "TQ", "TP")));
+            return Reply.Pick(r.Mine("SalePurchaseTrade"), "PI", "COI", "TQ", "TP");
         }
 
         // ---------------------------------------------------------------- resale (二次发售)
@@ -433,52 +398,71 @@ namespace TradeServer.Protocols
         [Protocol("resale_commodity_query", Market = M)]
         public static object ResaleCommodityQuery(Request r)
         {
-            return Reply.List(r.State.Table("SaleResalePlan").Select(p => Pick(p, "IPI", "COI", "P", "Q")));
+            return Reply.Pick(r.State.Table("SaleResalePlan"), "IPI", "COI", "P", "Q");
         }
 
         [Protocol("resale_purchase_maxqty_query", Market = M)]
         public static object ResaleMaxQty(Request r)
         {
-            Row plan = Find(r, "SaleResalePlan", "IPI", r["IPI"], false);
-            if (plan == null) return Reply.Error(NotFound, "发售计划不存在");
-            return Reply.Ok(Reply.Tag("MQ", L(plan, "Q") - L(plan, "SQ")));
+            return PlanMaxQty(r, "SaleResalePlan", "IPI");
         }
 
         [Protocol("resale_apply", Market = M)]
         public static object ResaleApply(Request r)
         {
-            Row plan = Find(r, "SaleResalePlan", "IPI", r["IPI"], false);
-            if (plan == null) return Reply.Error(NotFound, "发售计划不存在");
-            XElement refused = CheckQty(r.Long("AQ"), L(plan, "Q") - L(plan, "SQ"));
-            if (refused != null) return refused;
-            Add(plan, "SQ", r.Long("AQ"));
-            NewRow(r, "SaleResaleApply", "PI", r.State.NextId("SaleResaleApply").ToString(), "U", r.UserId, "IPI", r["IPI"], "COI", plan["COI"],
-                "AQ", r.Long("AQ").ToString(), "S", "1");
-            return Reply.Ok();
+            return PlanApply(r, "SaleResalePlan", "IPI", false, "SaleResaleApply", "AQ");
         }
 
         [Protocol("resale_deletepurchase", Market = M)]
         public static object ResaleDelete(Request r)
         {
-            Row apply = Find(r, "SaleResaleApply", "PI", r["PI"]);
-            if (apply == null) return Reply.Error(NotFound, "申购单不存在");
-            if (apply["S"] != "1") return Reply.Error(StateWrong, "申购单已撤销");
-            apply["S"] = "3";
-            Row plan = Find(r, "SaleResalePlan", "IPI", apply["IPI"], false);
-            if (plan != null) Add(plan, "SQ", -L(apply, "AQ"));
-            return Reply.Ok();
+            return PlanRevoke(r, "SaleResaleApply", "AQ", "SaleResalePlan", "IPI");
         }
 
         [Protocol("resale_apply_query", Market = M)]
         public static object ResaleApplyQuery(Request r)
         {
-            return Reply.List(Mine(r, "SaleResaleApply").Select(p => Pick(p, "PI", "IPI", "COI", "AQ", "S")));
+            return Reply.Pick(r.Mine("SaleResaleApply"), "PI", "IPI", "COI", "AQ", "S");
         }
 
         [Protocol("resale_trade_query", Market = M)]
         public static object ResaleTradeQuery(Request r)
         {
-            return Reply.List(Mine(r, "SaleResaleTrade").Select(p => Pick(p, "PI", "COI", "TQ", "TP")));
+            return Reply.Pick(r.Mine("SaleResaleTrade"), "PI", "COI", "TQ", "TP");
+        }
+
+        /// <summary>MQ: what the plan (its id in planColumn) has not sold yet.</summary>
+        private static object PlanMaxQty(Request r, string planTable, string planColumn)
+        {
+            Row plan = Find(r, planTable, planColumn, r[planColumn], false);
+            if (plan == null) return Reply.Error(NotFound, "发售计划不存在");
+            return Reply.Ok(Reply.Tag("MQ", plan.Long("Q") - plan.Long("SQ")));
+        }
+
+        /// <summary>Subscribes qtyTag of the plan: a new application (S 1) of the user in applyTable, numbered PI.
+        /// With sameCommodity the request's COI must be the plan's.</summary>
+        private static object PlanApply(Request r, string planTable, string planColumn, bool sameCommodity, string applyTable, string qtyTag)
+        {
+            Row plan = Find(r, planTable, planColumn, r[planColumn], false);
+            if (plan == null || (sameCommodity && plan["COI"] != r["COI"])) return Reply.Error(NotFound, "发售计划不存在");
+            XElement refused = CheckQty(r.Long(qtyTag), plan.Long("Q") - plan.Long("SQ"));
+            if (refused != null) return refused;
+            Add(plan, "SQ", r.Long(qtyTag));
+            NewRow(r, applyTable, "PI", r.State.NextId(applyTable).ToString(), "U", r.UserId, planColumn, r[planColumn], "COI", plan["COI"],
+                qtyTag, r.Long(qtyTag).ToString(), "S", "1");
+            return Reply.Ok();
+        }
+
+        /// <summary>Revokes (S 3) the user's open application PI and gives its quantity back to the plan.</summary>
+        private static object PlanRevoke(Request r, string applyTable, string qtyColumn, string planTable, string planColumn)
+        {
+            Row apply = Find(r, applyTable, "PI", r["PI"]);
+            if (apply == null) return Reply.Error(NotFound, "申购单不存在");
+            if (apply["S"] != "1") return Reply.Error(StateWrong, "申购单已撤销");
+            apply["S"] = "3";
+            Row plan = Find(r, planTable, planColumn, apply[planColumn], false);
+            if (plan != null) Add(plan, "SQ", -apply.Long(qtyColumn));
+            return Reply.Ok();
         }
 
         // ---------------------------------------------------------------- ratio and special assignment (配售)
@@ -486,7 +470,7 @@ namespace TradeServer.Protocols
         [Protocol("ratioassign_query", Market = M)]
         public static object RatioAssignQuery(Request r)
         {
-            return Reply.List(Mine(r, "SaleRatioAssign").Select(a => Pick(a, "AI", "COI", "AQ", "SQ", "P")));
+            return Reply.Pick(r.Mine("SaleRatioAssign"), "AI", "COI", "AQ", "SQ", "P");
         }
 
         [Protocol("ratioassign_maxqty_query", Market = M)]
@@ -494,7 +478,7 @@ namespace TradeServer.Protocols
         {
             Row assign = Find(r, "SaleRatioAssign", "AI", r["AI"]);
             if (assign == null) return Reply.Error(NotFound, "配售记录不存在");
-            return Reply.Ok(Reply.Tag("MQ", L(assign, "AQ") - L(assign, "SQ")));
+            return Reply.Ok(Reply.Tag("MQ", assign.Long("AQ") - assign.Long("SQ")));
         }
 
         [Protocol("ratioassign_sure", Market = M)]
@@ -502,7 +486,7 @@ namespace TradeServer.Protocols
         {
             Row assign = Find(r, "SaleRatioAssign", "AI", r["AI"]);
             if (assign == null) return Reply.Error(NotFound, "配售记录不存在");
-            XElement refused = CheckQty(r.Long("AQ"), L(assign, "AQ") - L(assign, "SQ"));
+            XElement refused = CheckQty(r.Long("AQ"), assign.Long("AQ") - assign.Long("SQ"));
             if (refused != null) return refused;
             Add(assign, "SQ", r.Long("AQ"));
             NewRow(r, "SaleRadioTrade", "AI", assign["AI"], "U", r.UserId, "COI", assign["COI"], "TQ", r.Long("AQ").ToString(), "TP", assign["P"]);
@@ -512,31 +496,26 @@ namespace TradeServer.Protocols
         [Protocol("radiotrade_query", Market = M)]
         public static object RadioTradeQuery(Request r)
         {
-            return Reply.List(Mine(r, "SaleRadioTrade").Select(t => Pick(t, "AI", "COI", "TQ", "TP")));
+            return Reply.Pick(r.Mine("SaleRadioTrade"), "AI", "COI", "TQ", "TP");
         }
 
         [Protocol("specassign_order_query", Market = M)]
         public static object SpecAssignOrderQuery(Request r)
         {
-            return Reply.List(Mine(r, "SaleSpecOrder").Select(t => Pick(t, "AI", "COI", "Q", "P", "S")));
+            return Reply.Pick(r.Mine("SaleSpecOrder"), "AI", "COI", "Q", "P", "S");
         }
 
         [Protocol("specassign_trade_query", Market = M)]
         public static object SpecAssignTradeQuery(Request r)
         {
-            return Reply.List(Mine(r, "SaleSpecTrade").Select(t => Pick(t, "AI", "COI", "TQ", "TP")));
+            return Reply.Pick(r.Mine("SaleSpecTrade"), "AI", "COI", "TQ", "TP");
         }
 
         // ---------------------------------------------------------------- warehouses, delivery (交收), select numbers
 
         [Protocol("warehouse_query", Market = M)]
-        public static object WarehouseQuery(Request r)
-        {
-            return Reply.List(r.State.Table("SaleWarehouse").Where(w => r.Matches(w, "COI")));
-        }
-
         [Protocol("commodity_warehouse_query", Market = M)]
-        public static object CommodityWarehouseQuery(Request r)
+        public static object WarehouseQuery(Request r)
         {
             return Reply.List(r.State.Table("SaleWarehouse").Where(w => r.Matches(w, "COI")));
         }
@@ -550,28 +529,18 @@ namespace TradeServer.Protocols
         public static object VerifyCodeApply(Request r)
         {
             if (!WarehouseHolds(r, r["WI"], r["COI"])) return Reply.Error(NotFound, "仓库不存在");
-            Row code = Mine(r, "SaleVerifyCode").FirstOrDefault(v => v["COI"] == r["COI"] && v["WI"] == r["WI"])
+            Row code = r.Mine("SaleVerifyCode").FirstOrDefault(v => v["COI"] == r["COI"] && v["WI"] == r["WI"])
                 ?? NewRow(r, "SaleVerifyCode", "U", r.UserId, "COI", r["COI"], "WI", r["WI"]);
             code["V"] = random.Next(100000, 1000000).ToString();
             return Reply.Ok(Reply.Tag("V", code["V"]));
         }
 
-        [Protocol("enable_delivery_query", Market = M)]
-        public static object EnableDeliveryQuery(Request r)
-        {
-            return EnableQuery(r);
-        }
-
-        [Protocol("enable_transfer_query", Market = M)]
-        public static object EnableTransferQuery(Request r)
-        {
-            return EnableQuery(r);
-        }
-
         /// <summary>Holding not frozen by delivery or transfer applications, per commodity.</summary>
-        private static object EnableQuery(Request r)
+        [Protocol("enable_delivery_query", Market = M)]
+        [Protocol("enable_transfer_query", Market = M)]
+        public static object EnableQuery(Request r)
         {
-            return Reply.List(Mine(r, "SaleHold").Select(h =>
+            return Reply.List(r.Mine("SaleHold").Select(h =>
             {
                 Row row = new Row();
                 row["COI"] = h["COI"];
@@ -587,7 +556,7 @@ namespace TradeServer.Protocols
             if (commodity == null || !WarehouseHolds(r, r["WI"], r["COI"])) return Reply.Error(NotFound, "商品或仓库不存在");
             XElement refused = CheckQty(r.Long("DQ"), Enable(Hold(r, r.UserId, r["COI"])));
             if (refused != null) return refused;
-            return Reply.Ok(Reply.Tag("DF", Num(r.Long("DQ") * D(commodity, "LT"))));
+            return Reply.Ok(Reply.Tag("DF", Num(r.Long("DQ") * commodity.Double("LT"))));
         }
 
         [Protocol("delivery_apply", Market = M)]
@@ -597,7 +566,7 @@ namespace TradeServer.Protocols
             Row hold = Hold(r, r.UserId, r["COI"]);
             XElement refused = CheckQty(r.Long("DQ"), Enable(hold));
             if (refused != null) return refused;
-            Row code = Mine(r, "SaleVerifyCode").FirstOrDefault(v => v["COI"] == r["COI"] && v["WI"] == r["WI"]);
+            Row code = r.Mine("SaleVerifyCode").FirstOrDefault(v => v["COI"] == r["COI"] && v["WI"] == r["WI"]);
             if (code == null || code["V"] != r["V"]) return Reply.Error(VerifyWrong, "验证码错误");
             r.State.Table("SaleVerifyCode").Remove(code);
             Add(hold, "FQ", r.Long("DQ"));
@@ -610,7 +579,7 @@ namespace TradeServer.Protocols
         [Protocol("delivery_query", Market = M)]
         public static object DeliveryQuery(Request r)
         {
-            return Reply.List(Mine(r, "SaleDelivery").Select(d => Pick(d, "DAI", "COI", "WI", "DQ", "DD", "S")));
+            return Reply.Pick(r.Mine("SaleDelivery"), "DAI", "COI", "WI", "DQ", "DD", "S");
         }
 
         /// <summary>An open (S 1) application of the user, or the refusal.</summary>
@@ -622,14 +591,27 @@ namespace TradeServer.Protocols
             return null;
         }
 
+        /// <summary>Closes an open application of the user: confirmed (S 2), its frozen quantity leaves the holding;
+        /// revoked (S 3), the quantity is free again. Null when done, else the refusal.</summary>
+        private static XElement Close(Request r, string table, string column, string qtyColumn, bool sure, out Row apply)
+        {
+            XElement refused = OpenApply(r, table, column, out apply);
+            if (refused != null) return refused;
+            apply["S"] = sure ? "2" : "3";
+            Row hold = Hold(r, apply["U"], apply["COI"]);
+            if (hold == null) return null;
+            Add(hold, "FQ", -apply.Long(qtyColumn));
+            if (sure) Add(hold, "HQ", -apply.Long(qtyColumn));
+            hold["UT"] = Tick(r);
+            return null;
+        }
+
         [Protocol("delivery_revoke", Market = M)]
         public static object DeliveryRevoke(Request r)
         {
             Row apply;
-            XElement refused = OpenApply(r, "SaleDelivery", "DAI", out apply);
+            XElement refused = Close(r, "SaleDelivery", "DAI", "DQ", false, out apply);
             if (refused != null) return refused;
-            apply["S"] = "3";
-            Unfreeze(r, apply, "DQ", false);
             foreach (Row number in r.State.Table("SaleNumber").Where(n => n["DAI"] == apply["DAI"])) number["DAI"] = "";
             return Reply.Ok();
         }
@@ -638,27 +620,13 @@ namespace TradeServer.Protocols
         public static object DeliverySure(Request r)
         {
             Row apply;
-            XElement refused = OpenApply(r, "SaleDelivery", "DAI", out apply);
-            if (refused != null) return refused;
-            apply["S"] = "2";
-            Unfreeze(r, apply, "DQ", true);
-            return Reply.Ok();
-        }
-
-        /// <summary>Releases the frozen quantity of the application; when taken, it also leaves the holding.</summary>
-        private static void Unfreeze(Request r, Row apply, string qtyColumn, bool taken)
-        {
-            Row hold = Hold(r, apply["U"], apply["COI"]);
-            if (hold == null) return;
-            Add(hold, "FQ", -L(apply, qtyColumn));
-            if (taken) Add(hold, "HQ", -L(apply, qtyColumn));
-            hold["UT"] = Tick(r);
+            return Close(r, "SaleDelivery", "DAI", "DQ", true, out apply) ?? Reply.Ok();
         }
 
         /// <summary>The numbers of the warehouse and commodity of the user's delivery application DAI.</summary>
         private static IEnumerable<Row> Numbers(Request r, Row apply)
         {
-            return r.State.Table("SaleNumber").Where(n => n["WI"] == apply["WI"] && n["COI"] == apply["COI"]).OrderBy(n => L(n, "N"));
+            return r.State.Table("SaleNumber").Where(n => n["WI"] == apply["WI"] && n["COI"] == apply["COI"]).OrderBy(n => n.Long("N"));
         }
 
         [Protocol("get_interval_num", Market = M)]
@@ -677,7 +645,7 @@ namespace TradeServer.Protocols
             if (apply == null || (r["WI"] != "" && r["WI"] != apply["WI"])) return Reply.Error(NotFound, "申请不存在");
             long start = r["SN"] == "" ? long.MinValue : r.Long("SN");
             long end = r["EN"] == "" ? long.MaxValue : r.Long("EN");
-            return Reply.List(Numbers(r, apply).Where(n => n["DAI"] == "" && L(n, "N") >= start && L(n, "N") <= end).Select(n => Pick(n, "N")));
+            return Reply.Pick(Numbers(r, apply).Where(n => n["DAI"] == "" && n.Long("N") >= start && n.Long("N") <= end), "N");
         }
 
         [Protocol("submit_num", Market = M)]
@@ -713,7 +681,7 @@ namespace TradeServer.Protocols
             XElement refused = CheckQty(r.Long("TQ"), Enable(Hold(r, r.UserId, r["COI"])));
             if (refused != null) return refused;
             // The transfer fee: one thousandth of the value at the last price.
-            return Reply.Ok(Reply.Tag("TF", Num(Math.Round(r.Long("TQ") * D(commodity, "LT") * 0.001, 2))));
+            return Reply.Ok(Reply.Tag("TF", Num(Math.Round(r.Long("TQ") * commodity.Double("LT") * 0.001, 2))));
         }
 
         [Protocol("transfer_apply", Market = M)]
@@ -736,32 +704,26 @@ namespace TradeServer.Protocols
         [Protocol("transfer_query", Market = M)]
         public static object TransferQuery(Request r)
         {
-            return Reply.List(Mine(r, "SaleTransfer").Select(t => Pick(t, "TAI", "COI", "TQ", "ABI", "S")));
+            return Reply.Pick(r.Mine("SaleTransfer"), "TAI", "COI", "TQ", "ABI", "S");
         }
 
         [Protocol("transfer_revoke", Market = M)]
         public static object TransferRevoke(Request r)
         {
             Row apply;
-            XElement refused = OpenApply(r, "SaleTransfer", "TAI", out apply);
-            if (refused != null) return refused;
-            apply["S"] = "3";
-            Unfreeze(r, apply, "TQ", false);
-            return Reply.Ok();
+            return Close(r, "SaleTransfer", "TAI", "TQ", false, out apply) ?? Reply.Ok();
         }
 
         [Protocol("transfer_sure", Market = M)]
         public static object TransferSure(Request r)
         {
             Row apply;
-            XElement refused = OpenApply(r, "SaleTransfer", "TAI", out apply);
+            XElement refused = Close(r, "SaleTransfer", "TAI", "TQ", true, out apply);
             if (refused != null) return refused;
-            apply["S"] = "2";
-            Unfreeze(r, apply, "TQ", true);
             Row source = Hold(r, apply["U"], apply["COI"]);
             Row target = Hold(r, apply["ABI"], apply["COI"])
                 ?? NewRow(r, "SaleHold", "U", apply["ABI"], "COI", apply["COI"], "BS", "1", "HQ", "0", "AH", source == null ? "0" : source["AH"], "FQ", "0");
-            Add(target, "HQ", L(apply, "TQ"));
+            Add(target, "HQ", apply.Long("TQ"));
             target["UT"] = Tick(r);
             return Reply.Ok();
         }
@@ -771,7 +733,7 @@ namespace TradeServer.Protocols
         [Protocol("trust_bill_query", Market = M)]
         public static object TrustBillQuery(Request r)
         {
-            return Reply.List(Mine(r, "SaleBill").Where(b => r.Matches(b, "COI", "WI")).Select(b => Pick(b, "BI", "COI", "WI", "Q")));
+            return Reply.Pick(r.Mine("SaleBill").Where(b => r.Matches(b, "COI", "WI")), "BI", "COI", "WI", "Q");
         }
 
         [Protocol("trust_apply", Market = M)]
@@ -780,7 +742,7 @@ namespace TradeServer.Protocols
             Row bill = Find(r, "SaleBill", "BI", r["BI"]);
             Row plan = Find(r, "SalePlan", "TPI", r["TPI"], false);
             if (bill == null || plan == null || bill["WI"] != r["WI"] || bill["COI"] != plan["COI"]) return Reply.Error(NotFound, "仓单或托管计划不存在");
-            XElement refused = CheckQty(r.Long("AQ"), L(bill, "Q"));
+            XElement refused = CheckQty(r.Long("AQ"), bill.Long("Q"));
             if (refused != null) return refused;
             Add(bill, "Q", -r.Long("AQ"));
             NewRow(r, "SaleTrustApply", "AI", r.State.NextId("SaleTrustApply").ToString(), "U", r.UserId, "TPI", r["TPI"], "BI", r["BI"],
@@ -791,18 +753,18 @@ namespace TradeServer.Protocols
         [Protocol("trustapply_query", Market = M)]
         public static object TrustApplyQuery(Request r)
         {
-            return Reply.List(Mine(r, "SaleTrustApply").Select(t => Pick(t, "AI", "TPI", "BI", "WI", "AQ", "S")));
+            return Reply.Pick(r.Mine("SaleTrustApply"), "AI", "TPI", "BI", "WI", "AQ", "S");
         }
 
         [Protocol("trustapply_revoke", Market = M)]
         public static object TrustApplyRevoke(Request r)
         {
-            Row apply = Find(r, "SaleTrustApply", "AI", r["AI"]);
-            if (apply == null) return Reply.Error(NotFound, "申请不存在");
-            if (apply["S"] != "1") return Reply.Error(StateWrong, "申请已确认或已撤销");
+            Row apply;
+            XElement refused = OpenApply(r, "SaleTrustApply", "AI", out apply);
+            if (refused != null) return refused;
             apply["S"] = "3";
             Row bill = Find(r, "SaleBill", "BI", apply["BI"]);
-            if (bill != null) Add(bill, "Q", L(apply, "AQ"));
+            if (bill != null) Add(bill, "Q", apply.Long("AQ"));
             return Reply.Ok();
         }
     }
