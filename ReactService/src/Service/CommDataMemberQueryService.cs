@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Threading;
 using ReactProtocol.Zenvovel.VO.ReactRequestVO;
@@ -6,8 +5,6 @@ using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
 using ReactService.Handle;
 using ReactService.VO;
-using SYSCommon;
-using SYSCommon.VO.CommonVO;
 
 namespace ReactService.Service
 {
@@ -23,57 +20,21 @@ namespace ReactService.Service
         /// <param name="callback">回调函数: called with the quote list, or null when the query failed</param>
         public void QueryCommDataMemberByAsync(CommDataMemberQueryConditionVO conditionVO, WaitCallback callback)
         {
-            if (conditionVO == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("异步查询会员行情出错，参数conditionVO值为空");
-                return;
-            }
-            if (callback == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("异步查询会员行情出错，参数callback值为空");
-                return;
-            }
-            WaitCallStateVO state = new WaitCallStateVO();
-            state.CallBack = callback;
-            state.RequestCondition = conditionVO;
-            ThreadPool.QueueUserWorkItem(new WaitCallback(QueryCommDataMemberState), state);
-        }
-
-        private void QueryCommDataMemberState(object o)
-        {
-            try
-            {
-                WaitCallStateVO state = (WaitCallStateVO)o;
-                List<CommDataMemberCollectionVO> list = QueryCommDataMember((CommDataMemberQueryConditionVO)state.RequestCondition);
-                state.CallBack(list);
-            }
-            catch (Exception err)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error(err.Message);
-            }
+            ServiceRequest.Start("异步查询会员行情出错，参数{0}值为空", conditionVO, callback, QueryCommDataMember);
         }
 
         private List<CommDataMemberCollectionVO> QueryCommDataMember(CommDataMemberQueryConditionVO conditionVO)
         {
-            UserInfoVO userInfo = CommonMemoryData.GetInstance().GetCurUserInfo();
-            if (userInfo == null)
+            CommDataMemberQueryResponseVO repVO = ServiceRequest.SendBinary<CommDataMemberQueryResponseVO>("会员行情查询", userInfo =>
             {
-                ReactMemoryData.GetInstance().ReactLogger.Error("会员行情查询出错，用户信息为空");
-                return null;
-            }
-            CommDataMemberQueryRequestVO reqVO = new CommDataMemberQueryRequestVO();
-            reqVO.UserID = userInfo.UserID;
-            reqVO.SessionID = userInfo.UserLogoedInfo.SessionID;
-            reqVO.CommodityID = conditionVO.CommodityID;
-            CommDataMemberQueryResponseVO repVO = (CommDataMemberQueryResponseVO)ReactMemoryData.GetInstance().GetBinaryResponseVO(reqVO);
-            if (repVO == null)
+                CommDataMemberQueryRequestVO reqVO = new CommDataMemberQueryRequestVO();
+                reqVO.UserID = userInfo.UserID;
+                reqVO.SessionID = userInfo.UserLogoedInfo.SessionID;
+                reqVO.CommodityID = conditionVO.CommodityID;
+                return reqVO;
+            });
+            if (repVO == null || repVO.RetCode < 0)
             {
-                ReactMemoryData.GetInstance().ReactLogger.Error("会员行情查询出错，返回包为空");
-                return null;
-            }
-            if (repVO.RetCode < 0)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error(string.Format("会员行情查询出错：{0}({1})", repVO.RetMessage, repVO.RetCode));
                 return null;
             }
             List<CommDataMemberCollectionVO> list = repVO.ResultList.CommDataMemberList;

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Threading;
 using ReactProtocol.Zenvovel.VO.ReactRequestVO;
@@ -6,8 +5,6 @@ using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
 using ReactService.Handle;
 using ReactService.VO;
-using SYSCommon;
-using SYSCommon.VO.CommonVO;
 
 namespace ReactService.Service
 {
@@ -23,64 +20,22 @@ namespace ReactService.Service
         /// <param name="callback">回调函数: called on a pool thread with the result, or null when the request failed</param>
         public void QueryEspecialMemberByAsync(EspecialMemberQueryConditionVO conditionVO, WaitCallback callback)
         {
-            if (conditionVO == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("交易对手查询异步出错，参数conditionVO值为空");
-                return;
-            }
-            if (callback == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("交易对手查询异步出错，参数callback值为空");
-                return;
-            }
-            WaitCallStateVO stateVO = new WaitCallStateVO();
-            stateVO.CallBack = callback;
-            stateVO.RequestCondition = conditionVO;
-            ThreadPool.QueueUserWorkItem(new WaitCallback(QueryEspecialMemberState), stateVO);
-        }
-
-        private void QueryEspecialMemberState(object o)
-        {
-            try
-            {
-                WaitCallStateVO state = (WaitCallStateVO)o;
-                List<EspecialMemberCollectionVO> result = QueryEspecialMember((EspecialMemberQueryConditionVO)state.RequestCondition);
-                state.CallBack(result);
-            }
-            catch (Exception err)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error(err.Message);
-            }
+            ServiceRequest.Start("交易对手查询异步出错，参数{0}值为空", conditionVO, callback, QueryEspecialMember);
         }
 
         private List<EspecialMemberCollectionVO> QueryEspecialMember(EspecialMemberQueryConditionVO conditionVO)
         {
-            UserInfoVO userInfo = CommonMemoryData.GetInstance().GetCurUserInfo();
-            if (userInfo == null)
+            List<EspecialMemberCollectionVO> list = ServiceRequest.QueryList<EspecialMemberQueryResponseVO, EspecialMemberCollectionVO>("交易对手查询", userInfo =>
             {
-                ReactMemoryData.GetInstance().ReactLogger.Error("交易对手查询出错，用户信息为空");
+                EspecialMemberQueryRequestVO reqVO = new EspecialMemberQueryRequestVO();
+                reqVO.UserID = userInfo.UserID;
+                reqVO.SessionID = userInfo.UserLogoedInfo.SessionID;
+                reqVO.IsGetDefault = conditionVO.IsGetDefault;
+                return reqVO;
+            }, x => x.Result, x => x.ResultList == null ? null : x.ResultList.EspecialMemberQueryList);
+            if (list == null)
+            {
                 return null;
-            }
-            EspecialMemberQueryRequestVO reqVO = new EspecialMemberQueryRequestVO();
-            reqVO.UserID = userInfo.UserID;
-            reqVO.SessionID = userInfo.UserLogoedInfo.SessionID;
-            reqVO.IsGetDefault = conditionVO.IsGetDefault;
-            EspecialMemberQueryResponseVO repVO = (EspecialMemberQueryResponseVO)ReactMemoryData.GetInstance().GetResponseVO(reqVO);
-            if (repVO == null || repVO.Result == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("交易对手查询出错，返回包为空");
-                return null;
-            }
-            if (repVO.Result.RetCode < 0)
-            {
-                ReactMemoryData.GetInstance().SetRetMessage(repVO.Result);
-                ReactMemoryData.GetInstance().ReactLogger.Error(string.Format("交易对手查询出错：{0}({1})", repVO.Result.RetMessage, repVO.Result.RetCode));
-                return null;
-            }
-            List<EspecialMemberCollectionVO> list = new List<EspecialMemberCollectionVO>();
-            if (repVO.ResultList != null && repVO.ResultList.EspecialMemberQueryList != null)
-            {
-                list = repVO.ResultList.EspecialMemberQueryList;
             }
             // The default counterparties and the whole list are kept apart.
             if (conditionVO.IsGetDefault == 1)

@@ -4,7 +4,6 @@ using System.Threading;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using ReactService.Enum;
 using ReactService.VO;
-using SYSCommon;
 using SYSCommon.VO.CommonVO;
 
 namespace ReactService.Service
@@ -58,53 +57,29 @@ namespace ReactService.Service
         /// <param name="tryMuch">强制刷新: asks until the server reports a change</param>
         protected void QueryAsync(WaitCallback callback, bool tryMuch)
         {
-            if (callback == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error(queryName + "异步出错，参数callback值为空");
-                return;
-            }
-            WaitCallStateVO stateVO = new WaitCallStateVO();
-            stateVO.CallBack = callback;
-            ThreadPool.QueueUserWorkItem(tryMuch ? new WaitCallback(TryQueryState) : new WaitCallback(QueryState), stateVO);
+            ServiceRequest.Start(queryName + "异步出错，参数{0}值为空", callback, tryMuch ? new Func<object>(TryQuery) : QueryOnce);
         }
 
-        private void TryQueryState(object o)
+        private List<T> TryQuery()
         {
-            try
+            List<T> list = null;
+            for (int i = 0; i < Constans.TRYCOUNT; i++)
             {
-                WaitCallStateVO state = (WaitCallStateVO)o;
-                List<T> list = null;
-                for (int i = 0; i < Constans.TRYCOUNT; i++)
-                {
-                    int newCount;
-                    list = Query(out newCount);
-                    if (list == null || newCount > 0)
-                    {
-                        break;
-                    }
-                    Thread.Sleep(Constans.TRYINTERVAL);
-                }
-                state.CallBack(list);
-            }
-            catch (Exception err)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error(err.Message);
-            }
-        }
-
-        private void QueryState(object o)
-        {
-            try
-            {
-                WaitCallStateVO state = (WaitCallStateVO)o;
                 int newCount;
-                List<T> list = Query(out newCount);
-                state.CallBack(list);
+                list = Query(out newCount);
+                if (list == null || newCount > 0)
+                {
+                    break;
+                }
+                Thread.Sleep(Constans.TRYINTERVAL);
             }
-            catch (Exception err)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error(err.Message);
-            }
+            return list;
+        }
+
+        private List<T> QueryOnce()
+        {
+            int newCount;
+            return Query(out newCount);
         }
 
         /// <summary>
@@ -115,25 +90,17 @@ namespace ReactService.Service
         protected List<T> Query(out int newCount)
         {
             newCount = 0;
-            UserInfoVO userInfo = CommonMemoryData.GetInstance().GetCurUserInfo();
+            UserInfoVO userInfo = ServiceRequest.CurrentUser(queryName);
             if (userInfo == null)
             {
-                ReactMemoryData.GetInstance().ReactLogger.Error(queryName + "出错，用户信息为空");
                 return null;
             }
             UserDataVO userData = ReactMemoryData.GetInstance().GetUserDataInfo();
             List<T> rows;
             string newUpdateTime;
-            ResultVO result = Send(userInfo, userData, out rows, out newUpdateTime);
-            if (result == null)
+            ResultVO result = ServiceRequest.CheckResult(queryName, Send(userInfo, userData, out rows, out newUpdateTime));
+            if (result == null || result.RetCode < 0)
             {
-                ReactMemoryData.GetInstance().ReactLogger.Error(queryName + "出错，返回包为空");
-                return null;
-            }
-            if (result.RetCode < 0)
-            {
-                ReactMemoryData.GetInstance().SetRetMessage(result);
-                ReactMemoryData.GetInstance().ReactLogger.Error(string.Format(queryName + "出错：{0}({1})", result.RetMessage, result.RetCode));
                 return null;
             }
             lock (userData)

@@ -2,8 +2,6 @@ using System;
 using ReactProtocol.Zenvovel.VO.ReactRequestVO;
 using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using ReactService.VO;
-using SYSCommon;
-using SYSCommon.VO.CommonVO;
 
 namespace ReactService.Service
 {
@@ -37,40 +35,25 @@ namespace ReactService.Service
 
         private OrderSResponseVO OrderS(OrderSConditionVO conditionVO)
         {
-            UserInfoVO userInfo = CommonMemoryData.GetInstance().GetCurUserInfo();
-            if (userInfo == null)
+            return ServiceRequest.Send<OrderSResponseVO>("平仓下单", userInfo =>
             {
-                ReactMemoryData.GetInstance().ReactLogger.Error("平仓下单出错，用户信息为空");
-                return null;
-            }
-            OrderSRequestVO reqVO = new OrderSRequestVO();
-            reqVO.UserID = userInfo.UserID;
-            reqVO.SessionID = userInfo.UserLogoedInfo.SessionID;
-            reqVO.BuySell = conditionVO.BuySell;
-            reqVO.CommodityID = conditionVO.CommodityID;
-            reqVO.OrderPrice = conditionVO.OrderPrice;
-            reqVO.OrderQuantity = conditionVO.OrderQuantity;
-            reqVO.OrderType = conditionVO.OrderType;
-            reqVO.DotDiff = conditionVO.DotDiff;
-            reqVO.CloseMode = conditionVO.CloseMode;
-            reqVO.HoldingID = conditionVO.HoldingID;
-            reqVO.TradeTargerID = conditionVO.TradeTargerID;
-            reqVO.IsPartTrade = conditionVO.IsPartTrade;
-            // Each order carries a fresh key, so the server can refuse a repeated one.
-            reqVO.RandomKey = Guid.NewGuid().ToString("N");
-            OrderSResponseVO repVO = (OrderSResponseVO)ReactMemoryData.GetInstance().GetResponseVO(reqVO);
-            if (repVO == null || repVO.Result == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("平仓下单出错，返回包为空");
-                return null;
-            }
-            if (repVO.Result.RetCode < 0)
-            {
-                // The refused reply is handed back with the text of its error code.
-                ReactMemoryData.GetInstance().SetRetMessage(repVO.Result);
-                ReactMemoryData.GetInstance().ReactLogger.Error(string.Format("平仓下单出错：{0}({1})", repVO.Result.RetMessage, repVO.Result.RetCode));
-            }
-            return repVO;
+                OrderSRequestVO reqVO = new OrderSRequestVO();
+                reqVO.UserID = userInfo.UserID;
+                reqVO.SessionID = userInfo.UserLogoedInfo.SessionID;
+                reqVO.BuySell = conditionVO.BuySell;
+                reqVO.CommodityID = conditionVO.CommodityID;
+                reqVO.OrderPrice = conditionVO.OrderPrice;
+                reqVO.OrderQuantity = conditionVO.OrderQuantity;
+                reqVO.OrderType = conditionVO.OrderType;
+                reqVO.DotDiff = conditionVO.DotDiff;
+                reqVO.CloseMode = conditionVO.CloseMode;
+                reqVO.HoldingID = conditionVO.HoldingID;
+                reqVO.TradeTargerID = conditionVO.TradeTargerID;
+                reqVO.IsPartTrade = conditionVO.IsPartTrade;
+                // Each order carries a fresh key, so the server can refuse a repeated one.
+                reqVO.RandomKey = Guid.NewGuid().ToString("N");
+                return reqVO;
+            }, x => x.Result);
         }
     }
 }

@@ -1,10 +1,7 @@
-using System;
 using System.Threading;
 using ReactProtocol.Zenvovel.VO.ReactRequestVO;
 using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using ReactService.VO;
-using SYSCommon;
-using SYSCommon.VO.CommonVO;
 
 namespace ReactService.Service
 {
@@ -20,65 +17,23 @@ namespace ReactService.Service
         /// <param name="callback">回调函数: called on a pool thread with the result, or null when the request failed</param>
         public void SetLossProfitByAsync(SetLossProfitConditionVO conditionVO, WaitCallback callback)
         {
-            if (conditionVO == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("设置止损止盈异步出错，参数conditionVO值为空");
-                return;
-            }
-            if (callback == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("设置止损止盈异步出错，参数callback值为空");
-                return;
-            }
-            WaitCallStateVO stateVO = new WaitCallStateVO();
-            stateVO.CallBack = callback;
-            stateVO.RequestCondition = conditionVO;
-            ThreadPool.QueueUserWorkItem(new WaitCallback(SetLossProfitState), stateVO);
-        }
-
-        private void SetLossProfitState(object o)
-        {
-            try
-            {
-                WaitCallStateVO state = (WaitCallStateVO)o;
-                SetLossProfitResponseVO result = SetLossProfit((SetLossProfitConditionVO)state.RequestCondition);
-                state.CallBack(result);
-            }
-            catch (Exception err)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error(err.Message);
-            }
+            ServiceRequest.Start("设置止损止盈异步出错，参数{0}值为空", conditionVO, callback, SetLossProfit);
         }
 
         private SetLossProfitResponseVO SetLossProfit(SetLossProfitConditionVO conditionVO)
         {
-            UserInfoVO userInfo = CommonMemoryData.GetInstance().GetCurUserInfo();
-            if (userInfo == null)
+            return ServiceRequest.Send<SetLossProfitResponseVO>("设置止损止盈", userInfo =>
             {
-                ReactMemoryData.GetInstance().ReactLogger.Error("设置止损止盈出错，用户信息为空");
-                return null;
-            }
-            SetLossProfitRequestVO reqVO = new SetLossProfitRequestVO();
-            reqVO.UserID = userInfo.UserID;
-            reqVO.SessionID = userInfo.UserLogoedInfo.SessionID;
-            reqVO.CommodityID = conditionVO.CommodityID;
-            reqVO.BuySellType = conditionVO.BuySellType;
-            reqVO.HoldingID = conditionVO.HoldingID;
-            reqVO.StopLossPrice = conditionVO.StopLossPrice;
-            reqVO.StopProfitPrice = conditionVO.StopProfitPrice;
-            SetLossProfitResponseVO repVO = (SetLossProfitResponseVO)ReactMemoryData.GetInstance().GetResponseVO(reqVO);
-            if (repVO == null || repVO.Result == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("设置止损止盈出错，返回包为空");
-                return null;
-            }
-            if (repVO.Result.RetCode < 0)
-            {
-                // The refused reply is handed back with the text of its error code.
-                ReactMemoryData.GetInstance().SetRetMessage(repVO.Result);
-                ReactMemoryData.GetInstance().ReactLogger.Error(string.Format("设置止损止盈出错：{0}({1})", repVO.Result.RetMessage, repVO.Result.RetCode));
-            }
-            return repVO;
+                SetLossProfitRequestVO reqVO = new SetLossProfitRequestVO();
+                reqVO.UserID = userInfo.UserID;
+                reqVO.SessionID = userInfo.UserLogoedInfo.SessionID;
+                reqVO.CommodityID = conditionVO.CommodityID;
+                reqVO.BuySellType = conditionVO.BuySellType;
+                reqVO.HoldingID = conditionVO.HoldingID;
+                reqVO.StopLossPrice = conditionVO.StopLossPrice;
+                reqVO.StopProfitPrice = conditionVO.StopProfitPrice;
+                return reqVO;
+            }, x => x.Result);
         }
     }
 }

@@ -1,10 +1,7 @@
-using System;
 using System.Threading;
 using ReactProtocol.Zenvovel.VO.ReactRequestVO;
 using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using ReactService.VO;
-using SYSCommon;
-using SYSCommon.VO.CommonVO;
 
 namespace ReactService.Service
 {
@@ -20,67 +17,25 @@ namespace ReactService.Service
         /// <param name="callback">回调函数: called on a pool thread with the result, or null when the request failed</param>
         public void SpotDeliveryApplyByAsync(SpotDeliveryApplyConditionVO conditionVO, WaitCallback callback)
         {
-            if (conditionVO == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("现货交收申请异步出错，参数conditionVO值为空");
-                return;
-            }
-            if (callback == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("现货交收申请异步出错，参数callback值为空");
-                return;
-            }
-            WaitCallStateVO stateVO = new WaitCallStateVO();
-            stateVO.CallBack = callback;
-            stateVO.RequestCondition = conditionVO;
-            ThreadPool.QueueUserWorkItem(new WaitCallback(SpotDeliveryApplyState), stateVO);
-        }
-
-        private void SpotDeliveryApplyState(object o)
-        {
-            try
-            {
-                WaitCallStateVO state = (WaitCallStateVO)o;
-                SpotDeliveryApplyResponseVO result = SpotDeliveryApply((SpotDeliveryApplyConditionVO)state.RequestCondition);
-                state.CallBack(result);
-            }
-            catch (Exception err)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error(err.Message);
-            }
+            ServiceRequest.Start("现货交收申请异步出错，参数{0}值为空", conditionVO, callback, SpotDeliveryApply);
         }
 
         private SpotDeliveryApplyResponseVO SpotDeliveryApply(SpotDeliveryApplyConditionVO conditionVO)
         {
-            UserInfoVO userInfo = CommonMemoryData.GetInstance().GetCurUserInfo();
-            if (userInfo == null)
+            return ServiceRequest.Send<SpotDeliveryApplyResponseVO>("现货交收申请", userInfo =>
             {
-                ReactMemoryData.GetInstance().ReactLogger.Error("现货交收申请出错，用户信息为空");
-                return null;
-            }
-            SpotDeliveryApplyRequestVO reqVO = new SpotDeliveryApplyRequestVO();
-            reqVO.UserID = userInfo.UserID;
-            reqVO.SessionID = userInfo.UserLogoedInfo.SessionID;
-            reqVO.CommodityID = conditionVO.CommodityID;
-            reqVO.BuySell = conditionVO.BuySell;
-            reqVO.BillID = conditionVO.BillID;
-            reqVO.DelistQty = conditionVO.DelistQty;
-            reqVO.DelistPrice = conditionVO.DelistPrice;
-            reqVO.TraderDotff = conditionVO.TraderDotff;
-            reqVO.DelistMember = conditionVO.DelistMember;
-            SpotDeliveryApplyResponseVO repVO = (SpotDeliveryApplyResponseVO)ReactMemoryData.GetInstance().GetResponseVO(reqVO);
-            if (repVO == null || repVO.Result == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("现货交收申请出错，返回包为空");
-                return null;
-            }
-            if (repVO.Result.RetCode < 0)
-            {
-                // The refused reply is handed back with the text of its error code.
-                ReactMemoryData.GetInstance().SetRetMessage(repVO.Result);
-                ReactMemoryData.GetInstance().ReactLogger.Error(string.Format("现货交收申请出错：{0}({1})", repVO.Result.RetMessage, repVO.Result.RetCode));
-            }
-            return repVO;
+                SpotDeliveryApplyRequestVO reqVO = new SpotDeliveryApplyRequestVO();
+                reqVO.UserID = userInfo.UserID;
+                reqVO.SessionID = userInfo.UserLogoedInfo.SessionID;
+                reqVO.CommodityID = conditionVO.CommodityID;
+                reqVO.BuySell = conditionVO.BuySell;
+                reqVO.BillID = conditionVO.BillID;
+                reqVO.DelistQty = conditionVO.DelistQty;
+                reqVO.DelistPrice = conditionVO.DelistPrice;
+                reqVO.TraderDotff = conditionVO.TraderDotff;
+                reqVO.DelistMember = conditionVO.DelistMember;
+                return reqVO;
+            }, x => x.Result);
         }
     }
 }

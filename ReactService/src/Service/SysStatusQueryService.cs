@@ -1,10 +1,7 @@
-using System;
 using System.Threading;
 using ReactProtocol.Zenvovel.VO.ReactRequestVO;
 using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using ReactProtocol.Zenvovel.VO.ReactResultVO;
-using SYSCommon;
-using SYSCommon.VO.CommonVO;
 
 namespace ReactService.Service
 {
@@ -20,53 +17,19 @@ namespace ReactService.Service
         /// RetCode and error text), or null when no reply came</param>
         public void QuerySysStatusByAsync(WaitCallback callback)
         {
-            if (callback == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("异步查询系统状态出错，参数callback值为空");
-                return;
-            }
-            WaitCallStateVO state = new WaitCallStateVO();
-            state.CallBack = callback;
-            ThreadPool.QueueUserWorkItem(new WaitCallback(QuerySysStatusState), state);
-        }
-
-        private void QuerySysStatusState(object o)
-        {
-            try
-            {
-                WaitCallStateVO state = (WaitCallStateVO)o;
-                SysStatusQueryResultVO resultVO = QuerySysStatus();
-                state.CallBack(resultVO);
-            }
-            catch (Exception err)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error(err.Message);
-            }
+            ServiceRequest.Start("异步查询系统状态出错，参数{0}值为空", callback, QuerySysStatus);
         }
 
         private SysStatusQueryResultVO QuerySysStatus()
         {
-            UserInfoVO userInfo = CommonMemoryData.GetInstance().GetCurUserInfo();
-            if (userInfo == null)
+            SysStatusQueryResponseVO repVO = ServiceRequest.Send<SysStatusQueryResponseVO>("系统状态查询", userInfo =>
             {
-                ReactMemoryData.GetInstance().ReactLogger.Error("系统状态查询出错，用户信息为空");
-                return null;
-            }
-            SysStatusQueryRequestVO reqVO = new SysStatusQueryRequestVO();
-            reqVO.UserID = userInfo.UserID;
-            reqVO.SessionID = userInfo.UserLogoedInfo.SessionID;
-            SysStatusQueryResponseVO repVO = (SysStatusQueryResponseVO)ReactMemoryData.GetInstance().GetResponseVO(reqVO);
-            if (repVO == null || repVO.Result == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("系统状态查询出错，返回包为空");
-                return null;
-            }
-            if (repVO.Result.RetCode < 0)
-            {
-                ReactMemoryData.GetInstance().SetRetMessage(repVO.Result);
-                ReactMemoryData.GetInstance().ReactLogger.Error(string.Format("系统状态查询出错：{0}({1})", repVO.Result.RetMessage, repVO.Result.RetCode));
-            }
-            return repVO.Result;
+                SysStatusQueryRequestVO reqVO = new SysStatusQueryRequestVO();
+                reqVO.UserID = userInfo.UserID;
+                reqVO.SessionID = userInfo.UserLogoedInfo.SessionID;
+                return reqVO;
+            }, x => x.Result);
+            return repVO == null ? null : repVO.Result;
         }
     }
 }

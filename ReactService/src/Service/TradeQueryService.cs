@@ -6,7 +6,6 @@ using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
 using ReactService.Enum;
 using ReactService.VO;
-using SYSCommon;
 using SYSCommon.VO.CommonVO;
 
 namespace ReactService.Service
@@ -23,36 +22,14 @@ namespace ReactService.Service
         /// <param name="callback">回调函数: called with the user's whole trade list, or null when the query failed</param>
         public void QueryTradeByAsync(WaitCallback callback)
         {
-            if (callback == null)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error("成交查询异步出错，参数callback值为空");
-                return;
-            }
-            WaitCallStateVO stateVO = new WaitCallStateVO();
-            stateVO.CallBack = callback;
-            ThreadPool.QueueUserWorkItem(new WaitCallback(QueryTradeState), stateVO);
-        }
-
-        private void QueryTradeState(object o)
-        {
-            try
-            {
-                WaitCallStateVO state = (WaitCallStateVO)o;
-                List<TradeInfoCollectionVO> list = QueryTrade();
-                state.CallBack(list);
-            }
-            catch (Exception err)
-            {
-                ReactMemoryData.GetInstance().ReactLogger.Error(err.Message);
-            }
+            ServiceRequest.Start("成交查询异步出错，参数{0}值为空", callback, QueryTrade);
         }
 
         private List<TradeInfoCollectionVO> QueryTrade()
         {
-            UserInfoVO userInfo = CommonMemoryData.GetInstance().GetCurUserInfo();
+            UserInfoVO userInfo = ServiceRequest.CurrentUser("成交查询");
             if (userInfo == null)
             {
-                ReactMemoryData.GetInstance().ReactLogger.Error("成交查询出错，用户信息为空");
                 return null;
             }
             UserDataVO userData = ReactMemoryData.GetInstance().GetUserDataInfo();
@@ -69,16 +46,9 @@ namespace ReactService.Service
                     reqVO.SessionID = userInfo.UserLogoedInfo.SessionID;
                     reqVO.LastTradeID = userData.LastTradeID;
                     reqVO.Record = Constans.TRADEPAGESIZE;
-                    TradeQueryResponseVO repVO = (TradeQueryResponseVO)ReactMemoryData.GetInstance().GetResponseVO(reqVO);
-                    if (repVO == null || repVO.Result == null)
+                    TradeQueryResponseVO repVO = ServiceRequest.Reply<TradeQueryResponseVO>("成交查询", reqVO, x => x.Result);
+                    if (repVO == null || repVO.Result.RetCode < 0)
                     {
-                        ReactMemoryData.GetInstance().ReactLogger.Error("成交查询出错，返回包为空");
-                        return null;
-                    }
-                    if (repVO.Result.RetCode < 0)
-                    {
-                        ReactMemoryData.GetInstance().SetRetMessage(repVO.Result);
-                        ReactMemoryData.GetInstance().ReactLogger.Error(string.Format("成交查询出错：{0}({1})", repVO.Result.RetMessage, repVO.Result.RetCode));
                         return null;
                     }
                     count = 0;
