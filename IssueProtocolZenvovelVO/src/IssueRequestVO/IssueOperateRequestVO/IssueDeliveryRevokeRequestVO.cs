@@ -1,68 +1,21 @@
 namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
 {
-    using System.Text;
     using CommunicateInterface.Zenvovel.VO.XmlVO;
     using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO;
 
     /// <summary>
     /// 类:交收申请撤销请求
     /// </summary>
-    public class IssueDeliveryRevokeRequestVO : RequestVO
+    public class IssueDeliveryRevokeRequestVO : DeliveryApplyIDRequestVO
     {
-        private string U;             //用户ID
-        private string SI;            //会话号
-        private string DAI;           //交收申请号
-
-        public override string ToString()
-        {
-            StringBuilder buffer = new StringBuilder("");
-            buffer.Append("##########" + protocolName + "##########\r\n");
-            buffer.Append("<U>" + this.U + "</U>");
-            buffer.Append("<SI>" + this.SI + "</SI>");
-            buffer.Append("<DAI>" + this.DAI + "</DAI>");
-            return buffer.ToString();
-        }
-
         public override ResponseVO GetResponseVO()
         {
             return new IssueDeliveryRevokeResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.delivery_revoke.ToString();
-        }
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public string SessionID
-        {
-            get { return this.SI; }
-            set { this.SI = value; }
-        }
-
-        /// <summary>
-        /// 交收申请号
-        /// </summary>
-        public string DeliveryApplyID
-        {
-            get { return this.DAI; }
-            set { this.DAI = value; }
         }
     }
 }

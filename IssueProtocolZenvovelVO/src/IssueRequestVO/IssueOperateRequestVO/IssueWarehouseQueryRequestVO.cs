@@ -1,68 +1,21 @@
 namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
 {
-    using System.Text;
     using CommunicateInterface.Zenvovel.VO.XmlVO;
     using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO;
 
     /// <summary>
     /// 类:商品交收仓库查询请求
     /// </summary>
-    public class IssueWarehouseQueryRequestVO : RequestVO
+    public class IssueWarehouseQueryRequestVO : CommodityIDRequestVO
     {
-        private string U;             //用户ID
-        private string SI;            //会话号
-        private string COI;           //商品代码
-
-        public override string ToString()
-        {
-            StringBuilder buffer = new StringBuilder("");
-            buffer.Append("##########" + protocolName + "##########\r\n");
-            buffer.Append("<U>" + this.U + "</U>");
-            buffer.Append("<SI>" + this.SI + "</SI>");
-            buffer.Append("<COI>" + this.COI + "</COI>");
-            return buffer.ToString();
-        }
-
         public override ResponseVO GetResponseVO()
         {
             return new IssueWarehouseQueryResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.commodity_warehouse_query.ToString();
-        }
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public string SessionID
-        {
-            get { return this.SI; }
-            set { this.SI = value; }
-        }
-
-        /// <summary>
-        /// 商品代码
-        /// </summary>
-        public string CommodityID
-        {
-            get { return this.COI; }
-            set { this.COI = value; }
         }
     }
 }

@@ -1,68 +1,21 @@
 namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
 {
-    using System.Text;
     using CommunicateInterface.Zenvovel.VO.XmlVO;
     using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO;
 
     /// <summary>
     /// 类:撤销再发行申购请求
     /// </summary>
-    public class ReissueDeletepurchaseRequestVO : RequestVO
+    public class ReissueDeletepurchaseRequestVO : PurchaseIDRequestVO
     {
-        private string U;             //用户ID
-        private string SI;            //会话号
-        private string PI;            //申购编号
-
-        public override string ToString()
-        {
-            StringBuilder buffer = new StringBuilder("");
-            buffer.Append("##########" + protocolName + "##########\r\n");
-            buffer.Append("<U>" + this.U + "</U>");
-            buffer.Append("<SI>" + this.SI + "</SI>");
-            buffer.Append("<PI>" + this.PI + "</PI>");
-            return buffer.ToString();
-        }
-
         public override ResponseVO GetResponseVO()
         {
             return new ReissueDeletepurchaseResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.reissue_deletepurchase.ToString();
-        }
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public string SessionID
-        {
-            get { return this.SI; }
-            set { this.SI = value; }
-        }
-
-        /// <summary>
-        /// 申购编号
-        /// </summary>
-        public string PurchaseID
-        {
-            get { return this.PI; }
-            set { this.PI = value; }
         }
     }
 }

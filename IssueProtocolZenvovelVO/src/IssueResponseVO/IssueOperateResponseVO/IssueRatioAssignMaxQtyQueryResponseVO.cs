@@ -1,36 +1,12 @@
 namespace IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO
 {
-    using System.Text;
-    using CommunicateInterface.Zenvovel.VO.XmlVO;
     using IssueProtocol.Zenvovel.VO.IssueResultVO.IssueOperateResultVO;
 
-    public class IssueRatioAssignMaxQtyQueryResponseVO : ResponseVO
+    public class IssueRatioAssignMaxQtyQueryResponseVO : ResultResponseVO<IssueRatioAssignMaxQtyQueryResultVO>
     {
-        private IssueRatioAssignMaxQtyQueryResultVO RESULT;
-
-        public IssueRatioAssignMaxQtyQueryResultVO Result
-        {
-            get { return RESULT; }
-        }
-
         protected override void SetProtocolName()
         {
             this.protocolName = EProtocolName.ratioassign_maxqty_query.ToString();
-        }
-
-        public override string ToString()
-        {
-            StringBuilder str = new StringBuilder();
-            str.Append("##########" + protocolName + "##########\r\n");
-            if (this.RESULT != null)
-            {
-                str.Append(this.RESULT.ToString());
-            }
-            else
-            {
-                str.Append("RESULT为null");
-            }
-            return str.ToString();
         }
     }
 }

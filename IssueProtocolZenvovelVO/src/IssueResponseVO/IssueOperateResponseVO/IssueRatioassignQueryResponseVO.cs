@@ -1,62 +1,14 @@
 namespace IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO
 {
-    using System.Text;
-    using CommunicateInterface.Zenvovel.VO.XmlVO;
     using IssueProtocol.Zenvovel.VO.IssueResultVO.IssueOperateResultVO;
     using IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueOperateResultListVO;
+    using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollectionVO;
 
-    public class IssueRatioassignQueryResponseVO : ResponseVO
+    public class IssueRatioassignQueryResponseVO : ResultListResponseVO<IssueRatioassignQueryResultVO, IssueRatioassignQueryResultListVO, IssueRatioassignQueryResultCollectionVO>
     {
-        private IssueRatioassignQueryResultVO RESULT;
-        private IssueRatioassignQueryResultListVO RESULTLIST;
-
-        public IssueRatioassignQueryResultVO Result
-        {
-            get { return RESULT; }
-        }
-
-        public IssueRatioassignQueryResultListVO ResultList
-        {
-            get { return RESULTLIST; }
-        }
-
         protected override void SetProtocolName()
         {
             this.protocolName = EProtocolName.ratioassign_query.ToString();
-        }
-
-        public override string ToString()
-        {
-            StringBuilder str = new StringBuilder();
-            str.Append("##########" + protocolName + "##########\r\n");
-            if (this.RESULT != null)
-            {
-                str.Append(this.RESULT.ToString());
-            }
-            else
-            {
-                str.Append("RESULT为null");
-            }
-            str.Append("\r\n");
-            if (this.RESULTLIST != null)
-            {
-                if (this.RESULTLIST.ResultCollection != null)
-                {
-                    for (int i = 0; i < this.RESULTLIST.ResultCollection.Count; i++)
-                    {
-                        str.Append(this.RESULTLIST.ResultCollection[i].ToString() + "\r\n");
-                    }
-                }
-                else
-                {
-                    str.Append("RESULTLIST.ResultCollection为null");
-                }
-            }
-            else
-            {
-                str.Append("RESULTLIST为null");
-            }
-            return str.ToString();
         }
     }
 }

@@ -1,62 +1,14 @@
 namespace IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO
 {
-    using System.Text;
-    using CommunicateInterface.Zenvovel.VO.XmlVO;
     using IssueProtocol.Zenvovel.VO.IssueResultVO.IssueOperateResultVO;
     using IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueOperateResultListVO;
+    using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollectionVO;
 
-    public class IssueWarehouseQueryResponseVO : ResponseVO
+    public class IssueWarehouseQueryResponseVO : ResultListResponseVO<IssueWarehouseQueryResultVO, IssueWarehouseQueryResultListVO, IssueWarehouseQueryResultCollectionVO>
     {
-        private IssueWarehouseQueryResultVO RESULT;
-        private IssueWarehouseQueryResultListVO RESULTLIST;
-
-        public IssueWarehouseQueryResultVO Result
-        {
-            get { return RESULT; }
-        }
-
-        public IssueWarehouseQueryResultListVO ResultList
-        {
-            get { return RESULTLIST; }
-        }
-
         protected override void SetProtocolName()
         {
             this.protocolName = EProtocolName.commodity_warehouse_query.ToString();
-        }
-
-        public override string ToString()
-        {
-            StringBuilder str = new StringBuilder();
-            str.Append("##########" + protocolName + "##########\r\n");
-            if (this.RESULT != null)
-            {
-                str.Append(this.RESULT.ToString());
-            }
-            else
-            {
-                str.Append("RESULT为null");
-            }
-            str.Append("\r\n");
-            if (this.RESULTLIST != null)
-            {
-                if (this.RESULTLIST.ResultCollection != null)
-                {
-                    for (int i = 0; i < this.RESULTLIST.ResultCollection.Count; i++)
-                    {
-                        str.Append(this.RESULTLIST.ResultCollection[i].ToString() + "\r\n");
-                    }
-                }
-                else
-                {
-                    str.Append("RESULTLIST.ResultCollection为null");
-                }
-            }
-            else
-            {
-                str.Append("RESULTLIST为null");
-            }
-            return str.ToString();
         }
     }
 }

@@ -1,62 +1,14 @@
 namespace IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueTradeResponseVO
 {
-    using System.Text;
-    using CommunicateInterface.Zenvovel.VO.XmlVO;
     using IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO;
     using IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueTradeResultListVO;
+    using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueTradeResultCollectionVO;
 
-    public class HoldSumQueryResponseVO : ResponseVO
+    public class HoldSumQueryResponseVO : ResultListResponseVO<HoldSumQueryResultVO, HoldSumQueryResultListVO, HoldSumResultCollectionVO>
     {
-        private HoldSumQueryResultVO RESULT;
-        private HoldSumQueryResultListVO RESULTLIST;
-
-        public HoldSumQueryResultVO Result
-        {
-            get { return RESULT; }
-        }
-
-        public HoldSumQueryResultListVO ResultList
-        {
-            get { return RESULTLIST; }
-        }
-
         protected override void SetProtocolName()
         {
             this.protocolName = EProtocolName.hold_query.ToString();
-        }
-
-        public override string ToString()
-        {
-            StringBuilder str = new StringBuilder();
-            str.Append("##########" + protocolName + "##########\r\n");
-            if (this.RESULT != null)
-            {
-                str.Append(this.RESULT.ToString());
-            }
-            else
-            {
-                str.Append("RESULT为null");
-            }
-            str.Append("\r\n");
-            if (this.RESULTLIST != null)
-            {
-                if (this.RESULTLIST.ResultCollection != null)
-                {
-                    for (int i = 0; i < this.RESULTLIST.ResultCollection.Count; i++)
-                    {
-                        str.Append(this.RESULTLIST.ResultCollection[i].ToString() + "\r\n");
-                    }
-                }
-                else
-                {
-                    str.Append("RESULTLIST.ResultCollection为null");
-                }
-            }
-            else
-            {
-                str.Append("RESULTLIST为null");
-            }
-            return str.ToString();
         }
     }
 }

@@ -1,62 +1,14 @@
 namespace IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueTradeResponseVO
 {
-    using System.Text;
-    using CommunicateInterface.Zenvovel.VO.XmlVO;
     using IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO;
     using IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueTradeResultListVO;
+    using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueTradeResultCollectionVO;
 
-    public class OrderQueryResponseVO : ResponseVO
+    public class OrderQueryResponseVO : ResultListResponseVO<OrderQueryResultVO, OrderQueryResultListVO, OrderResultCollectionVO>
     {
-        private OrderQueryResultVO RESULT;
-        private OrderQueryResultListVO RESULTLIST;
-
-        public OrderQueryResultVO Result
-        {
-            get { return RESULT; }
-        }
-
-        public OrderQueryResultListVO ResultList
-        {
-            get { return RESULTLIST; }
-        }
-
         protected override void SetProtocolName()
         {
             this.protocolName = EProtocolName.my_order_query.ToString();
-        }
-
-        public override string ToString()
-        {
-            StringBuilder str = new StringBuilder();
-            str.Append("##########" + protocolName + "##########\r\n");
-            if (this.RESULT != null)
-            {
-                str.Append(this.RESULT.ToString());
-            }
-            else
-            {
-                str.Append("RESULT为null");
-            }
-            str.Append("\r\n");
-            if (this.RESULTLIST != null)
-            {
-                if (this.RESULTLIST.ResultCollection != null)
-                {
-                    for (int i = 0; i < this.RESULTLIST.ResultCollection.Count; i++)
-                    {
-                        str.Append(this.RESULTLIST.ResultCollection[i].ToString() + "\r\n");
-                    }
-                }
-                else
-                {
-                    str.Append("RESULTLIST.ResultCollection为null");
-                }
-            }
-            else
-            {
-                str.Append("RESULTLIST为null");
-            }
-            return str.ToString();
         }
     }
 }

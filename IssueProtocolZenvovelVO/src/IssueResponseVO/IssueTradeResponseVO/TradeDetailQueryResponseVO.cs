@@ -1,62 +1,14 @@
 namespace IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueTradeResponseVO
 {
-    using System.Text;
-    using CommunicateInterface.Zenvovel.VO.XmlVO;
     using IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO;
     using IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueTradeResultListVO;
+    using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueTradeResultCollectionVO;
 
-    public class TradeDetailQueryResponseVO : ResponseVO
+    public class TradeDetailQueryResponseVO : ResultListResponseVO<TradeDetailQueryResultVO, TradeDetailQueryResultListVO, TradeDetailResultCollectionVO>
     {
-        private TradeDetailQueryResultVO RESULT;
-        private TradeDetailQueryResultListVO RESULTLIST;
-
-        public TradeDetailQueryResultVO Result
-        {
-            get { return RESULT; }
-        }
-
-        public TradeDetailQueryResultListVO ResultList
-        {
-            get { return RESULTLIST; }
-        }
-
         protected override void SetProtocolName()
         {
             this.protocolName = EProtocolName.trade_query.ToString();
-        }
-
-        public override string ToString()
-        {
-            StringBuilder str = new StringBuilder();
-            str.Append("##########" + protocolName + "##########\r\n");
-            if (this.RESULT != null)
-            {
-                str.Append(this.RESULT.ToString());
-            }
-            else
-            {
-                str.Append("RESULT为null");
-            }
-            str.Append("\r\n");
-            if (this.RESULTLIST != null)
-            {
-                if (this.RESULTLIST.ResultCollection != null)
-                {
-                    for (int i = 0; i < this.RESULTLIST.ResultCollection.Count; i++)
-                    {
-                        str.Append(this.RESULTLIST.ResultCollection[i].ToString() + "\r\n");
-                    }
-                }
-                else
-                {
-                    str.Append("RESULTLIST.ResultCollection为null");
-                }
-            }
-            else
-            {
-                str.Append("RESULTLIST为null");
-            }
-            return str.ToString();
         }
     }
 }

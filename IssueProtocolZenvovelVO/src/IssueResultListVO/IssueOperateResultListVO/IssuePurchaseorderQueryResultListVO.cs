@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollectionVO;
 
 namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueOperateResultListVO
@@ -6,19 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueOperateResultListVO
     /// <summary>
     /// IssuePurchaseorderQueryResponseVO的RESULTLIST段
     /// </summary>
-    public class IssuePurchaseorderQueryResultListVO
+    public class IssuePurchaseorderQueryResultListVO : RecordListVO<IssuePurchaseorderQueryResultCollectionVO>
     {
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        private List<IssuePurchaseorderQueryResultCollectionVO> REC = new List<IssuePurchaseorderQueryResultCollectionVO>();
-
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        public List<IssuePurchaseorderQueryResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollectionVO;
 
 namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueOperateResultListVO
@@ -6,19 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueOperateResultListVO
     /// <summary>
     /// IssueSpecassignTradeQueryResponseVO的RESULTLIST段
     /// </summary>
-    public class IssueSpecassignTradeQueryResultListVO
+    public class IssueSpecassignTradeQueryResultListVO : RecordListVO<IssueSpecassignTradeQueryResultCollectionVO>
     {
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        private List<IssueSpecassignTradeQueryResultCollectionVO> REC = new List<IssueSpecassignTradeQueryResultCollectionVO>();
-
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        public List<IssueSpecassignTradeQueryResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

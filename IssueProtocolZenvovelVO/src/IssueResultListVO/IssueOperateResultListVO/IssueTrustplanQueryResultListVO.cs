@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollectionVO;
 
 namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueOperateResultListVO
@@ -6,19 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueOperateResultListVO
     /// <summary>
     /// IssueTrustplanQueryResponseVO的RESULTLIST段
     /// </summary>
-    public class IssueTrustplanQueryResultListVO
+    public class IssueTrustplanQueryResultListVO : RecordListVO<IssueTrustplanQueryResultCollectionVO>
     {
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        private List<IssueTrustplanQueryResultCollectionVO> REC = new List<IssueTrustplanQueryResultCollectionVO>();
-
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        public List<IssueTrustplanQueryResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollectionVO;
 
 namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueOperateResultListVO
@@ -6,19 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueOperateResultListVO
     /// <summary>
     /// IssueWarehouseQueryResponseVO的RESULTLIST段
     /// </summary>
-    public class IssueWarehouseQueryResultListVO
+    public class IssueWarehouseQueryResultListVO : RecordListVO<IssueWarehouseQueryResultCollectionVO>
     {
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        private List<IssueWarehouseQueryResultCollectionVO> REC = new List<IssueWarehouseQueryResultCollectionVO>();
-
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        public List<IssueWarehouseQueryResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

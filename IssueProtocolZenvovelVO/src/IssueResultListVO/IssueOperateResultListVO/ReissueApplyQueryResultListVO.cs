@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollectionVO;
 
 namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueOperateResultListVO
@@ -6,19 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueOperateResultListVO
     /// <summary>
     /// ReissueApplyQueryResponseVO的RESULTLIST段
     /// </summary>
-    public class ReissueApplyQueryResultListVO
+    public class ReissueApplyQueryResultListVO : RecordListVO<ReissueApplyQueryResultCollectionVO>
     {
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        private List<ReissueApplyQueryResultCollectionVO> REC = new List<ReissueApplyQueryResultCollectionVO>();
-
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        public List<ReissueApplyQueryResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueTradeResultCollectionVO;
 
 namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueTradeResultListVO
@@ -6,19 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueTradeResultListVO
     /// <summary>
     /// ConditionOrderQueryResponseVO的RESULTLIST段
     /// </summary>
-    public class ConditionOrderQueryResultListVO
+    public class ConditionOrderQueryResultListVO : RecordListVO<ConditionOrderInfo>
     {
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        private List<ConditionOrderInfo> REC = new List<ConditionOrderInfo>();
-
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        public List<ConditionOrderInfo> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

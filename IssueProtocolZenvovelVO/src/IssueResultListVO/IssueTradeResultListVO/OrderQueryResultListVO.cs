@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueTradeResultCollectionVO;
 
 namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueTradeResultListVO
@@ -6,19 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueTradeResultListVO
     /// <summary>
     /// OrderQueryResponseVO的RESULTLIST段
     /// </summary>
-    public class OrderQueryResultListVO
+    public class OrderQueryResultListVO : RecordListVO<OrderResultCollectionVO>
     {
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        private List<OrderResultCollectionVO> REC = new List<OrderResultCollectionVO>();
-
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        public List<OrderResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

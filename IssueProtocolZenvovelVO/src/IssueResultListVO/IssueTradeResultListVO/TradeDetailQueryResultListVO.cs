@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueTradeResultCollectionVO;
 
 namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueTradeResultListVO
@@ -6,19 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultListVO.IssueTradeResultListVO
     /// <summary>
     /// TradeDetailQueryResponseVO的RESULTLIST段
     /// </summary>
-    public class TradeDetailQueryResultListVO
+    public class TradeDetailQueryResultListVO : RecordListVO<TradeDetailResultCollectionVO>
     {
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        private List<TradeDetailResultCollectionVO> REC = new List<TradeDetailResultCollectionVO>();
-
-        /// <summary>
-        /// 结果记录集合
-        /// </summary>
-        public List<TradeDetailResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

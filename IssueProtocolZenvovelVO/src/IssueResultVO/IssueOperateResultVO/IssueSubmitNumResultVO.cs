@@ -1,21 +1,9 @@
 namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueOperateResultVO
 {
-    using System.Text;
-
     /// <summary>
     /// IssueSubmitNumResponseVO的RESULT段
     /// </summary>
-    public class IssueSubmitNumResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class IssueSubmitNumResultVO : RetResultVO
     {
-        /// <summary>
-        /// 调试用
-        /// </summary>
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
-            return sb.ToString();
-        }
     }
 }

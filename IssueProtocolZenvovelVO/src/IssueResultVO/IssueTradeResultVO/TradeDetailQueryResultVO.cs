@@ -1,21 +1,9 @@
 namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO
 {
-    using System.Text;
-
     /// <summary>
     /// TradeDetailQueryResponseVO的RESULT段
     /// </summary>
-    public class TradeDetailQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class TradeDetailQueryResultVO : RetResultVO
     {
-        /// <summary>
-        /// 调试用
-        /// </summary>
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
-            return sb.ToString();
-        }
     }
 }

@@ -1,4 +1,3 @@
-using System.Text;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
 
@@ -7,62 +6,16 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 二次发售撤销申购请求
     /// </summary>
-    public class ResaleDeletepurchaseRequestVO : RequestVO
+    public class ResaleDeletepurchaseRequestVO : PurchaseIDRequestVO
     {
-        private string U; //用户ID
-        private string PI; //申购单号
-        private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 申购单号
-        /// </summary>
-        public string PurchaseID
-        {
-            get { return this.PI; }
-            set { this.PI = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public string SessionID
-        {
-            get { return this.SI; }
-            set { this.SI = value; }
-        }
-
         public override ResponseVO GetResponseVO()
         {
             return new ResaleDeletepurchaseResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.resale_deletepurchase.ToString();
-        }
-
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
-            sb.Append("<PI>" + this.PI + "</PI>");
-            sb.Append("<SI>" + this.SI + "</SI>");
-            return sb.ToString();
         }
     }
 }

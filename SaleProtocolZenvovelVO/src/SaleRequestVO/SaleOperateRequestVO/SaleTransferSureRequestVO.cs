@@ -1,4 +1,3 @@
-using System.Text;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
 
@@ -7,62 +6,16 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 过户确认请求
     /// </summary>
-    public class SaleTransferSureRequestVO : RequestVO
+    public class SaleTransferSureRequestVO : TransferApplyIDRequestVO
     {
-        private string U; //用户ID
-        private string TAI; //过户申请号
-        private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 过户申请号
-        /// </summary>
-        public string TransferApplyID
-        {
-            get { return this.TAI; }
-            set { this.TAI = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public string SessionID
-        {
-            get { return this.SI; }
-            set { this.SI = value; }
-        }
-
         public override ResponseVO GetResponseVO()
         {
             return new SaleTransferSureResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.transfer_sure.ToString();
-        }
-
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
-            sb.Append("<TAI>" + this.TAI + "</TAI>");
-            sb.Append("<SI>" + this.SI + "</SI>");
-            return sb.ToString();
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.Text;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
 
@@ -7,73 +6,16 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 验证码申请请求
     /// </summary>
-    public class SaleVerifycodeApplyRequestVO : RequestVO
+    public class SaleVerifycodeApplyRequestVO : CommodityWarehouseRequestVO
     {
-        private string U; //用户ID
-        private string COI; //商品代码
-        private string WI; //仓库代码
-        private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 商品代码
-        /// </summary>
-        public string CommodityID
-        {
-            get { return this.COI; }
-            set { this.COI = value; }
-        }
-
-        /// <summary>
-        /// 仓库代码
-        /// </summary>
-        public string WarehouseID
-        {
-            get { return this.WI; }
-            set { this.WI = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public string SessionID
-        {
-            get { return this.SI; }
-            set { this.SI = value; }
-        }
-
         public override ResponseVO GetResponseVO()
         {
             return new SaleVerifycodeApplyResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.verifycode_apply.ToString();
-        }
-
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
-            sb.Append("<COI>" + this.COI + "</COI>");
-            sb.Append("<WI>" + this.WI + "</WI>");
-            sb.Append("<SI>" + this.SI + "</SI>");
-            return sb.ToString();
         }
     }
 }

@@ -1,6 +1,4 @@
-using System.Text;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
-using UtilCommon;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
@@ -8,73 +6,16 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
     /// <summary>
     /// 持仓汇总查询请求
     /// </summary>
-    public class HoldSumQueryRequestVO : RequestVO
+    public class HoldSumQueryRequestVO : CommodityHoldRequestVO
     {
-        private string U; //用户ID
-        private string COI; //商品代码
-        private string UT; //更新时间
-        private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 商品代码
-        /// </summary>
-        public string CommodityID
-        {
-            get { return this.COI; }
-            set { this.COI = value; }
-        }
-
-        /// <summary>
-        /// 更新时间
-        /// </summary>
-        public string UpdateTime
-        {
-            get { return this.UT; }
-            set { this.UT = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public long SessionID
-        {
-            get { return ConvertType.StrToLong(this.SI); }
-            set { this.SI = value.ToString(); }
-        }
-
         public override ResponseVO GetResponseVO()
         {
             return new HoldSumQueryResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.hold_query.ToString();
-        }
-
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
-            sb.Append("<COI>" + this.COI + "</COI>");
-            sb.Append("<UT>" + this.UT + "</UT>");
-            sb.Append("<SI>" + this.SI + "</SI>");
-            return sb.ToString();
         }
     }
 }

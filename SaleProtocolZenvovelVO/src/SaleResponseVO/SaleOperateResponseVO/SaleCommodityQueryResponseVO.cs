@@ -1,59 +1,17 @@
-using System.Text;
-using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO;
 using SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO;
+using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO
 {
     /// <summary>
     /// 发行商品查询响应
     /// </summary>
-    public class SaleCommodityQueryResponseVO : ResponseVO
+    public class SaleCommodityQueryResponseVO : ResultListResponseVO<SaleCommodityQueryResultVO, SaleCommodityQueryResultListVO, SaleCommodityQueryResultCollectionVO>
     {
-        private SaleCommodityQueryResultVO RESULT;
-
-        private SaleCommodityQueryResultListVO RESULTLIST;
-
-        public SaleCommodityQueryResultVO Result
-        {
-            get { return this.RESULT; }
-        }
-
-        public SaleCommodityQueryResultListVO ResultList
-        {
-            get { return this.RESULTLIST; }
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.sale_commodity_query.ToString();
-        }
-
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            if (this.RESULT != null)
-            {
-                sb.Append(this.RESULT.ToString());
-            }
-            else
-            {
-                sb.Append("RESULT为null");
-            }
-            sb.Append("\r\n");
-            if (this.RESULTLIST != null)
-            {
-                for (int i = 0; i < this.RESULTLIST.ResultCollection.Count; i++)
-                {
-                    sb.Append(this.RESULTLIST.ResultCollection[i].ToString() + "\r\n");
-                }
-            }
-            else
-            {
-                sb.Append("RESULTLIST为null");
-            }
-            return sb.ToString();
         }
     }
 }

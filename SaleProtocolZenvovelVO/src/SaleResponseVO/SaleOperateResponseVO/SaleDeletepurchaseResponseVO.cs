@@ -1,5 +1,3 @@
-using System.Text;
-using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO
@@ -7,33 +5,11 @@ namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO
     /// <summary>
     /// 撤销申购响应
     /// </summary>
-    public class SaleDeletepurchaseResponseVO : ResponseVO
+    public class SaleDeletepurchaseResponseVO : ResultResponseVO<SaleDeletepurchaseResultVO>
     {
-        private SaleDeletepurchaseResultVO RESULT;
-
-        public SaleDeletepurchaseResultVO Result
-        {
-            get { return this.RESULT; }
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.deletepurchase.ToString();
-        }
-
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            if (this.RESULT != null)
-            {
-                sb.Append(this.RESULT.ToString());
-            }
-            else
-            {
-                sb.Append("RESULT为null");
-            }
-            return sb.ToString();
         }
     }
 }

@@ -1,5 +1,3 @@
-using System.Text;
-using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO
@@ -7,33 +5,11 @@ namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO
     /// <summary>
     /// 交收申请撤销响应
     /// </summary>
-    public class SaleDeliveryRevokeResponseVO : ResponseVO
+    public class SaleDeliveryRevokeResponseVO : ResultResponseVO<SaleDeliveryRevokeResultVO>
     {
-        private SaleDeliveryRevokeResultVO RESULT;
-
-        public SaleDeliveryRevokeResultVO Result
-        {
-            get { return this.RESULT; }
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.delivery_revoke.ToString();
-        }
-
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            if (this.RESULT != null)
-            {
-                sb.Append(this.RESULT.ToString());
-            }
-            else
-            {
-                sb.Append("RESULT为null");
-            }
-            return sb.ToString();
         }
     }
 }

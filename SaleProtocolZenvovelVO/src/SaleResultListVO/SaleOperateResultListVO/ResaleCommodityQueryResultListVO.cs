@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
@@ -6,19 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
     /// <summary>
     /// 二次发售商品查询记录列表
     /// </summary>
-    public class ResaleCommodityQueryResultListVO
+    public class ResaleCommodityQueryResultListVO : RecordListVO<ResaleCommodityQueryResultCollectionVO>
     {
-        /// <summary>
-        /// A reply without REC elements leaves the list empty.
-        /// </summary>
-        private List<ResaleCommodityQueryResultCollectionVO> REC = new List<ResaleCommodityQueryResultCollectionVO>();
-
-        /// <summary>
-        /// 二次发售商品查询记录
-        /// </summary>
-        public List<ResaleCommodityQueryResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

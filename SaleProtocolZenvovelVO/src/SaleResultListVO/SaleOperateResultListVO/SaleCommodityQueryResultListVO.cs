@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
@@ -6,19 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
     /// <summary>
     /// 发行商品查询记录列表
     /// </summary>
-    public class SaleCommodityQueryResultListVO
+    public class SaleCommodityQueryResultListVO : RecordListVO<SaleCommodityQueryResultCollectionVO>
     {
-        /// <summary>
-        /// A reply without REC elements leaves the list empty.
-        /// </summary>
-        private List<SaleCommodityQueryResultCollectionVO> REC = new List<SaleCommodityQueryResultCollectionVO>();
-
-        /// <summary>
-        /// 发行商品查询记录
-        /// </summary>
-        public List<SaleCommodityQueryResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

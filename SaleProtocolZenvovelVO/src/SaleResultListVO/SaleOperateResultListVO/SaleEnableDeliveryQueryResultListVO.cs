@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
@@ -6,19 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
     /// <summary>
     /// 可交收持仓查询记录列表
     /// </summary>
-    public class SaleEnableDeliveryQueryResultListVO
+    public class SaleEnableDeliveryQueryResultListVO : RecordListVO<SaleEnableDeliveryQueryResultCollectionVO>
     {
-        /// <summary>
-        /// A reply without REC elements leaves the list empty.
-        /// </summary>
-        private List<SaleEnableDeliveryQueryResultCollectionVO> REC = new List<SaleEnableDeliveryQueryResultCollectionVO>();
-
-        /// <summary>
-        /// 可交收持仓查询记录
-        /// </summary>
-        public List<SaleEnableDeliveryQueryResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
@@ -6,19 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
     /// <summary>
     /// 取可选号码记录列表
     /// </summary>
-    public class SaleGetLabelledResultListVO
+    public class SaleGetLabelledResultListVO : RecordListVO<SaleGetLabelledResultCollectionVO>
     {
-        /// <summary>
-        /// A reply without REC elements leaves the list empty.
-        /// </summary>
-        private List<SaleGetLabelledResultCollectionVO> REC = new List<SaleGetLabelledResultCollectionVO>();
-
-        /// <summary>
-        /// 取可选号码记录
-        /// </summary>
-        public List<SaleGetLabelledResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
@@ -6,19 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
     /// <summary>
     /// 发行申购查询记录列表
     /// </summary>
-    public class SalePurchaseorderQueryResultListVO
+    public class SalePurchaseorderQueryResultListVO : RecordListVO<SalePurchaseorderQueryResultCollectionVO>
     {
-        /// <summary>
-        /// A reply without REC elements leaves the list empty.
-        /// </summary>
-        private List<SalePurchaseorderQueryResultCollectionVO> REC = new List<SalePurchaseorderQueryResultCollectionVO>();
-
-        /// <summary>
-        /// 发行申购查询记录
-        /// </summary>
-        public List<SalePurchaseorderQueryResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
@@ -6,19 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
     /// <summary>
     /// 比例配售查询记录列表
     /// </summary>
-    public class SaleRatioassignQueryResultListVO
+    public class SaleRatioassignQueryResultListVO : RecordListVO<SaleRatioassignQueryResultCollectionVO>
     {
-        /// <summary>
-        /// A reply without REC elements leaves the list empty.
-        /// </summary>
-        private List<SaleRatioassignQueryResultCollectionVO> REC = new List<SaleRatioassignQueryResultCollectionVO>();
-
-        /// <summary>
-        /// 比例配售查询记录
-        /// </summary>
-        public List<SaleRatioassignQueryResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

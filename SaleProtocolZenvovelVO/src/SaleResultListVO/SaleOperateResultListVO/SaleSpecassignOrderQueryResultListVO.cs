@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
@@ -6,19 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
     /// <summary>
     /// 定向配售委托查询记录列表
     /// </summary>
-    public class SaleSpecassignOrderQueryResultListVO
+    public class SaleSpecassignOrderQueryResultListVO : RecordListVO<SaleSpecassignOrderQueryResultCollectionVO>
     {
-        /// <summary>
-        /// A reply without REC elements leaves the list empty.
-        /// </summary>
-        private List<SaleSpecassignOrderQueryResultCollectionVO> REC = new List<SaleSpecassignOrderQueryResultCollectionVO>();
-
-        /// <summary>
-        /// 定向配售委托查询记录
-        /// </summary>
-        public List<SaleSpecassignOrderQueryResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleOperateResultCollectionVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
@@ -6,19 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleOperateResultListVO
     /// <summary>
     /// 商品交收仓库查询记录列表
     /// </summary>
-    public class SaleWarehouseQueryResultListVO
+    public class SaleWarehouseQueryResultListVO : RecordListVO<SaleWarehouseQueryResultCollectionVO>
     {
-        /// <summary>
-        /// A reply without REC elements leaves the list empty.
-        /// </summary>
-        private List<SaleWarehouseQueryResultCollectionVO> REC = new List<SaleWarehouseQueryResultCollectionVO>();
-
-        /// <summary>
-        /// 商品交收仓库查询记录
-        /// </summary>
-        public List<SaleWarehouseQueryResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

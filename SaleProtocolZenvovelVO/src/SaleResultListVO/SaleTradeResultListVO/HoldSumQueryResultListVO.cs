@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleTradeResultListVO
@@ -6,19 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleTradeResultListVO
     /// <summary>
     /// 持仓汇总查询记录列表
     /// </summary>
-    public class HoldSumQueryResultListVO
+    public class HoldSumQueryResultListVO : RecordListVO<HoldSumResultCollectionVO>
     {
-        /// <summary>
-        /// A reply without REC elements leaves the list empty.
-        /// </summary>
-        private List<HoldSumResultCollectionVO> REC = new List<HoldSumResultCollectionVO>();
-
-        /// <summary>
-        /// 持仓汇总查询记录
-        /// </summary>
-        public List<HoldSumResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

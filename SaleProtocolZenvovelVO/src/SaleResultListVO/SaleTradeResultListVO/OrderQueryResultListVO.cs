@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleTradeResultListVO
@@ -6,19 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleTradeResultListVO
     /// <summary>
     /// 委托查询记录列表
     /// </summary>
-    public class OrderQueryResultListVO
+    public class OrderQueryResultListVO : RecordListVO<OrderResultCollectionVO>
     {
-        /// <summary>
-        /// A reply without REC elements leaves the list empty.
-        /// </summary>
-        private List<OrderResultCollectionVO> REC = new List<OrderResultCollectionVO>();
-
-        /// <summary>
-        /// 委托查询记录
-        /// </summary>
-        public List<OrderResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleTradeResultListVO
@@ -6,19 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultListVO.SaleTradeResultListVO
     /// <summary>
     /// 卖方商品查询记录列表
     /// </summary>
-    public class SellCommodityQueryResultListVO
+    public class SellCommodityQueryResultListVO : RecordListVO<SellCommodityResultCollectionVO>
     {
-        /// <summary>
-        /// A reply without REC elements leaves the list empty.
-        /// </summary>
-        private List<SellCommodityResultCollectionVO> REC = new List<SellCommodityResultCollectionVO>();
-
-        /// <summary>
-        /// 卖方商品查询记录
-        /// </summary>
-        public List<SellCommodityResultCollectionVO> ResultCollection
-        {
-            get { return this.REC; }
-        }
     }
 }

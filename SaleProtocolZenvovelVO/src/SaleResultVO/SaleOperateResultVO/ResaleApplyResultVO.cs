@@ -1,18 +1,9 @@
-using System.Text;
-
 namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
 {
     /// <summary>
     /// 二次发售申购结果
     /// </summary>
-    public class ResaleApplyResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class ResaleApplyResultVO : RetResultVO
     {
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
-            return sb.ToString();
-        }
     }
 }

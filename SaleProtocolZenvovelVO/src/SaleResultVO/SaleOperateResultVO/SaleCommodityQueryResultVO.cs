@@ -1,18 +1,9 @@
-using System.Text;
-
 namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
 {
     /// <summary>
     /// 发行商品查询结果
     /// </summary>
-    public class SaleCommodityQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SaleCommodityQueryResultVO : RetResultVO
     {
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
-            return sb.ToString();
-        }
     }
 }

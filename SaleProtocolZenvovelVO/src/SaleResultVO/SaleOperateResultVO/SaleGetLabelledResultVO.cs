@@ -1,18 +1,9 @@
-using System.Text;
-
 namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
 {
     /// <summary>
     /// 取可选号码结果
     /// </summary>
-    public class SaleGetLabelledResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SaleGetLabelledResultVO : RetResultVO
     {
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
-            return sb.ToString();
-        }
     }
 }

@@ -1,18 +1,9 @@
-using System.Text;
-
 namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
 {
     /// <summary>
     /// 发行中签查询结果
     /// </summary>
-    public class SalePurchasetradeQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SalePurchasetradeQueryResultVO : RetResultVO
     {
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
-            return sb.ToString();
-        }
     }
 }

@@ -1,18 +1,9 @@
-using System.Text;
-
 namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
 {
     /// <summary>
     /// 比例配售成交查询结果
     /// </summary>
-    public class SaleRadiotradeQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SaleRadiotradeQueryResultVO : RetResultVO
     {
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
-            return sb.ToString();
-        }
     }
 }

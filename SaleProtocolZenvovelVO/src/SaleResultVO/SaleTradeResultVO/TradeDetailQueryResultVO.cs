@@ -1,18 +1,9 @@
-using System.Text;
-
 namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
 {
     /// <summary>
     /// 成交查询结果
     /// </summary>
-    public class TradeDetailQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class TradeDetailQueryResultVO : RetResultVO
     {
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
-            return sb.ToString();
-        }
     }
 }

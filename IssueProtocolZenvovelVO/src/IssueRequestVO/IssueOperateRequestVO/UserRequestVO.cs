@@ -1,0 +1,46 @@
+namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
+{
+    using System.Text;
+    using CommunicateInterface.Zenvovel.VO.XmlVO;
+
+    /// <summary>
+    /// 类:只带用户ID和会话号的请求
+    /// </summary>
+    public abstract class UserRequestVO : RequestVO
+    {
+        private string U;             //用户ID
+        private string SI;            //会话号
+
+        public override string ToString()
+        {
+            StringBuilder buffer = new StringBuilder("");
+            buffer.Append("##########" + protocolName + "##########\r\n");
+            buffer.Append("<U>" + this.U + "</U>");
+            buffer.Append("<SI>" + this.SI + "</SI>");
+            return buffer.ToString();
+        }
+
+        public override bool IsSafeCommunicateUrl()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// 用户ID
+        /// </summary>
+        public string UserID
+        {
+            get { return this.U; }
+            set { this.U = value; }
+        }
+
+        /// <summary>
+        /// 会话号
+        /// </summary>
+        public string SessionID
+        {
+            get { return this.SI; }
+            set { this.SI = value; }
+        }
+    }
+}
