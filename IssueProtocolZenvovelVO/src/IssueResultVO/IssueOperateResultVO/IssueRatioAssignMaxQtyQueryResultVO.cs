@@ -1,33 +1,9 @@
 namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueOperateResultVO
 {
-    using System.Text;
-    using UtilCommon;
-
     /// <summary>
     /// IssueRatioAssignMaxQtyQueryResponseVO的RESULT段
     /// </summary>
-    public class IssueRatioAssignMaxQtyQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class IssueRatioAssignMaxQtyQueryResultVO : MaxQtyResultVO
     {
-        private string MQ;            //最大数量
-
-        /// <summary>
-        /// 最大数量
-        /// </summary>
-        public long MaxQty
-        {
-            get { return ConvertType.StrToLong(this.MQ); }
-        }
-
-        /// <summary>
-        /// 调试用
-        /// </summary>
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
-            sb.Append("<MQ>" + this.MQ + "</MQ>");
-            return sb.ToString();
-        }
     }
 }

@@ -1,32 +1,9 @@
 namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO
 {
-    using System.Text;
-
     /// <summary>
     /// HoldDetailResponseVO的RESULT段
     /// </summary>
-    public class HoldDetailResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class HoldDetailResultVO : UpdateTimeResultVO
     {
-        private string UT;            //更新时间
-
-        /// <summary>
-        /// 更新时间
-        /// </summary>
-        public string UpdateTime
-        {
-            get { return this.UT; }
-        }
-
-        /// <summary>
-        /// 调试用
-        /// </summary>
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
-            sb.Append("<UT>" + this.UT + "</UT>");
-            return sb.ToString();
-        }
     }
 }

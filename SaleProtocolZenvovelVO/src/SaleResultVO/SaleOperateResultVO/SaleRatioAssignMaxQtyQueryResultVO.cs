@@ -1,30 +1,9 @@
-using System.Text;
-using UtilCommon;
-
 namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
 {
     /// <summary>
     /// 比例配售最大数量查询结果
     /// </summary>
-    public class SaleRatioAssignMaxQtyQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SaleRatioAssignMaxQtyQueryResultVO : MaxQtyResultVO
     {
-        private string MQ; //最大数量
-
-        /// <summary>
-        /// 最大数量
-        /// </summary>
-        public long MaxQty
-        {
-            get { return ConvertType.StrToLong(this.MQ); }
-        }
-
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
-            sb.Append("<MQ>" + this.MQ + "</MQ>");
-            return sb.ToString();
-        }
     }
 }

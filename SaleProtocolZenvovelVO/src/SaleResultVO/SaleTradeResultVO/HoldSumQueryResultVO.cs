@@ -1,29 +1,9 @@
-using System.Text;
-
 namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
 {
     /// <summary>
     /// 持仓汇总查询结果
     /// </summary>
-    public class HoldSumQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class HoldSumQueryResultVO : UpdateTimeResultVO
     {
-        private string UT; //更新时间
-
-        /// <summary>
-        /// 更新时间
-        /// </summary>
-        public string UpdateTime
-        {
-            get { return this.UT; }
-        }
-
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
-            sb.Append("<UT>" + this.UT + "</UT>");
-            return sb.ToString();
-        }
     }
 }

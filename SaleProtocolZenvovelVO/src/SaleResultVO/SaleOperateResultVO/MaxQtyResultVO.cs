@@ -1,0 +1,30 @@
+using System.Text;
+using UtilCommon;
+
+namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
+{
+    /// <summary>
+    /// 最大数量查询结果
+    /// </summary>
+    public class MaxQtyResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    {
+        private string MQ; //最大数量
+
+        /// <summary>
+        /// 最大数量
+        /// </summary>
+        public long MaxQty
+        {
+            get { return ConvertType.StrToLong(this.MQ); }
+        }
+
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
+            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            sb.Append("<MQ>" + this.MQ + "</MQ>");
+            return sb.ToString();
+        }
+    }
+}
