@@ -6,10 +6,8 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
     /// <summary>
     /// 类:交收资金查询和交收申请共用的请求字段（交收申请另在其后发送验证码）
     /// </summary>
-    public abstract class DeliveryRequestVO : RequestVO
+    public abstract class DeliveryRequestVO : UserRequestVO
     {
-        private string U;             //用户ID
-        private string SI;            //会话号
         private string COI;           //商品代码
         private string WI;            //仓库代码
         private string DQ;            //交收数量
@@ -17,38 +15,12 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
 
         public override string ToString()
         {
-            StringBuilder buffer = new StringBuilder("");
-            buffer.Append("##########" + protocolName + "##########\r\n");
-            buffer.Append("<U>" + this.U + "</U>");
-            buffer.Append("<SI>" + this.SI + "</SI>");
+            StringBuilder buffer = new StringBuilder(base.ToString());
             buffer.Append("<COI>" + this.COI + "</COI>");
             buffer.Append("<WI>" + this.WI + "</WI>");
             buffer.Append("<DQ>" + this.DQ + "</DQ>");
             buffer.Append("<DD>" + this.DD + "</DD>");
             return buffer.ToString();
-        }
-
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public string SessionID
-        {
-            get { return this.SI; }
-            set { this.SI = value; }
         }
 
         /// <summary>

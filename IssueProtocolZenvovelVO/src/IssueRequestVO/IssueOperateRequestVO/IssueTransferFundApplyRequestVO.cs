@@ -7,19 +7,14 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
     /// <summary>
     /// 类:过户资金查询请求
     /// </summary>
-    public class IssueTransferFundApplyRequestVO : RequestVO
+    public class IssueTransferFundApplyRequestVO : UserRequestVO
     {
-        private string U;             //用户ID
-        private string SI;            //会话号
         private string COI;           //商品代码
         private string TQ;            //过户数量
 
         public override string ToString()
         {
-            StringBuilder buffer = new StringBuilder("");
-            buffer.Append("##########" + protocolName + "##########\r\n");
-            buffer.Append("<U>" + this.U + "</U>");
-            buffer.Append("<SI>" + this.SI + "</SI>");
+            StringBuilder buffer = new StringBuilder(base.ToString());
             buffer.Append("<COI>" + this.COI + "</COI>");
             buffer.Append("<TQ>" + this.TQ + "</TQ>");
             return buffer.ToString();
@@ -30,32 +25,9 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
             return new IssueTransferFundApplyResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.transfer_fund_apply.ToString();
-        }
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public string SessionID
-        {
-            get { return this.SI; }
-            set { this.SI = value; }
         }
 
         /// <summary>

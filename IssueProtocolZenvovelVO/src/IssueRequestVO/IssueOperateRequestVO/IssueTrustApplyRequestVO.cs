@@ -7,10 +7,8 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
     /// <summary>
     /// 类:托管申请请求
     /// </summary>
-    public class IssueTrustApplyRequestVO : RequestVO
+    public class IssueTrustApplyRequestVO : UserRequestVO
     {
-        private string U;             //用户ID
-        private string SI;            //会话号
         private string TPI;           //托管方案编号
         private string BI;            //仓单号
         private string WI;            //仓库代码
@@ -18,10 +16,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
 
         public override string ToString()
         {
-            StringBuilder buffer = new StringBuilder("");
-            buffer.Append("##########" + protocolName + "##########\r\n");
-            buffer.Append("<U>" + this.U + "</U>");
-            buffer.Append("<SI>" + this.SI + "</SI>");
+            StringBuilder buffer = new StringBuilder(base.ToString());
             buffer.Append("<TPI>" + this.TPI + "</TPI>");
             buffer.Append("<BI>" + this.BI + "</BI>");
             buffer.Append("<WI>" + this.WI + "</WI>");
@@ -34,32 +29,9 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
             return new IssueTrustApplyResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.trust_apply.ToString();
-        }
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public string SessionID
-        {
-            get { return this.SI; }
-            set { this.SI = value; }
         }
 
         /// <summary>

@@ -7,18 +7,13 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
     /// <summary>
     /// 类:托管申请撤销请求
     /// </summary>
-    public class IssueTrustapplyRevokeRequestVO : RequestVO
+    public class IssueTrustapplyRevokeRequestVO : UserRequestVO
     {
-        private string U;             //用户ID
-        private string SI;            //会话号
         private string AI;            //托管申请号
 
         public override string ToString()
         {
-            StringBuilder buffer = new StringBuilder("");
-            buffer.Append("##########" + protocolName + "##########\r\n");
-            buffer.Append("<U>" + this.U + "</U>");
-            buffer.Append("<SI>" + this.SI + "</SI>");
+            StringBuilder buffer = new StringBuilder(base.ToString());
             buffer.Append("<AI>" + this.AI + "</AI>");
             return buffer.ToString();
         }
@@ -28,32 +23,9 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
             return new IssueTrustapplyRevokeResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.trustapply_revoke.ToString();
-        }
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public string SessionID
-        {
-            get { return this.SI; }
-            set { this.SI = value; }
         }
 
         /// <summary>

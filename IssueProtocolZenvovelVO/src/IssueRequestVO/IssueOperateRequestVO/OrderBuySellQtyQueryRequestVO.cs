@@ -8,20 +8,15 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
     /// <summary>
     /// 类:可委托数量查询请求
     /// </summary>
-    public class OrderBuySellQtyQueryRequestVO : RequestVO
+    public class OrderBuySellQtyQueryRequestVO : UserRequestVO
     {
-        private string U;             //用户ID
-        private string SI;            //会话号
         private string COI;           //商品代码
         private string BS;            //买卖方向
         private string P;             //委托价格
 
         public override string ToString()
         {
-            StringBuilder buffer = new StringBuilder("");
-            buffer.Append("##########" + protocolName + "##########\r\n");
-            buffer.Append("<U>" + this.U + "</U>");
-            buffer.Append("<SI>" + this.SI + "</SI>");
+            StringBuilder buffer = new StringBuilder(base.ToString());
             buffer.Append("<COI>" + this.COI + "</COI>");
             buffer.Append("<BS>" + this.BS + "</BS>");
             buffer.Append("<P>" + this.P + "</P>");
@@ -33,32 +28,9 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
             return new OrderBuySellQtyQueryResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.order_buysell_qty_query.ToString();
-        }
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public string SessionID
-        {
-            get { return this.SI; }
-            set { this.SI = value; }
         }
 
         /// <summary>

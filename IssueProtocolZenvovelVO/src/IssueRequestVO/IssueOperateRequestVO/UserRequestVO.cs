@@ -4,7 +4,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
     using CommunicateInterface.Zenvovel.VO.XmlVO;
 
     /// <summary>
-    /// 类:只带用户ID和会话号的请求
+    /// 类:发行系统请求的共同部分：用户ID和会话号（最先发送，子类的字段随后）
     /// </summary>
     public abstract class UserRequestVO : RequestVO
     {

@@ -8,10 +8,8 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO
     /// <summary>
     /// 类:条件单下单请求
     /// </summary>
-    public class ConditionOrderRequestVO : RequestVO
+    public class ConditionOrderRequestVO : TradeUserRequestVO
     {
-        private string U;             //用户ID
-        private string SI;            //会话号
         private string FIRM_ID;       //交易商代码
         private string TRADER_ID;     //交易员代码
         private string CUSTOMER_ID;   //客户代码
@@ -33,10 +31,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO
 
         public override string ToString()
         {
-            StringBuilder buffer = new StringBuilder("");
-            buffer.Append("##########" + protocolName + "##########\r\n");
-            buffer.Append("<U>" + this.U + "</U>");
-            buffer.Append("<SI>" + this.SI + "</SI>");
+            StringBuilder buffer = new StringBuilder(base.ToString());
             buffer.Append("<FIRM_ID>" + this.FIRM_ID + "</FIRM_ID>");
             buffer.Append("<TRADER_ID>" + this.TRADER_ID + "</TRADER_ID>");
             buffer.Append("<CUSTOMER_ID>" + this.CUSTOMER_ID + "</CUSTOMER_ID>");
@@ -63,32 +58,9 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO
             return new ConditionOrderResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.condition_order.ToString();
-        }
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public long SessionID
-        {
-            get { return ConvertType.StrToLong(this.SI); }
-            set { this.SI = value.ToString(); }
         }
 
         /// <summary>

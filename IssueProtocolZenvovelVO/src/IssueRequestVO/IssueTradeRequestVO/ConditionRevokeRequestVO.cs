@@ -8,19 +8,14 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO
     /// <summary>
     /// 类:条件单撤单请求
     /// </summary>
-    public class ConditionRevokeRequestVO : RequestVO
+    public class ConditionRevokeRequestVO : TradeUserRequestVO
     {
-        private string U;             //用户ID
-        private string SI;            //会话号
         private string ORDER_NO;      //条件单号
         private string CUSTOMER_ID;   //客户代码
 
         public override string ToString()
         {
-            StringBuilder buffer = new StringBuilder("");
-            buffer.Append("##########" + protocolName + "##########\r\n");
-            buffer.Append("<U>" + this.U + "</U>");
-            buffer.Append("<SI>" + this.SI + "</SI>");
+            StringBuilder buffer = new StringBuilder(base.ToString());
             buffer.Append("<ORDER_NO>" + this.ORDER_NO + "</ORDER_NO>");
             buffer.Append("<CUSTOMER_ID>" + this.CUSTOMER_ID + "</CUSTOMER_ID>");
             return buffer.ToString();
@@ -31,32 +26,9 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO
             return new ConditionRevokeResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.condition_revoke.ToString();
-        }
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public long SessionID
-        {
-            get { return ConvertType.StrToLong(this.SI); }
-            set { this.SI = value.ToString(); }
         }
 
         /// <summary>

@@ -8,10 +8,8 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO
     /// <summary>
     /// 类:委托下单请求
     /// </summary>
-    public class OrderRequestVO : RequestVO
+    public class OrderRequestVO : TradeUserRequestVO
     {
-        private string U;             //用户ID
-        private string SI;            //会话号
         private string BS;            //买卖方向
         private string COI;           //商品代码
         private string OP;            //委托价格
@@ -20,10 +18,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO
 
         public override string ToString()
         {
-            StringBuilder buffer = new StringBuilder("");
-            buffer.Append("##########" + protocolName + "##########\r\n");
-            buffer.Append("<U>" + this.U + "</U>");
-            buffer.Append("<SI>" + this.SI + "</SI>");
+            StringBuilder buffer = new StringBuilder(base.ToString());
             buffer.Append("<BS>" + this.BS + "</BS>");
             buffer.Append("<COI>" + this.COI + "</COI>");
             buffer.Append("<OP>" + this.OP + "</OP>");
@@ -37,32 +32,9 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO
             return new OrderResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.orders.ToString();
-        }
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public long SessionID
-        {
-            get { return ConvertType.StrToLong(this.SI); }
-            set { this.SI = value.ToString(); }
         }
 
         /// <summary>

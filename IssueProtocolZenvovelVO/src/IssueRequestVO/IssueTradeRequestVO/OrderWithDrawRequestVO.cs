@@ -1,25 +1,19 @@
 namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO
 {
     using System.Text;
-    using UtilCommon;
     using CommunicateInterface.Zenvovel.VO.XmlVO;
     using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueTradeResponseVO;
 
     /// <summary>
     /// 类:委托撤单请求
     /// </summary>
-    public class OrderWithDrawRequestVO : RequestVO
+    public class OrderWithDrawRequestVO : TradeUserRequestVO
     {
-        private string U;             //用户ID
-        private string SI;            //会话号
         private string ON;            //委托单号
 
         public override string ToString()
         {
-            StringBuilder buffer = new StringBuilder("");
-            buffer.Append("##########" + protocolName + "##########\r\n");
-            buffer.Append("<U>" + this.U + "</U>");
-            buffer.Append("<SI>" + this.SI + "</SI>");
+            StringBuilder buffer = new StringBuilder(base.ToString());
             buffer.Append("<ON>" + this.ON + "</ON>");
             return buffer.ToString();
         }
@@ -29,32 +23,9 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO
             return new OrderWithDrawResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.order_wd.ToString();
-        }
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public long SessionID
-        {
-            get { return ConvertType.StrToLong(this.SI); }
-            set { this.SI = value.ToString(); }
         }
 
         /// <summary>

@@ -1,49 +1,20 @@
 namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO
 {
     using System.Text;
-    using UtilCommon;
     using CommunicateInterface.Zenvovel.VO.XmlVO;
 
     /// <summary>
     /// 类:带商品代码的交易请求
     /// </summary>
-    public abstract class TradeCommodityIDRequestVO : RequestVO
+    public abstract class TradeCommodityIDRequestVO : TradeUserRequestVO
     {
-        private string U;             //用户ID
-        private string SI;            //会话号
         private string COI;           //商品代码
 
         public override string ToString()
         {
-            StringBuilder buffer = new StringBuilder("");
-            buffer.Append("##########" + protocolName + "##########\r\n");
-            buffer.Append("<U>" + this.U + "</U>");
-            buffer.Append("<SI>" + this.SI + "</SI>");
+            StringBuilder buffer = new StringBuilder(base.ToString());
             buffer.Append("<COI>" + this.COI + "</COI>");
             return buffer.ToString();
-        }
-
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public long SessionID
-        {
-            get { return ConvertType.StrToLong(this.SI); }
-            set { this.SI = value.ToString(); }
         }
 
         /// <summary>

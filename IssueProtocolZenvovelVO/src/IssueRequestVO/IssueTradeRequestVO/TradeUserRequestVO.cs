@@ -5,7 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO
     using CommunicateInterface.Zenvovel.VO.XmlVO;
 
     /// <summary>
-    /// 类:只带用户ID和会话号的交易请求
+    /// 类:交易请求的共同部分：用户ID和会话号（最先发送，子类的字段随后）
     /// </summary>
     public abstract class TradeUserRequestVO : RequestVO
     {
