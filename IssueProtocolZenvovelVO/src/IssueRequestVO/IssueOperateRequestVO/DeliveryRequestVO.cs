@@ -1,7 +1,6 @@
 namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
 {
     using System.Text;
-    using CommunicateInterface.Zenvovel.VO.XmlVO;
 
     /// <summary>
     /// 类:交收资金查询和交收申请共用的请求字段（交收申请另在其后发送验证码）

@@ -1,7 +1,6 @@
 namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
 {
     using System.Text;
-    using CommunicateInterface.Zenvovel.VO.XmlVO;
 
     /// <summary>
     /// 类:带转让申请号的请求

@@ -1,7 +1,6 @@
 namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO
 {
     using System.Text;
-    using CommunicateInterface.Zenvovel.VO.XmlVO;
 
     /// <summary>
     /// 类:按商品代码查询持仓的请求

@@ -1,7 +1,6 @@
 namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO
 {
     using System.Text;
-    using CommunicateInterface.Zenvovel.VO.XmlVO;
 
     /// <summary>
     /// 类:带商品代码的交易请求

@@ -1,25 +1,14 @@
 using System.Text;
-using CommunicateInterface.Zenvovel.VO.XmlVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
 {
     /// <summary>
     /// 带商品代码的请求
     /// </summary>
-    public abstract class CommodityIDRequestVO : RequestVO
+    public abstract class CommodityIDRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string COI; //商品代码
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 商品代码
@@ -39,16 +28,9 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             set { this.SI = value; }
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<COI>" + this.COI + "</COI>");
             sb.Append("<SI>" + this.SI + "</SI>");
             return sb.ToString();

@@ -1,26 +1,15 @@
 using System.Text;
-using CommunicateInterface.Zenvovel.VO.XmlVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
 {
     /// <summary>
     /// 带商品代码和仓库代码的请求
     /// </summary>
-    public abstract class CommodityWarehouseRequestVO : RequestVO
+    public abstract class CommodityWarehouseRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string COI; //商品代码
         private string WI; //仓库代码
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 商品代码
@@ -49,16 +38,9 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             set { this.SI = value; }
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<COI>" + this.COI + "</COI>");
             sb.Append("<WI>" + this.WI + "</WI>");
             sb.Append("<SI>" + this.SI + "</SI>");

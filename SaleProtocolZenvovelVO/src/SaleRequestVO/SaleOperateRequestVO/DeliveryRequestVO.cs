@@ -1,27 +1,16 @@
 using System.Text;
-using CommunicateInterface.Zenvovel.VO.XmlVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
 {
     /// <summary>
     /// 交收申请和交收资金查询共用的请求字段：用户ID、商品代码、仓库代码、交收数量、交收日期（会话号等由子类在其后发送）
     /// </summary>
-    public abstract class DeliveryRequestVO : RequestVO
+    public abstract class DeliveryRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string COI; //商品代码
         private string WI; //仓库代码
         private string DQ; //交收数量
         private string DD; //交收日期
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 商品代码
@@ -59,16 +48,9 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             set { this.DD = value; }
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<COI>" + this.COI + "</COI>");
             sb.Append("<WI>" + this.WI + "</WI>");
             sb.Append("<DQ>" + this.DQ + "</DQ>");

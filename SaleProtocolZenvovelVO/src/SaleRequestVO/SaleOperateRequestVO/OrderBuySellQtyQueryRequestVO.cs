@@ -8,22 +8,12 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 参考委托数量查询请求
     /// </summary>
-    public class OrderBuySellQtyQueryRequestVO : RequestVO
+    public class OrderBuySellQtyQueryRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string COI; //商品代码
         private string BS; //买卖方向
         private string P; //价格
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 商品代码
@@ -66,11 +56,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             return new OrderBuySellQtyQueryResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.order_buysell_qty_query.ToString();
@@ -78,9 +63,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<COI>" + this.COI + "</COI>");
             sb.Append("<BS>" + this.BS + "</BS>");
             sb.Append("<P>" + this.P + "</P>");

@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 二次发售申购查询请求
     /// </summary>
-    public class ResaleApplyQueryRequestVO : UserRequestVO
+    public class ResaleApplyQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

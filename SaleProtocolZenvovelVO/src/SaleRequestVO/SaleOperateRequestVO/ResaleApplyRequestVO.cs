@@ -7,21 +7,11 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 二次发售申购请求
     /// </summary>
-    public class ResaleApplyRequestVO : RequestVO
+    public class ResaleApplyRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string IPI; //发售计划号
         private string AQ; //申购数量
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 发售计划号
@@ -55,11 +45,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             return new ResaleApplyResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.resale_apply.ToString();
@@ -67,9 +52,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<IPI>" + this.IPI + "</IPI>");
             sb.Append("<AQ>" + this.AQ + "</AQ>");
             sb.Append("<SI>" + this.SI + "</SI>");

@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 二次发售商品查询请求
     /// </summary>
-    public class ResaleCommodityQueryRequestVO : UserRequestVO
+    public class ResaleCommodityQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 二次发售成交查询请求
     /// </summary>
-    public class ResaleTradeQueryRequestVO : UserRequestVO
+    public class ResaleTradeQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

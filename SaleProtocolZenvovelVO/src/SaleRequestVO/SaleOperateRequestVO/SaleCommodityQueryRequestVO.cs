@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 发行商品查询请求
     /// </summary>
-    public class SaleCommodityQueryRequestVO : UserRequestVO
+    public class SaleCommodityQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

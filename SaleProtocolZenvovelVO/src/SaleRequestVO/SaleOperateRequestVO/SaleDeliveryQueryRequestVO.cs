@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 交收申请查询请求
     /// </summary>
-    public class SaleDeliveryQueryRequestVO : UserRequestVO
+    public class SaleDeliveryQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 可交收持仓查询请求
     /// </summary>
-    public class SaleEnableDeliveryQueryRequestVO : UserRequestVO
+    public class SaleEnableDeliveryQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

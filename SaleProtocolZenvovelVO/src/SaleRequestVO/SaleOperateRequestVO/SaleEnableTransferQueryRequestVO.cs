@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 可过户持仓查询请求
     /// </summary>
-    public class SaleEnableTransferQueryRequestVO : UserRequestVO
+    public class SaleEnableTransferQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

@@ -7,20 +7,10 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 最大申购量查询请求
     /// </summary>
-    public class SalePurchaseMaxqtyQueryRequestVO : RequestVO
+    public class SalePurchaseMaxqtyQueryRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string TPI; //托管计划号
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 托管计划号
@@ -45,11 +35,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             return new SalePurchaseMaxqtyQueryResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.purchase_maxqty_query.ToString();
@@ -57,9 +42,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<TPI>" + this.TPI + "</TPI>");
             sb.Append("<SI>" + this.SI + "</SI>");
             return sb.ToString();

@@ -7,22 +7,12 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 发行申购请求
     /// </summary>
-    public class SalePurchaseRequestVO : RequestVO
+    public class SalePurchaseRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string TPI; //托管计划号
         private string COI; //商品代码
         private string IQ; //申购数量
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 托管计划号
@@ -65,11 +55,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             return new SalePurchaseResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.purchase.ToString();
@@ -77,9 +62,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<TPI>" + this.TPI + "</TPI>");
             sb.Append("<COI>" + this.COI + "</COI>");
             sb.Append("<IQ>" + this.IQ + "</IQ>");

@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 发行申购查询请求
     /// </summary>
-    public class SalePurchaseorderQueryRequestVO : UserRequestVO
+    public class SalePurchaseorderQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 发行中签查询请求
     /// </summary>
-    public class SalePurchasetradeQueryRequestVO : UserRequestVO
+    public class SalePurchasetradeQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 比例配售成交查询请求
     /// </summary>
-    public class SaleRadiotradeQueryRequestVO : UserRequestVO
+    public class SaleRadiotradeQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

@@ -7,20 +7,10 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 比例配售最大数量查询请求
     /// </summary>
-    public class SaleRatioAssignMaxQtyQueryRequestVO : RequestVO
+    public class SaleRatioAssignMaxQtyQueryRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string AI; //配售号
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 配售号
@@ -45,11 +35,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             return new SaleRatioAssignMaxQtyQueryResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.ratioassign_maxqty_query.ToString();
@@ -57,9 +42,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<AI>" + this.AI + "</AI>");
             sb.Append("<SI>" + this.SI + "</SI>");
             return sb.ToString();

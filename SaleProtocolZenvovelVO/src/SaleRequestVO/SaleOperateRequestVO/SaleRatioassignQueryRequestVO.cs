@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 比例配售查询请求
     /// </summary>
-    public class SaleRatioassignQueryRequestVO : UserRequestVO
+    public class SaleRatioassignQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

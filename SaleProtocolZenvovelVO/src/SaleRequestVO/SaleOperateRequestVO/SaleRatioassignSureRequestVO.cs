@@ -7,21 +7,11 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 比例配售确认请求
     /// </summary>
-    public class SaleRatioassignSureRequestVO : RequestVO
+    public class SaleRatioassignSureRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string AI; //配售号
         private string AQ; //配售数量
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 配售号
@@ -55,11 +45,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             return new SaleRatioassignSureResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.ratioassign_sure.ToString();
@@ -67,9 +52,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<AI>" + this.AI + "</AI>");
             sb.Append("<AQ>" + this.AQ + "</AQ>");
             sb.Append("<SI>" + this.SI + "</SI>");

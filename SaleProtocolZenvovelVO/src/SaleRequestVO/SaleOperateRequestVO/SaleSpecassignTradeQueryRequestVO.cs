@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 定向配售成交查询请求
     /// </summary>
-    public class SaleSpecassignTradeQueryRequestVO : UserRequestVO
+    public class SaleSpecassignTradeQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

@@ -7,21 +7,11 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 提交选号请求
     /// </summary>
-    public class SaleSubmitNumRequestVO : RequestVO
+    public class SaleSubmitNumRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string DAI; //交收申请号
         private string N; //选中号码
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 交收申请号
@@ -55,11 +45,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             return new SaleSubmitNumResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.submit_num.ToString();
@@ -67,9 +52,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<DAI>" + this.DAI + "</DAI>");
             sb.Append("<N>" + this.N + "</N>");
             sb.Append("<SI>" + this.SI + "</SI>");

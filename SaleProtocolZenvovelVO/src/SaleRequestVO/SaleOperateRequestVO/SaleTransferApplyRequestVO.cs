@@ -7,23 +7,13 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 过户申请请求
     /// </summary>
-    public class SaleTransferApplyRequestVO : RequestVO
+    public class SaleTransferApplyRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string COI; //商品代码
         private string TQ; //过户数量
         private string ABT; //受让方类型
         private string ABI; //受让方代码
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 商品代码
@@ -75,11 +65,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             return new SaleTransferApplyResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.transfer_apply.ToString();
@@ -87,9 +72,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<COI>" + this.COI + "</COI>");
             sb.Append("<TQ>" + this.TQ + "</TQ>");
             sb.Append("<ABT>" + this.ABT + "</ABT>");

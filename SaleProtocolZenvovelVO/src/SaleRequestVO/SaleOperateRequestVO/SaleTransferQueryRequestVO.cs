@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 过户申请查询请求
     /// </summary>
-    public class SaleTransferQueryRequestVO : UserRequestVO
+    public class SaleTransferQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

@@ -7,23 +7,13 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 托管申请请求
     /// </summary>
-    public class SaleTrustApplyRequestVO : RequestVO
+    public class SaleTrustApplyRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string TPI; //托管计划号
         private string WI; //仓库代码
         private string BI; //仓单号
         private string AQ; //申请数量
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 托管计划号
@@ -75,11 +65,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             return new SaleTrustApplyResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.trust_apply.ToString();
@@ -87,9 +72,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<TPI>" + this.TPI + "</TPI>");
             sb.Append("<WI>" + this.WI + "</WI>");
             sb.Append("<BI>" + this.BI + "</BI>");

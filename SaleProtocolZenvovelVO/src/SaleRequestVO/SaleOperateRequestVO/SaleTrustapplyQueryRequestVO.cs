@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 托管申请查询请求
     /// </summary>
-    public class SaleTrustapplyQueryRequestVO : UserRequestVO
+    public class SaleTrustapplyQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

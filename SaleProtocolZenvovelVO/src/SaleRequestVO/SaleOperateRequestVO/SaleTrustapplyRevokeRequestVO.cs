@@ -7,20 +7,10 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 托管申请撤销请求
     /// </summary>
-    public class SaleTrustapplyRevokeRequestVO : RequestVO
+    public class SaleTrustapplyRevokeRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string AI; //托管申请号
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 托管申请号
@@ -45,11 +35,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             return new SaleTrustapplyRevokeResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.trustapply_revoke.ToString();
@@ -57,9 +42,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<AI>" + this.AI + "</AI>");
             sb.Append("<SI>" + this.SI + "</SI>");
             return sb.ToString();

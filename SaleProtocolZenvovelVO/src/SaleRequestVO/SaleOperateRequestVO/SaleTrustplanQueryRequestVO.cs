@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 托管计划查询请求
     /// </summary>
-    public class SaleTrustplanQueryRequestVO : UserRequestVO
+    public class SaleTrustplanQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

@@ -7,23 +7,13 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 取可选号码请求
     /// </summary>
-    public class SalegetLabelledRequestVO : RequestVO
+    public class SalegetLabelledRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string DAI; //交收申请号
         private string WI; //仓库代码
         private string SN; //起始号码
         private string EN; //结束号码
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 交收申请号
@@ -75,11 +65,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
             return new SaleGetLabelledResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.get_labelled.ToString();
@@ -87,9 +72,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<DAI>" + this.DAI + "</DAI>");
             sb.Append("<WI>" + this.WI + "</WI>");
             sb.Append("<SN>" + this.SN + "</SN>");

@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
     /// <summary>
     /// 定向配售委托查询请求
     /// </summary>
-    public class SalesPecassignOrderQueryRequestVO : UserRequestVO
+    public class SalesPecassignOrderQueryRequestVO : SessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

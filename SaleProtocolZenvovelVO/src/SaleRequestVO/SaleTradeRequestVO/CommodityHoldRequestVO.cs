@@ -1,5 +1,4 @@
 using System.Text;
-using CommunicateInterface.Zenvovel.VO.XmlVO;
 using UtilCommon;
 
 namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
@@ -7,21 +6,11 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
     /// <summary>
     /// 按商品代码查询持仓的请求
     /// </summary>
-    public abstract class CommodityHoldRequestVO : RequestVO
+    public abstract class CommodityHoldRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string COI; //商品代码
         private string UT; //更新时间
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 商品代码
@@ -50,16 +39,9 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
             set { this.SI = value.ToString(); }
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<COI>" + this.COI + "</COI>");
             sb.Append("<UT>" + this.UT + "</UT>");
             sb.Append("<SI>" + this.SI + "</SI>");

@@ -8,9 +8,8 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
     /// <summary>
     /// 条件下单请求
     /// </summary>
-    public class ConditionOrderRequestVO : RequestVO
+    public class ConditionOrderRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string FIRM_ID; //交易商代码
         private string TRADER_ID; //交易员代码
         private string CUSTOMER_ID; //客户代码
@@ -30,15 +29,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
         private string CONPRICE; //条件价格
         private string CONEXPIRE; //条件有效期
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 交易商代码
@@ -216,11 +206,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
             return new ConditionOrderResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.condition_order.ToString();
@@ -228,9 +213,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<FIRM_ID>" + this.FIRM_ID + "</FIRM_ID>");
             sb.Append("<TRADER_ID>" + this.TRADER_ID + "</TRADER_ID>");
             sb.Append("<CUSTOMER_ID>" + this.CUSTOMER_ID + "</CUSTOMER_ID>");

@@ -8,21 +8,11 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
     /// <summary>
     /// 条件单撤单请求
     /// </summary>
-    public class ConditionRevokeRequestVO : RequestVO
+    public class ConditionRevokeRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string ORDER_NO; //条件单号
         private string CUSTOMER_ID; //客户代码
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 条件单号
@@ -56,11 +46,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
             return new ConditionRevokeResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.condition_revoke.ToString();
@@ -68,9 +53,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<ORDER_NO>" + this.ORDER_NO + "</ORDER_NO>");
             sb.Append("<CUSTOMER_ID>" + this.CUSTOMER_ID + "</CUSTOMER_ID>");
             sb.Append("<SI>" + this.SI + "</SI>");

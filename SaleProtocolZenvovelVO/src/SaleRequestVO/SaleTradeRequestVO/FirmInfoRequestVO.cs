@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
     /// <summary>
     /// 会员信息查询请求
     /// </summary>
-    public class FirmInfoRequestVO : TradeUserRequestVO
+    public class FirmInfoRequestVO : TradeSessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
     /// <summary>
     /// 会员资金汇总查询请求
     /// </summary>
-    public class FirmSumInfoRequestVO : TradeUserRequestVO
+    public class FirmSumInfoRequestVO : TradeSessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

@@ -8,20 +8,10 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
     /// <summary>
     /// 委托查询请求
     /// </summary>
-    public class OrderQueryRequestVO : RequestVO
+    public class OrderQueryRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string UT; //更新时间
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 更新时间
@@ -46,11 +36,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
             return new OrderQueryResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.my_order_query.ToString();
@@ -58,9 +43,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<UT>" + this.UT + "</UT>");
             sb.Append("<SI>" + this.SI + "</SI>");
             return sb.ToString();

@@ -8,9 +8,8 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
     /// <summary>
     /// 委托下单请求
     /// </summary>
-    public class OrderRequestVO : RequestVO
+    public class OrderRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string BS; //买卖方向
         private string COI; //商品代码
         private string OP; //委托价格
@@ -19,15 +18,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
         private string PN; //挂单号
         private string TI; //下单耗时
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 买卖方向
@@ -106,11 +96,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
             return new OrderResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.orders.ToString();
@@ -118,9 +103,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<BS>" + this.BS + "</BS>");
             sb.Append("<COI>" + this.COI + "</COI>");
             sb.Append("<OP>" + this.OP + "</OP>");

@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
     /// <summary>
     /// 系统状态查询请求
     /// </summary>
-    public class SystemStatusQueryRequestVO : TradeUserRequestVO
+    public class SystemStatusQueryRequestVO : TradeSessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

@@ -1,5 +1,4 @@
 using System.Text;
-using CommunicateInterface.Zenvovel.VO.XmlVO;
 using UtilCommon;
 
 namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
@@ -7,20 +6,10 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
     /// <summary>
     /// 带商品代码的交易请求
     /// </summary>
-    public abstract class TradeCommodityIDRequestVO : RequestVO
+    public abstract class TradeCommodityIDRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string COI; //商品代码
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 商品代码
@@ -40,16 +29,9 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
             set { this.SI = value.ToString(); }
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<COI>" + this.COI + "</COI>");
             sb.Append("<SI>" + this.SI + "</SI>");
             return sb.ToString();

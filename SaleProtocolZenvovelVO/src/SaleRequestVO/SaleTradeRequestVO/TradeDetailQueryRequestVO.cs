@@ -8,21 +8,11 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
     /// <summary>
     /// 成交查询请求
     /// </summary>
-    public class TradeDetailQueryRequestVO : RequestVO
+    public class TradeDetailQueryRequestVO : UserRequestVO
     {
-        private string U; //用户ID
         private string LTI; //上次成交号
         private string RECCNT; //记录数
         private string SI; //会话号
-
-        /// <summary>
-        /// 用户ID
-        /// </summary>
-        public string UserID
-        {
-            get { return this.U; }
-            set { this.U = value; }
-        }
 
         /// <summary>
         /// 上次成交号
@@ -56,11 +46,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
             return new TradeDetailQueryResponseVO();
         }
 
-        public override bool IsSafeCommunicateUrl()
-        {
-            return true;
-        }
-
         protected override void SetProtocolName()
         {
             protocolName = EProtocolName.trade_query.ToString();
@@ -68,9 +53,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("##########" + protocolName + "##########\r\n");
-            sb.Append("<U>" + this.U + "</U>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<LTI>" + this.LTI + "</LTI>");
             sb.Append("<RECCNT>" + this.RECCNT + "</RECCNT>");
             sb.Append("<SI>" + this.SI + "</SI>");

@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
     /// <summary>
     /// 成交汇总查询请求
     /// </summary>
-    public class TradeSumQueryRequestVO : TradeUserRequestVO
+    public class TradeSumQueryRequestVO : TradeSessionRequestVO
     {
         public override ResponseVO GetResponseVO()
         {

@@ -1,16 +1,14 @@
 using System.Text;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
-using UtilCommon;
 
-namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
+namespace SaleProtocol.Zenvovel.VO.SaleRequestVO
 {
     /// <summary>
-    /// 只带用户ID和会话号的交易请求
+    /// 以用户ID开头的请求：U 最先发送，子类的字段随后
     /// </summary>
-    public abstract class TradeUserRequestVO : RequestVO
+    public abstract class UserRequestVO : RequestVO
     {
         private string U; //用户ID
-        private string SI; //会话号
 
         /// <summary>
         /// 用户ID
@@ -19,15 +17,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
         {
             get { return this.U; }
             set { this.U = value; }
-        }
-
-        /// <summary>
-        /// 会话号
-        /// </summary>
-        public long SessionID
-        {
-            get { return ConvertType.StrToLong(this.SI); }
-            set { this.SI = value.ToString(); }
         }
 
         public override bool IsSafeCommunicateUrl()
@@ -40,7 +29,6 @@ namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
             StringBuilder sb = new StringBuilder();
             sb.Append("##########" + protocolName + "##########\r\n");
             sb.Append("<U>" + this.U + "</U>");
-            sb.Append("<SI>" + this.SI + "</SI>");
             return sb.ToString();
         }
     }
