@@ -5,7 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueOperateResultVO
     /// <summary>
     /// IssueGetIntervalNumResponseVO的RESULT段
     /// </summary>
-    public class IssueGetIntervalNumResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class IssueGetIntervalNumResultVO : RetResultVO
     {
         private string SN;            //起始号
         private string EN;            //结束号
@@ -31,9 +31,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueOperateResultVO
         /// </summary>
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<SN>" + this.SN + "</SN>");
             sb.Append("<EN>" + this.EN + "</EN>");
             return sb.ToString();

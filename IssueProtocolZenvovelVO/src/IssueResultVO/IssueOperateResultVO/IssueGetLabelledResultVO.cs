@@ -5,7 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueOperateResultVO
     /// <summary>
     /// IssueGetLabelledResponseVO的RESULT段
     /// </summary>
-    public class IssueGetLabelledResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class IssueGetLabelledResultVO : RetResultVO
     {
         private string LN;            //可选号码
 
@@ -22,9 +22,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueOperateResultVO
         /// </summary>
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<LN>" + this.LN + "</LN>");
             return sb.ToString();
         }

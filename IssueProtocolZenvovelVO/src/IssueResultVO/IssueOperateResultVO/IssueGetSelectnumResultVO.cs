@@ -5,7 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueOperateResultVO
     /// <summary>
     /// IssueGetSelectnumResponseVO的RESULT段
     /// </summary>
-    public class IssueGetSelectnumResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class IssueGetSelectnumResultVO : RetResultVO
     {
         private string N;             //已选号码
 
@@ -22,9 +22,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueOperateResultVO
         /// </summary>
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<N>" + this.N + "</N>");
             return sb.ToString();
         }

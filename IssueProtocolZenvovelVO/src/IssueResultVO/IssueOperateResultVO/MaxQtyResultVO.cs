@@ -6,7 +6,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueOperateResultVO
     /// <summary>
     /// 最大数量查询结果
     /// </summary>
-    public class MaxQtyResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class MaxQtyResultVO : RetResultVO
     {
         private string MQ;            //最大数量
 
@@ -23,9 +23,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueOperateResultVO
         /// </summary>
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<MQ>" + this.MQ + "</MQ>");
             return sb.ToString();
         }

@@ -6,7 +6,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO
     /// <summary>
     /// FirmSumInfoResponseVO的RESULT段
     /// </summary>
-    public class FirmSumInfoResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class FirmSumInfoResultVO : RetResultVO
     {
         private string BAL;           //资金余额
         private string UF;            //可用资金
@@ -41,9 +41,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO
         /// </summary>
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<BAL>" + this.BAL + "</BAL>");
             sb.Append("<UF>" + this.UF + "</UF>");
             sb.Append("<FF>" + this.FF + "</FF>");

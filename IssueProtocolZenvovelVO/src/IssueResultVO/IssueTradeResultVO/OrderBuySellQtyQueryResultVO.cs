@@ -6,7 +6,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO
     /// <summary>
     /// OrderBuySellQtyQueryResponseVO的RESULT段
     /// </summary>
-    public class OrderBuySellQtyQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class OrderBuySellQtyQueryResultVO : RetResultVO
     {
         private string Q;             //可委托数量
 
@@ -23,9 +23,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO
         /// </summary>
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<Q>" + this.Q + "</Q>");
             return sb.ToString();
         }

@@ -5,7 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO
     /// <summary>
     /// OrderResponseVO的RESULT段
     /// </summary>
-    public class OrderResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class OrderResultVO : RetResultVO
     {
         private string ON;            //委托单号
         private string OT;            //委托时间
@@ -31,9 +31,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO
         /// </summary>
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<ON>" + this.ON + "</ON>");
             sb.Append("<OT>" + this.OT + "</OT>");
             return sb.ToString();

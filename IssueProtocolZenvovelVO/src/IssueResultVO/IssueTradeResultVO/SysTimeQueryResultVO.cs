@@ -5,7 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO
     /// <summary>
     /// SysTimeQueryResponseVO的RESULT段
     /// </summary>
-    public class SysTimeQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SysTimeQueryResultVO : RetResultVO
     {
         private string NUM;           //校验序号
         private string TM;            //系统时间
@@ -31,9 +31,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO
         /// </summary>
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<NUM>" + this.NUM + "</NUM>");
             sb.Append("<TM>" + this.TM + "</TM>");
             return sb.ToString();

@@ -6,7 +6,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO
     /// <summary>
     /// SystemStatusQueryResponseVO的RESULT段
     /// </summary>
-    public class SystemStatusQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SystemStatusQueryResultVO : RetResultVO
     {
         private string SS;            //系统状态
         private string TD;            //交易日
@@ -32,9 +32,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO
         /// </summary>
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<SS>" + this.SS + "</SS>");
             sb.Append("<TD>" + this.TD + "</TD>");
             return sb.ToString();

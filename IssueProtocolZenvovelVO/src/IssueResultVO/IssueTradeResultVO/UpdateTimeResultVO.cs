@@ -5,7 +5,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO
     /// <summary>
     /// 带更新时间的查询结果
     /// </summary>
-    public class UpdateTimeResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class UpdateTimeResultVO : RetResultVO
     {
         private string UT;            //更新时间
 
@@ -22,9 +22,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultVO.IssueTradeResultVO
         /// </summary>
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<UT>" + this.UT + "</UT>");
             return sb.ToString();
         }

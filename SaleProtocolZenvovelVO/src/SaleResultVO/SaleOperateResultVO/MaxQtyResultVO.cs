@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
     /// <summary>
     /// 最大数量查询结果
     /// </summary>
-    public class MaxQtyResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class MaxQtyResultVO : RetResultVO
     {
         private string MQ; //最大数量
 
@@ -20,9 +20,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<MQ>" + this.MQ + "</MQ>");
             return sb.ToString();
         }

@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
     /// <summary>
     /// 交收资金查询结果
     /// </summary>
-    public class SaleDeliveryFundApplyResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SaleDeliveryFundApplyResultVO : RetResultVO
     {
         private string DF; //交收资金
 
@@ -20,9 +20,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<DF>" + this.DF + "</DF>");
             return sb.ToString();
         }

@@ -5,7 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
     /// <summary>
     /// 取号码区间结果
     /// </summary>
-    public class SaleGetIntervalNumResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SaleGetIntervalNumResultVO : RetResultVO
     {
         private string SN; //起始号码
         private string EN; //结束号码
@@ -28,9 +28,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<SN>" + this.SN + "</SN>");
             sb.Append("<EN>" + this.EN + "</EN>");
             return sb.ToString();

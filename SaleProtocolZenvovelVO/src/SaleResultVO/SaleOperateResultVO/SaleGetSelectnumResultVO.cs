@@ -5,7 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
     /// <summary>
     /// 已选号码查询结果
     /// </summary>
-    public class SaleGetSelectnumResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SaleGetSelectnumResultVO : RetResultVO
     {
         private string N; //已选号码
 
@@ -19,9 +19,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<N>" + this.N + "</N>");
             return sb.ToString();
         }

@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
     /// <summary>
     /// 过户资金查询结果
     /// </summary>
-    public class SaleTransferFundApplyResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SaleTransferFundApplyResultVO : RetResultVO
     {
         private string TF; //过户资金
 
@@ -20,9 +20,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<TF>" + this.TF + "</TF>");
             return sb.ToString();
         }

@@ -5,7 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
     /// <summary>
     /// 验证码申请结果
     /// </summary>
-    public class SaleVerifycodeApplyResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SaleVerifycodeApplyResultVO : RetResultVO
     {
         private string V; //验证码
 
@@ -19,9 +19,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<V>" + this.V + "</V>");
             return sb.ToString();
         }

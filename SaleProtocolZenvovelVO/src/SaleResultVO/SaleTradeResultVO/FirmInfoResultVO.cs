@@ -5,7 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
     /// <summary>
     /// 会员信息查询结果
     /// </summary>
-    public class FirmInfoResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class FirmInfoResultVO : RetResultVO
     {
         private string FI; //交易商代码
         private string FN; //交易商名称
@@ -37,9 +37,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<FI>" + this.FI + "</FI>");
             sb.Append("<FN>" + this.FN + "</FN>");
             sb.Append("<ST>" + this.ST + "</ST>");

@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
     /// <summary>
     /// 会员资金汇总查询结果
     /// </summary>
-    public class FirmSumInfoResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class FirmSumInfoResultVO : RetResultVO
     {
         private string FI; //交易商代码
         private string BAL; //资金余额
@@ -47,9 +47,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<FI>" + this.FI + "</FI>");
             sb.Append("<BAL>" + this.BAL + "</BAL>");
             sb.Append("<UF>" + this.UF + "</UF>");

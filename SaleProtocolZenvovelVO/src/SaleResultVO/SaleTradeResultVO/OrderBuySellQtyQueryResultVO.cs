@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
     /// <summary>
     /// 参考委托数量查询结果
     /// </summary>
-    public class OrderBuySellQtyQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class OrderBuySellQtyQueryResultVO : RetResultVO
     {
         private string Q; //可委托数量
 
@@ -20,9 +20,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<Q>" + this.Q + "</Q>");
             return sb.ToString();
         }

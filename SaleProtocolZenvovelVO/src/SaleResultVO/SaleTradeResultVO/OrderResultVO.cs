@@ -5,7 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
     /// <summary>
     /// 委托下单结果
     /// </summary>
-    public class OrderResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class OrderResultVO : RetResultVO
     {
         private string ON; //委托号
         private string OT; //委托时间
@@ -28,9 +28,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<ON>" + this.ON + "</ON>");
             sb.Append("<OT>" + this.OT + "</OT>");
             return sb.ToString();

@@ -1,30 +1,9 @@
-using System.Text;
-using UtilCommon;
-
 namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
 {
     /// <summary>
     /// 挂单明细查询结果
     /// </summary>
-    public class PendingQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class PendingQueryResultVO : RecordCountResultVO
     {
-        private string TTLREC; //总记录数
-
-        /// <summary>
-        /// 总记录数
-        /// </summary>
-        public long TotalRecord
-        {
-            get { return ConvertType.StrToLong(this.TTLREC); }
-        }
-
-        public override string ToString()
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
-            sb.Append("<TTLREC>" + this.TTLREC + "</TTLREC>");
-            return sb.ToString();
-        }
     }
 }

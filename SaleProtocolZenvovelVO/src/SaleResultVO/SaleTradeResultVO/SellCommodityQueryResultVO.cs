@@ -5,7 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
     /// <summary>
     /// 卖方商品查询结果
     /// </summary>
-    public class SellCommodityQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SellCommodityQueryResultVO : RetResultVO
     {
         private string CNT; //记录总数
 
@@ -19,9 +19,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<CNT>" + this.CNT + "</CNT>");
             return sb.ToString();
         }

@@ -5,7 +5,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
     /// <summary>
     /// 系统时间查询结果
     /// </summary>
-    public class SysTimeQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SysTimeQueryResultVO : RetResultVO
     {
         private string NUM; //校验序号
         private string CT; //服务器时间
@@ -28,9 +28,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<NUM>" + this.NUM + "</NUM>");
             sb.Append("<CT>" + this.CT + "</CT>");
             return sb.ToString();

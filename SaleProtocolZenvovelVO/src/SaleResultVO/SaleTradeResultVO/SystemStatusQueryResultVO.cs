@@ -6,7 +6,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
     /// <summary>
     /// 系统状态查询结果
     /// </summary>
-    public class SystemStatusQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+    public class SystemStatusQueryResultVO : RetResultVO
     {
         private string SS; //系统状态
         private string TD; //交易日
@@ -29,9 +29,7 @@ namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
-            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<SS>" + this.SS + "</SS>");
             sb.Append("<TD>" + this.TD + "</TD>");
             return sb.ToString();
