@@ -6,37 +6,10 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCo
     /// <summary>
     /// 再发行申购记录
     /// </summary>
-    public class ReissueApplyQueryResultCollectionVO
+    public class ReissueApplyQueryResultCollectionVO : ReissuePurchaseCollectionVO
     {
-        private string PI;            //申购编号
-        private string IPI;           //发行方案编号
-        private string COI;           //商品代码
         private string AQ;            //申购数量
         private string STA;           //状态
-
-        /// <summary>
-        /// 申购编号
-        /// </summary>
-        public string PurchaseID
-        {
-            get { return this.PI; }
-        }
-
-        /// <summary>
-        /// 发行方案编号
-        /// </summary>
-        public string IssuePlanID
-        {
-            get { return this.IPI; }
-        }
-
-        /// <summary>
-        /// 商品代码
-        /// </summary>
-        public string CommodityID
-        {
-            get { return this.COI; }
-        }
 
         /// <summary>
         /// 申购数量
@@ -56,10 +29,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCo
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<PI>" + this.PI + "</PI>");
-            sb.Append("<IPI>" + this.IPI + "</IPI>");
-            sb.Append("<COI>" + this.COI + "</COI>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<AQ>" + this.AQ + "</AQ>");
             sb.Append("<STA>" + this.STA + "</STA>");
             return sb.ToString();

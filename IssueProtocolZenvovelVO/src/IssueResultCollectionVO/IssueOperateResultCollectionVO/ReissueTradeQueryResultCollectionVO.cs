@@ -6,37 +6,10 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCo
     /// <summary>
     /// 再发行成交记录
     /// </summary>
-    public class ReissueTradeQueryResultCollectionVO
+    public class ReissueTradeQueryResultCollectionVO : ReissuePurchaseCollectionVO
     {
-        private string PI;            //申购编号
-        private string IPI;           //发行方案编号
-        private string COI;           //商品代码
         private string TQ;            //成交数量
         private string P;             //价格
-
-        /// <summary>
-        /// 申购编号
-        /// </summary>
-        public string PurchaseID
-        {
-            get { return this.PI; }
-        }
-
-        /// <summary>
-        /// 发行方案编号
-        /// </summary>
-        public string IssuePlanID
-        {
-            get { return this.IPI; }
-        }
-
-        /// <summary>
-        /// 商品代码
-        /// </summary>
-        public string CommodityID
-        {
-            get { return this.COI; }
-        }
 
         /// <summary>
         /// 成交数量
@@ -56,10 +29,7 @@ namespace IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCo
 
         public override string ToString()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<PI>" + this.PI + "</PI>");
-            sb.Append("<IPI>" + this.IPI + "</IPI>");
-            sb.Append("<COI>" + this.COI + "</COI>");
+            StringBuilder sb = new StringBuilder(base.ToString());
             sb.Append("<TQ>" + this.TQ + "</TQ>");
             sb.Append("<P>" + this.P + "</P>");
             return sb.ToString();
