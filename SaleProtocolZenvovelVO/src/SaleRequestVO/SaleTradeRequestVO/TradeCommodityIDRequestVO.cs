@@ -1,0 +1,40 @@
+using System.Text;
+using UtilCommon;
+
+namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO
+{
+    /// <summary>
+    /// 带商品代码的交易请求
+    /// </summary>
+    public abstract class TradeCommodityIDRequestVO : UserRequestVO
+    {
+        private string COI; //商品代码
+        private string SI; //会话号
+
+        /// <summary>
+        /// 商品代码
+        /// </summary>
+        public string CommodityID
+        {
+            get { return this.COI; }
+            set { this.COI = value; }
+        }
+
+        /// <summary>
+        /// 会话号
+        /// </summary>
+        public long SessionID
+        {
+            get { return ConvertType.StrToLong(this.SI); }
+            set { this.SI = value.ToString(); }
+        }
+
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder(base.ToString());
+            sb.Append("<COI>" + this.COI + "</COI>");
+            sb.Append("<SI>" + this.SI + "</SI>");
+            return sb.ToString();
+        }
+    }
+}
