@@ -8,6 +8,7 @@ using UtilSendMessage.Enum;
 using UtilSendMessage.SendMessage;
 using Xunit;
 using static BillViewTests.BillWindow;
+using static TestShared.WindowHarness;
 
 namespace BillViewTests
 {
@@ -169,22 +170,6 @@ namespace BillViewTests
                 File.WriteAllText(ini, shipped);
                 File.Delete(xls);
             }
-        }
-
-        /// <summary>
-        /// Answers Mono's save dialog with the path (file-name box, then its Save button) and closes
-        /// any other box.
-        /// </summary>
-        private static void SaveAs(Form box, string path)
-        {
-            ComboBox name = AllControls(box).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle != ComboBoxStyle.DropDownList);
-            if (name == null)
-            {
-                box.Close();
-                return;
-            }
-            name.Text = path;
-            AllControls(box).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using ReactTradeView.DialogForm;
 using SYSCommon.VO.CommonVO;
 using Xunit;
 using static ReactViewTests.ReactWindow;
+using static TestShared.WindowHarness;
 
 namespace ReactViewTests
 {
@@ -333,7 +334,7 @@ namespace ReactViewTests
         [Fact]
         public void Job7_AlertIsCreatedListedToggledAndDeleted()
         {
-            Logon(standIn, "trader1", "111111");
+            standIn.Logon("", "trader1", "111111");
             System.IO.File.Delete(AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/trader1alert.xml");
             Run(() =>
             {
@@ -384,7 +385,7 @@ namespace ReactViewTests
         [Fact]
         public void Job7_AlertIsEditedThroughAlertSet()
         {
-            Logon(standIn, "trader1", "111111");
+            standIn.Logon("", "trader1", "111111");
             string file = AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/trader1alert.xml";
             System.IO.File.Delete(file);
             try
@@ -439,7 +440,7 @@ namespace ReactViewTests
         [Fact]
         public void Job7_AQuoteCrossingTheAlertPriceShowsAlertMessage()
         {
-            Logon(standIn, "trader1", "111111");
+            standIn.Logon("", "trader1", "111111");
             string config = AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/trader1";
             System.IO.File.Delete(config + "alert.xml");
             System.IO.File.Delete(config + "alertMessage.xml");
@@ -687,19 +688,6 @@ namespace ReactViewTests
                 }
                 System.IO.File.Delete(xls);
             }
-        }
-
-        /// <summary>Answers Mono's save dialog with the path (file-name box, then Save); closes any other box.</summary>
-        private static void SaveAs(Form box, string path)
-        {
-            ComboBox name = AllControls(box).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle != ComboBoxStyle.DropDownList);
-            if (name == null)
-            {
-                box.Close();
-                return;
-            }
-            name.Text = path;
-            AllControls(box).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
         }
     }
 

@@ -7,6 +7,7 @@ using ReactTradeView;
 using ReactTradeView.Library;
 using Xunit;
 using static ReactViewTests.ReactWindow;
+using static TestShared.WindowHarness;
 
 namespace ReactViewTests
 {
@@ -56,7 +57,7 @@ namespace ReactViewTests
         public void Job2_HotKeysSwitchTabsAndEachTabShowsTheUsersRows()
         {
             // One alert of trader1, written the way the alert dialog writes it (for the logged-on user).
-            Logon(standIn, "trader1", "111111");
+            standIn.Logon("", "trader1", "111111");
             File.Delete(AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/trader1alert.xml");
             XmlFileHandle alerts = new XmlFileHandle();
             alerts.CreateFile("ReactModule/Config/trader1alert.xml");
