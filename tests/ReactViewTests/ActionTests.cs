@@ -30,21 +30,13 @@ namespace ReactViewTests
                     DataGridView detail = Grid(form, "dgvHoldDetailF2");
                     Pump(() => Column(detail, "HoldID").Count >= 3 && Find<Label>(form, "labCurrentCapitalValue").Text != "0.00");
                     int before = Column(detail, "HoldID").Count;
-                    Answering(() => Find<Button>(form, "btnOpenWarehouse").PerformClick(), box =>
+                    Answering(() => Find<Button>(form, "btnOpenWarehouse").PerformClick(), For<OpenOrder>(order =>
                     {
-                        OpenOrder order = box as OpenOrder;
-                        if (order == null)
-                        {
-                            box.Close();
-                            return;
-                        }
                         ComboBox commodity = Find<ComboBox>(order, "cboCommodity");
                         commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "OIL01");
                         Find<RadioButton>(order, "rdoButtonSell").Checked = true;
-                        Find<NumericUpDown>(order, "nudUpDownQty").Value = 3;
-                        Find<CheckBox>(order, "chkBoxConfirm").Checked = false;
-                        Find<Button>(order, "btnSubmit").PerformClick();
-                    });
+                        Place(order, 3);
+                    }, Close));
                     // The new holding (sold at the sell quote) shows in F2 after the forced refresh.
                     Pump(() => Column(detail, "HoldID").Count == before + 1);
                     Assert.Equal("卖出", Convert.ToString(detail.Rows[0].Cells["BuySellText"].Value));
@@ -60,26 +52,16 @@ namespace ReactViewTests
             {
                 using (MainForm form = Open(standIn, "trader1", "111111"))
                 {
-                    DataGridView trades = Grid(form, "dgvTradeF4");
-                    Press(form, Keys.F4);
-                    Pump(() => trades.Rows.Count > 0);
+                    DataGridView trades = Tab(form, Keys.F4, "dgvTradeF4");
                     int before = Column(trades, "TradeNo").Count;
                     // Right-click on the buy price of the first quote row (silver, 即期), then 市价摘牌单:
                     // taking the buy quote sells.
                     MouseDown(form, "dgvHQ_CellMouseDown", 3, 0, MouseButtons.Right);
-                    Answering(() => Field<ToolStripMenuItem>(form, "tsmSJOpenWarehouseHQ").PerformClick(), box =>
+                    Answering(() => Field<ToolStripMenuItem>(form, "tsmSJOpenWarehouseHQ").PerformClick(), For<DelistForm>(delist =>
                     {
-                        DelistForm delist = box as DelistForm;
-                        if (delist == null)
-                        {
-                            box.Close();
-                            return;
-                        }
                         Assert.Equal("卖出", Find<TextBox>(delist, "txtBuySell").Text);
-                        Find<NumericUpDown>(delist, "nudUpDownQty").Value = 2;
-                        Find<CheckBox>(delist, "chkBoxConfirm").Checked = false;
-                        Find<Button>(delist, "btnSubmit").PerformClick();
-                    });
+                        Place(delist, 2);
+                    }, Close));
                     Pump(() => Column(trades, "TradeNo").Count == before + 1);
                 }
             });
@@ -92,26 +74,16 @@ namespace ReactViewTests
             {
                 using (MainForm form = Open(standIn, "trader1", "111111"))
                 {
-                    DataGridView trades = Grid(form, "dgvTradeF4");
-                    Press(form, Keys.F4);
-                    Pump(() => trades.Rows.Count > 0);
+                    DataGridView trades = Tab(form, Keys.F4, "dgvTradeF4");
                     int before = Column(trades, "TradeNo").Count;
                     // The sell button of the first quote card opens the market delist form.
                     var card = AllControls(form).OfType<ReactTradeView.MyControl.TraderControlLib>().First(c => c.Visible);
                     bool opened = false;
-                    Answering(() => Find<Button>(card, "btnSell").PerformClick(), box =>
+                    Answering(() => Find<Button>(card, "btnSell").PerformClick(), For<DelistForm>(delist =>
                     {
-                        DelistForm delist = box as DelistForm;
-                        if (delist == null)
-                        {
-                            box.Close();
-                            return;
-                        }
                         opened = true;
-                        Find<NumericUpDown>(delist, "nudUpDownQty").Value = 1;
-                        Find<CheckBox>(delist, "chkBoxConfirm").Checked = false;
-                        Find<Button>(delist, "btnSubmit").PerformClick();
-                    });
+                        Place(delist, 1);
+                    }, Close));
                     Assert.True(opened);
                     Pump(() => Column(trades, "TradeNo").Count == before + 1, "card trade");
                 }
@@ -125,9 +97,7 @@ namespace ReactViewTests
             {
                 using (MainForm form = Open(standIn, "trader1", "111111"))
                 {
-                    DataGridView trades = Grid(form, "dgvTradeF4");
-                    Press(form, Keys.F4);
-                    Pump(() => trades.Rows.Count > 0);
+                    DataGridView trades = Tab(form, Keys.F4, "dgvTradeF4");
                     int before = Column(trades, "TradeNo").Count;
                     // 指价摘牌单 from the quote grid (right-click on the sell price of the first row), then from
                     // the first quote card's menu; each time with a price of one's own.
@@ -136,22 +106,14 @@ namespace ReactViewTests
                     foreach (ToolStripMenuItem menu in new[] { Field<ToolStripMenuItem>(form, "tsmZJOpenWarehouseHQ"), Field<ToolStripMenuItem>(card, "tsmZJOpenWarehouseHQCard") })
                     {
                         decimal price = 0;
-                        Answering(() => menu.PerformClick(), box =>
+                        Answering(() => menu.PerformClick(), For<DelistForm>(delist =>
                         {
-                            DelistForm delist = box as DelistForm;
-                            if (delist == null)
-                            {
-                                box.Close();
-                                return;
-                            }
                             Assert.Equal("指价摘牌单", delist.Text);
                             NumericUpDown limit = Find<NumericUpDown>(delist, "nudUpDownPrice");
                             Assert.True(limit.Enabled);
                             price = limit.Value = limit.Value - 1;
-                            Find<NumericUpDown>(delist, "nudUpDownQty").Value = 1;
-                            Find<CheckBox>(delist, "chkBoxConfirm").Checked = false;
-                            Find<Button>(delist, "btnSubmit").PerformClick();
-                        });
+                            Place(delist, 1);
+                        }, Close));
                         before++;
                         Pump(() => Column(trades, "TradeNo").Count == before, menu.Name);
                         Assert.Contains((double)price, Column(trades, "TradePrice").Select(Convert.ToDouble));
@@ -177,21 +139,13 @@ namespace ReactViewTests
                     var boxes = Answering(() =>
                     {
                         Field<ToolStripMenuItem>(form, "tsmSJCloseWarehouseF5").PerformClick();
-                    }, box =>
+                    }, For<CloseOrder>(close =>
                     {
-                        CloseOrder close = box as CloseOrder;
-                        if (close == null)
-                        {
-                            box.DialogResult = DialogResult.OK;
-                            return;
-                        }
                         if (Find<Button>(close, "btnSubmit").Enabled)
                         {
-                            Find<NumericUpDown>(close, "nudUpDownQty").Value = 4;
-                            Find<CheckBox>(close, "chkBoxConfirm").Checked = false;
-                            Find<Button>(close, "btnSubmit").PerformClick();
+                            Place(close, 4);
                         }
-                    });
+                    }, Ok));
                     Assert.Contains(boxes, b => b.Contains("操作成功"));
                     // The overview (F2) queries the holdings again: 4 of them are closed.
                     DataGridView overview = Grid(form, "dgvHoldDetailF2");
@@ -217,11 +171,19 @@ namespace ReactViewTests
                     {
                         Field<ToolStripMenuItem>(form, "tsmWithDrawOrderF2").PerformClick();
                         Pump(() => orders.Rows.Count == 0);
-                    }, box => box.DialogResult = DialogResult.OK);
+                    }, Ok);
                     Assert.Contains(boxes, b => b.Contains("确定撤销指价单吗"));
                     Assert.Contains(boxes, b => b.Contains("撤销委托操作成功"));
                 }
             });
+        }
+
+        /// <summary>Sets the order dialog's quantity, turns its confirmation off and submits it.</summary>
+        private static void Place(Form dialog, int quantity)
+        {
+            Find<NumericUpDown>(dialog, "nudUpDownQty").Value = quantity;
+            Find<CheckBox>(dialog, "chkBoxConfirm").Checked = false;
+            Find<Button>(dialog, "btnSubmit").PerformClick();
         }
 
         /// <summary>The held quantity of one side of a commodity in the F6 summary (the totals row left out).</summary>
@@ -233,15 +195,10 @@ namespace ReactViewTests
         }
 
         /// <summary>Fills a close dialog (CloseOrder/BuyBackForm) with the quantity and submits; answers other boxes with OK.</summary>
-        private static Action<Form> Submit(Type dialog, int quantity, Action<Form> choose = null)
+        private static Action<Form> Submit<T>(int quantity, Action<Form> choose = null) where T : Form
         {
-            return box =>
+            return For<T>(box =>
             {
-                if (box.GetType() != dialog)
-                {
-                    box.DialogResult = DialogResult.OK;
-                    return;
-                }
                 if (Find<Button>(box, "btnSubmit").Enabled)
                 {
                     if (choose != null)
@@ -251,12 +208,9 @@ namespace ReactViewTests
                     Find<NumericUpDown>(box, "nudUpDownQty").Value = quantity;
                     Find<CheckBox>(box, "chkBoxConfirm").Checked = false;
                     Find<CheckBox>(box, "chkBoxDianCha").Checked = false;
-                    // Clicked after the tick, so that a box the dialog opens is answered on the next tick.
-                    Button submit = Find<Button>(box, "btnSubmit");
-                    submit.Enabled = false;
-                    box.BeginInvoke((Action)(() => { submit.Enabled = true; submit.PerformClick(); }));
+                    ClickAfterTick(box, Find<Button>(box, "btnSubmit"));
                 }
-            };
+            }, Ok);
         }
 
         [Fact]
@@ -271,7 +225,7 @@ namespace ReactViewTests
                     Pump(() => Held(hold, "OIL01", "2") > 0 && Held(hold, "AG01", "1") > 0);
                     // Toolbar 平仓: buy back one barrel of the sold oil.
                     long oil = Held(hold, "OIL01", "2");
-                    var boxes = Answering(() => Find<Button>(form, "btnCloseWarehouse").PerformClick(), Submit(typeof(CloseOrder), 1, close =>
+                    var boxes = Answering(() => Find<Button>(form, "btnCloseWarehouse").PerformClick(), Submit<CloseOrder>(1, close =>
                     {
                         ComboBox commodity = Find<ComboBox>(close, "cboCommodity");
                         commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "OIL01");
@@ -283,11 +237,11 @@ namespace ReactViewTests
                     long silver = Held(hold, "AG01", "1");
                     int row = hold.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Convert.ToString(r.Cells["CommodityID"].Value) == "AG01" && Convert.ToString(r.Cells["BuySell"].Value) == "1");
                     MouseDown(form, "dgvHold_CellMouseDown", 0, row, MouseButtons.Right);
-                    Answering(() => Field<ToolStripMenuItem>(form, "tsmCloseWarehouse").PerformClick(), Submit(typeof(BuyBackForm), 2));
+                    Answering(() => Field<ToolStripMenuItem>(form, "tsmCloseWarehouse").PerformClick(), Submit<BuyBackForm>(2));
                     Pump(() => Held(hold, "AG01", "1") == silver - 2, "F6 close");
                     // 市价回购 from the quote grid: the silver row's buy price, i.e. sell back the bought silver.
                     MouseDown(form, "dgvHQ_CellMouseDown", 3, 0, MouseButtons.Right);
-                    Answering(() => Field<ToolStripMenuItem>(form, "tsmSJCloseWarehouseHQ").PerformClick(), Submit(typeof(BuyBackForm), 1));
+                    Answering(() => Field<ToolStripMenuItem>(form, "tsmSJCloseWarehouseHQ").PerformClick(), Submit<BuyBackForm>(1));
                     Pump(() => Held(hold, "AG01", "1") == silver - 3, "quote buy-back");
                 }
             });
@@ -306,7 +260,7 @@ namespace ReactViewTests
                     Pump(() => Column(detail, "HoldID").Contains("1003"));
                     // 指价平仓 of the sold silver 1003 (the limit panel): stop loss above, stop profit below the price.
                     MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, Column(detail, "HoldID").IndexOf("1003"), MouseButtons.Right);
-                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmZJCloseWarehouseF5").PerformClick(), Submit(typeof(CloseOrder), 4, close =>
+                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmZJCloseWarehouseF5").PerformClick(), Submit<CloseOrder>(4, close =>
                     {
                         Find<CheckBox>(close, "checkBoxZS").Checked = true;
                         Find<NumericUpDown>(close, "nudUpDownZS").Value = 4200;
@@ -324,7 +278,7 @@ namespace ReactViewTests
                         {
                             Field<ToolStripMenuItem>(form, item).PerformClick();
                             Pump(() => item.Contains("Loss") ? Convert.ToDouble(cell("StopLossPrice")) == 0 : Convert.ToDouble(cell("StopProfitPrice")) == 0, item);
-                        }, box => box.DialogResult = DialogResult.OK);
+                        }, Ok);
                     }
                     Assert.Equal(0, Convert.ToDouble(cell("StopLossPrice")));
                 }
@@ -343,28 +297,7 @@ namespace ReactViewTests
                     DataGridView alerts = Grid(form, "dgvAlertInfo");
                     Press(form, Keys.F10);
                     // 新建: silver, 买价大于 4100, shown in a window.
-                    Answering(() => Field<ToolStripMenuItem>(form, "tsmCreate").PerformClick(), box =>
-                    {
-                        if (!(box is AlertSet))
-                        {
-                            box.DialogResult = DialogResult.OK;
-                            return;
-                        }
-                        Find<ComboBox>(box, "cboAlertType").SelectedIndex = 0;
-                        ComboBox item = Find<ComboBox>(box, "cboAlertItem");
-                        item.SelectedIndex = item.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "AG01");
-                        Find<ComboBox>(box, "cboAlertCondition").SelectedIndex = 0;
-                        Find<TextBox>(box, "txtThreshold").Text = "4100";
-                        Find<CheckBox>(box, "chkShowForm").Checked = true;
-                        Find<DateTimePicker>(box, "dtStartTime").Value = DateTime.Today;
-                        Find<DateTimePicker>(box, "dtEndTime").Value = DateTime.Today.AddDays(1).AddSeconds(-1);
-                        Button sure = Find<Button>(box, "btnSure");
-                        if (sure.Enabled)
-                        {
-                            sure.Enabled = false;
-                            box.BeginInvoke((Action)(() => { sure.Enabled = true; sure.PerformClick(); }));
-                        }
-                    });
+                    CreateAlert(form, "4100");
                     Pump(() => alerts.Rows.Count == 1, "alert listed");
                     // 启用/停用 toggles the flag.
                     MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
@@ -376,10 +309,31 @@ namespace ReactViewTests
                     Assert.Equal("Y", Convert.ToString(alerts.Rows[0].Cells["AlertValidValue"].Value));
                     // 删除, confirmed.
                     MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
-                    Answering(() => Field<ToolStripMenuItem>(form, "tsmDelete").PerformClick(), box => box.DialogResult = DialogResult.OK);
+                    Answering(() => Field<ToolStripMenuItem>(form, "tsmDelete").PerformClick(), Ok);
                     Pump(() => alerts.Rows.Count == 0, "alert deleted");
                 }
             });
+        }
+
+        /// <summary>新建 through AlertSet: 白银买价大于 threshold, shown in a window, valid the whole day; other boxes get OK.</summary>
+        private static void CreateAlert(MainForm form, string threshold)
+        {
+            Answering(() => Field<ToolStripMenuItem>(form, "tsmCreate").PerformClick(), For<AlertSet>(box =>
+            {
+                Find<ComboBox>(box, "cboAlertType").SelectedIndex = 0;
+                ComboBox item = Find<ComboBox>(box, "cboAlertItem");
+                item.SelectedIndex = item.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "AG01");
+                Find<ComboBox>(box, "cboAlertCondition").SelectedIndex = 0;
+                Find<TextBox>(box, "txtThreshold").Text = threshold;
+                Find<CheckBox>(box, "chkShowForm").Checked = true;
+                Find<DateTimePicker>(box, "dtStartTime").Value = DateTime.Today;
+                Find<DateTimePicker>(box, "dtEndTime").Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+                Button sure = Find<Button>(box, "btnSure");
+                if (sure.Enabled)
+                {
+                    ClickAfterTick(box, sure);
+                }
+            }, Ok));
         }
 
         [Fact]
@@ -400,13 +354,8 @@ namespace ReactViewTests
                         foreach (string threshold in new[] { "4100", "4200" })
                         {
                             ToolStripMenuItem item = Field<ToolStripMenuItem>(form, threshold == "4100" ? "tsmCreate" : "tsmChange");
-                            Answering(() => item.PerformClick(), box =>
+                            Answering(() => item.PerformClick(), For<AlertSet>(box =>
                             {
-                                if (!(box is AlertSet))
-                                {
-                                    box.DialogResult = DialogResult.OK;
-                                    return;
-                                }
                                 ComboBox commodity = Find<ComboBox>(box, "cboAlertItem");
                                 if (threshold == "4100")
                                 {
@@ -420,10 +369,9 @@ namespace ReactViewTests
                                 Button sure = Find<Button>(box, "btnSure");
                                 if (sure.Enabled)
                                 {
-                                    sure.Enabled = false;
-                                    box.BeginInvoke((Action)(() => { sure.Enabled = true; sure.PerformClick(); }));
+                                    ClickAfterTick(box, sure);
                                 }
-                            });
+                            }, Ok));
                             Pump(() => alerts.Rows.Count == 1 && Convert.ToString(alerts.Rows[0].Cells["AlertCondition"].Value).EndsWith(threshold), "alert " + threshold);
                             MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
                         }
@@ -453,28 +401,7 @@ namespace ReactViewTests
                         DataGridView alerts = Grid(form, "dgvAlertInfo");
                         Press(form, Keys.F10);
                         // 白银买价大于 4300 in a window, valid the whole day.
-                        Answering(() => Field<ToolStripMenuItem>(form, "tsmCreate").PerformClick(), box =>
-                        {
-                            if (!(box is AlertSet))
-                            {
-                                box.DialogResult = DialogResult.OK;
-                                return;
-                            }
-                            Find<ComboBox>(box, "cboAlertType").SelectedIndex = 0;
-                            ComboBox item = Find<ComboBox>(box, "cboAlertItem");
-                            item.SelectedIndex = item.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "AG01");
-                            Find<ComboBox>(box, "cboAlertCondition").SelectedIndex = 0;
-                            Find<TextBox>(box, "txtThreshold").Text = "4300";
-                            Find<CheckBox>(box, "chkShowForm").Checked = true;
-                            Find<DateTimePicker>(box, "dtStartTime").Value = DateTime.Today;
-                            Find<DateTimePicker>(box, "dtEndTime").Value = DateTime.Today.AddDays(1).AddSeconds(-1);
-                            Button sure = Find<Button>(box, "btnSure");
-                            if (sure.Enabled)
-                            {
-                                sure.Enabled = false;
-                                box.BeginInvoke((Action)(() => { sure.Enabled = true; sure.PerformClick(); }));
-                            }
-                        });
+                        CreateAlert(form, "4300");
                         Pump(() => alerts.Rows.Count == 1, "alert listed");
                         Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is AlertMessage);
                         lock (standIn.Server.State.Sync)
@@ -534,9 +461,7 @@ namespace ReactViewTests
                     Find<Button>(form, "btnHQAnalyze").PerformClick();
                     Assert.Equal(new[] { "MainForm:true" }, analyze.Got);
                     // 交易类指令成功: a trade made elsewhere (a new holding on the server) shows in F6.
-                    DataGridView hold = Grid(form, "dgvHold");
-                    Press(form, Keys.F6);
-                    Pump(() => hold.Rows.Count > 0);
+                    DataGridView hold = Tab(form, Keys.F6, "dgvHold");
                     lock (standIn.Server.State.Sync)
                     {
                         TradeServer.Row added = standIn.Server.State.Table("ReactHoldDetail").First(h => h["HN"] == "1002").Copy();
@@ -567,20 +492,15 @@ namespace ReactViewTests
         private static void Settings(MainForm form, Action<Form> answer)
         {
             bool done = false;
-            Answering(() => Find<Button>(form, "btnConfig").PerformClick(), box =>
+            Answering(() => Find<Button>(form, "btnConfig").PerformClick(), For<UserSet>(box =>
             {
-                if (!(box is UserSet))
-                {
-                    box.DialogResult = DialogResult.OK;
-                    return;
-                }
                 if (!done)
                 {
                     // After the tick, once the dialog has loaded, so that a box it opens is answered.
                     done = true;
                     box.BeginInvoke(answer, box);
                 }
-            });
+            }, Ok));
         }
 
         [Fact]
@@ -708,29 +628,21 @@ namespace ReactViewTests
             {
                 using (MainForm form = Open(standIn, "trader1", "111111"))
                 {
-                    DataGridView apply = Grid(form, "dgvDeliveryApply");
-                    Press(form, Keys.F9);
-                    Pump(() => apply.Rows.Count > 0);
+                    DataGridView apply = Tab(form, Keys.F9, "dgvDeliveryApply");
                     int before = apply.Rows.Count;
                     DataGridView detail = Grid(form, "dgvHoldDetailF5");
                     Press(form, Keys.F5);
                     Pump(() => Column(detail, "HoldID").Contains("1001"));
                     // The bought silver 1001: a buyer names no bills; the confirmation and result boxes get OK.
                     MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, Column(detail, "HoldID").IndexOf("1001"), MouseButtons.Right);
-                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDeliveryApplyF5").PerformClick(), box =>
+                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDeliveryApplyF5").PerformClick(), For<ReactTradeView.Delivery.DeliveryApplyForm>(box =>
                     {
-                        if (!(box is ReactTradeView.Delivery.DeliveryApplyForm))
-                        {
-                            box.DialogResult = DialogResult.OK;
-                            return;
-                        }
                         Button applyButton = Find<Button>(box, "btnApply");
                         if (applyButton.Enabled)
                         {
-                            applyButton.Enabled = false;
-                            box.BeginInvoke((Action)(() => { applyButton.Enabled = true; applyButton.PerformClick(); }));
+                            ClickAfterTick(box, applyButton);
                         }
-                    });
+                    }, Ok));
                     Assert.Contains(boxes, b => b.Contains("交收申请成功"));
                     // The whole holding is applied for: it leaves F5, and F9 lists the application.
                     Pump(() => !Column(detail, "HoldID").Contains("1001"), "holding gone");
@@ -751,7 +663,7 @@ namespace ReactViewTests
                     Pump(() => hq.Rows.Count > 0);
                     DataGridViewRow listing = hq.Rows[0];
                     MouseDown(form, "dgvHQ_CellMouseDown", 0, 0, MouseButtons.Right);
-                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDelistDetail").PerformClick(), box => box.Close());
+                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDelistDetail").PerformClick(), Close);
                     string[] shown = { "GuaPaiID", "CommodityName", "SurplusNum" };
                     Assert.Contains(boxes, b => shown.All(c => b.Split('|').Contains(Convert.ToString(listing.Cells[c].Value))));
                 }
@@ -765,9 +677,7 @@ namespace ReactViewTests
             {
                 using (MainForm form = Open(standIn, "trader1", "111111"))
                 {
-                    DataGridView apply = Grid(form, "dgvDeliveryApply");
-                    Press(form, Keys.F9);
-                    Pump(() => apply.Rows.Count > 0);
+                    DataGridView apply = Tab(form, Keys.F9, "dgvDeliveryApply");
                     int before = apply.Rows.Count;
                     // A listing row of the quote grid that buys (a buyer names no bills).
                     DataGridView hq = Grid(form, "dgvHQ");
@@ -775,21 +685,15 @@ namespace ReactViewTests
                         && Convert.ToString(r.Cells["HQBuySell"].Value) == ReactTradeView.Library.ReaderResourceObject.GetResourceString("HQBuySell1"));
                     Assert.True(row >= 0);
                     MouseDown(form, "dgvHQ_CellMouseDown", 0, row, MouseButtons.Right);
-                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDelistDelivery").PerformClick(), box =>
+                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDelistDelivery").PerformClick(), For<DelistDelivery>(box =>
                     {
-                        if (!(box is DelistDelivery))
-                        {
-                            box.DialogResult = DialogResult.OK;
-                            return;
-                        }
                         Button delivery = Find<Button>(box, "btnDelivery");
                         if (delivery.Enabled)
                         {
                             Find<NumericUpDown>(box, "numericUpDownQty").Value = 1;
-                            delivery.Enabled = false;
-                            box.BeginInvoke((Action)(() => { delivery.Enabled = true; delivery.PerformClick(); }));
+                            ClickAfterTick(box, delivery);
                         }
-                    });
+                    }, Ok));
                     Assert.Contains(boxes, b => b.Contains("交收申请成功"));
                     Press(form, Keys.F9);
                     Pump(() => apply.Rows.Count == before + 1, "application listed");

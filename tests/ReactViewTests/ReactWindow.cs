@@ -72,6 +72,49 @@ namespace ReactViewTests
             return WindowHarness.Answering(action, answer, 100, 15000);
         }
 
+        /// <summary>An answer for Answering: hands each T to answer, each other form to other.</summary>
+        public static Action<Form> For<T>(Action<T> answer, Action<Form> other) where T : Form
+        {
+            return box =>
+            {
+                T dialog = box as T;
+                if (dialog == null)
+                {
+                    other(box);
+                    return;
+                }
+                answer(dialog);
+            };
+        }
+
+        /// <summary>Answers the box with OK.</summary>
+        public static void Ok(Form box)
+        {
+            box.DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>Closes the box.</summary>
+        public static void Close(Form box)
+        {
+            box.Close();
+        }
+
+        /// <summary>Clicks the dialog's button after the tick, so that a box the click opens is answered on the next tick.</summary>
+        public static void ClickAfterTick(Form box, Button button)
+        {
+            button.Enabled = false;
+            box.BeginInvoke((Action)(() => { button.Enabled = true; button.PerformClick(); }));
+        }
+
+        /// <summary>Presses the hot key of the grid's tab and waits for its first rows.</summary>
+        public static DataGridView Tab(Form form, Keys key, string grid)
+        {
+            DataGridView rows = Grid(form, grid);
+            Press(form, key);
+            Pump(() => rows.Rows.Count > 0);
+            return rows;
+        }
+
         /// <summary>A component of the window that is not a control (menu items), by its field name.</summary>
         public static T Field<T>(object owner, string name)
         {
