@@ -23,101 +23,89 @@ namespace ReactViewTests
         [Fact]
         public void Job1_OpenOrderOpensANewPosition()
         {
-            Run(() =>
+            RunWindow(standIn, form =>
             {
-                using (MainForm form = Open(standIn, "trader1", "111111"))
+                DataGridView detail = Grid(form, "dgvHoldDetailF2");
+                Pump(() => Column(detail, "HoldID").Count >= 3 && Find<Label>(form, "labCurrentCapitalValue").Text != "0.00");
+                int before = Column(detail, "HoldID").Count;
+                Answering(() => Find<Button>(form, "btnOpenWarehouse").PerformClick(), For<OpenOrder>(order =>
                 {
-                    DataGridView detail = Grid(form, "dgvHoldDetailF2");
-                    Pump(() => Column(detail, "HoldID").Count >= 3 && Find<Label>(form, "labCurrentCapitalValue").Text != "0.00");
-                    int before = Column(detail, "HoldID").Count;
-                    Answering(() => Find<Button>(form, "btnOpenWarehouse").PerformClick(), For<OpenOrder>(order =>
-                    {
-                        ComboBox commodity = Find<ComboBox>(order, "cboCommodity");
-                        commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "OIL01");
-                        Find<RadioButton>(order, "rdoButtonSell").Checked = true;
-                        Place(order, 3);
-                    }, Close));
-                    // The new holding (sold at the sell quote) shows in F2 after the forced refresh.
-                    Pump(() => Column(detail, "HoldID").Count == before + 1);
-                    Assert.Equal("卖出", Convert.ToString(detail.Rows[0].Cells["BuySellText"].Value));
-                    Assert.Equal("3", Convert.ToString(detail.Rows[0].Cells["CurHoldQuantity"].Value));
-                }
+                    ComboBox commodity = Find<ComboBox>(order, "cboCommodity");
+                    commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "OIL01");
+                    Find<RadioButton>(order, "rdoButtonSell").Checked = true;
+                    Place(order, 3);
+                }, Close));
+                // The new holding (sold at the sell quote) shows in F2 after the forced refresh.
+                Pump(() => Column(detail, "HoldID").Count == before + 1);
+                Assert.Equal("卖出", Convert.ToString(detail.Rows[0].Cells["BuySellText"].Value));
+                Assert.Equal("3", Convert.ToString(detail.Rows[0].Cells["CurHoldQuantity"].Value));
             });
         }
 
         [Fact]
         public void Job2_MarketDelistFromTheQuoteGrid()
         {
-            Run(() =>
+            RunWindow(standIn, form =>
             {
-                using (MainForm form = Open(standIn, "trader1", "111111"))
+                DataGridView trades = Tab(form, Keys.F4, "dgvTradeF4");
+                int before = Column(trades, "TradeNo").Count;
+                // Right-click on the buy price of the first quote row (silver, 即期), then 市价摘牌单:
+                // taking the buy quote sells.
+                MouseDown(form, "dgvHQ_CellMouseDown", 3, 0, MouseButtons.Right);
+                Answering(() => Field<ToolStripMenuItem>(form, "tsmSJOpenWarehouseHQ").PerformClick(), For<DelistForm>(delist =>
                 {
-                    DataGridView trades = Tab(form, Keys.F4, "dgvTradeF4");
-                    int before = Column(trades, "TradeNo").Count;
-                    // Right-click on the buy price of the first quote row (silver, 即期), then 市价摘牌单:
-                    // taking the buy quote sells.
-                    MouseDown(form, "dgvHQ_CellMouseDown", 3, 0, MouseButtons.Right);
-                    Answering(() => Field<ToolStripMenuItem>(form, "tsmSJOpenWarehouseHQ").PerformClick(), For<DelistForm>(delist =>
-                    {
-                        Assert.Equal("卖出", Find<TextBox>(delist, "txtBuySell").Text);
-                        Place(delist, 2);
-                    }, Close));
-                    Pump(() => Column(trades, "TradeNo").Count == before + 1);
-                }
+                    Assert.Equal("卖出", Find<TextBox>(delist, "txtBuySell").Text);
+                    Place(delist, 2);
+                }, Close));
+                Pump(() => Column(trades, "TradeNo").Count == before + 1);
             });
         }
 
         [Fact]
         public void Job2_MarketDelistFromAQuoteCardButton()
         {
-            Run(() =>
+            RunWindow(standIn, form =>
             {
-                using (MainForm form = Open(standIn, "trader1", "111111"))
+                DataGridView trades = Tab(form, Keys.F4, "dgvTradeF4");
+                int before = Column(trades, "TradeNo").Count;
+                // The sell button of the first quote card opens the market delist form.
+                var card = AllControls(form).OfType<ReactTradeView.MyControl.TraderControlLib>().First(c => c.Visible);
+                bool opened = false;
+                Answering(() => Find<Button>(card, "btnSell").PerformClick(), For<DelistForm>(delist =>
                 {
-                    DataGridView trades = Tab(form, Keys.F4, "dgvTradeF4");
-                    int before = Column(trades, "TradeNo").Count;
-                    // The sell button of the first quote card opens the market delist form.
-                    var card = AllControls(form).OfType<ReactTradeView.MyControl.TraderControlLib>().First(c => c.Visible);
-                    bool opened = false;
-                    Answering(() => Find<Button>(card, "btnSell").PerformClick(), For<DelistForm>(delist =>
-                    {
-                        opened = true;
-                        Place(delist, 1);
-                    }, Close));
-                    Assert.True(opened);
-                    Pump(() => Column(trades, "TradeNo").Count == before + 1, "card trade");
-                }
+                    opened = true;
+                    Place(delist, 1);
+                }, Close));
+                Assert.True(opened);
+                Pump(() => Column(trades, "TradeNo").Count == before + 1, "card trade");
             });
         }
 
         [Fact]
         public void Job2_LimitDelistFromTheQuoteGridAndACardTradesAtTheGivenPrice()
         {
-            Run(() =>
+            RunWindow(standIn, form =>
             {
-                using (MainForm form = Open(standIn, "trader1", "111111"))
+                DataGridView trades = Tab(form, Keys.F4, "dgvTradeF4");
+                int before = Column(trades, "TradeNo").Count;
+                // 指价摘牌单 from the quote grid (right-click on the sell price of the first row), then from
+                // the first quote card's menu; each time with a price of one's own.
+                MouseDown(form, "dgvHQ_CellMouseDown", 4, 0, MouseButtons.Right);
+                var card = AllControls(form).OfType<ReactTradeView.MyControl.TraderControlLib>().First(c => c.Visible);
+                foreach (ToolStripMenuItem menu in new[] { Field<ToolStripMenuItem>(form, "tsmZJOpenWarehouseHQ"), Field<ToolStripMenuItem>(card, "tsmZJOpenWarehouseHQCard") })
                 {
-                    DataGridView trades = Tab(form, Keys.F4, "dgvTradeF4");
-                    int before = Column(trades, "TradeNo").Count;
-                    // 指价摘牌单 from the quote grid (right-click on the sell price of the first row), then from
-                    // the first quote card's menu; each time with a price of one's own.
-                    MouseDown(form, "dgvHQ_CellMouseDown", 4, 0, MouseButtons.Right);
-                    var card = AllControls(form).OfType<ReactTradeView.MyControl.TraderControlLib>().First(c => c.Visible);
-                    foreach (ToolStripMenuItem menu in new[] { Field<ToolStripMenuItem>(form, "tsmZJOpenWarehouseHQ"), Field<ToolStripMenuItem>(card, "tsmZJOpenWarehouseHQCard") })
+                    decimal price = 0;
+                    Answering(() => menu.PerformClick(), For<DelistForm>(delist =>
                     {
-                        decimal price = 0;
-                        Answering(() => menu.PerformClick(), For<DelistForm>(delist =>
-                        {
-                            Assert.Equal("指价摘牌单", delist.Text);
-                            NumericUpDown limit = Find<NumericUpDown>(delist, "nudUpDownPrice");
-                            Assert.True(limit.Enabled);
-                            price = limit.Value = limit.Value - 1;
-                            Place(delist, 1);
-                        }, Close));
-                        before++;
-                        Pump(() => Column(trades, "TradeNo").Count == before, menu.Name);
-                        Assert.Contains((double)price, Column(trades, "TradePrice").Select(Convert.ToDouble));
-                    }
+                        Assert.Equal("指价摘牌单", delist.Text);
+                        NumericUpDown limit = Find<NumericUpDown>(delist, "nudUpDownPrice");
+                        Assert.True(limit.Enabled);
+                        price = limit.Value = limit.Value - 1;
+                        Place(delist, 1);
+                    }, Close));
+                    before++;
+                    Pump(() => Column(trades, "TradeNo").Count == before, menu.Name);
+                    Assert.Contains((double)price, Column(trades, "TradePrice").Select(Convert.ToDouble));
                 }
             });
         }
@@ -125,56 +113,50 @@ namespace ReactViewTests
         [Fact]
         public void Job3_MarketCloseOfOneHoldingFromF5()
         {
-            Run(() =>
+            RunWindow(standIn, form =>
             {
-                using (MainForm form = Open(standIn, "trader1", "111111"))
+                DataGridView detail = Grid(form, "dgvHoldDetailF5");
+                Press(form, Keys.F5);
+                Pump(() => Column(detail, "HoldID").Contains("1001") && Find<Label>(form, "labCurrentCapitalValue").Text != "0.00");
+                int row = Column(detail, "HoldID").IndexOf("1001");
+                long held = Convert.ToInt64(detail.Rows[row].Cells["CurHoldQuantity"].Value);
+                Assert.True(held > 4);
+                MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, row, MouseButtons.Right);
+                var boxes = Answering(() =>
                 {
-                    DataGridView detail = Grid(form, "dgvHoldDetailF5");
-                    Press(form, Keys.F5);
-                    Pump(() => Column(detail, "HoldID").Contains("1001") && Find<Label>(form, "labCurrentCapitalValue").Text != "0.00");
-                    int row = Column(detail, "HoldID").IndexOf("1001");
-                    long held = Convert.ToInt64(detail.Rows[row].Cells["CurHoldQuantity"].Value);
-                    Assert.True(held > 4);
-                    MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, row, MouseButtons.Right);
-                    var boxes = Answering(() =>
+                    Field<ToolStripMenuItem>(form, "tsmSJCloseWarehouseF5").PerformClick();
+                }, For<CloseOrder>(close =>
+                {
+                    if (Find<Button>(close, "btnSubmit").Enabled)
                     {
-                        Field<ToolStripMenuItem>(form, "tsmSJCloseWarehouseF5").PerformClick();
-                    }, For<CloseOrder>(close =>
-                    {
-                        if (Find<Button>(close, "btnSubmit").Enabled)
-                        {
-                            Place(close, 4);
-                        }
-                    }, Ok));
-                    Assert.Contains(boxes, b => b.Contains("操作成功"));
-                    // The overview (F2) queries the holdings again: 4 of them are closed.
-                    DataGridView overview = Grid(form, "dgvHoldDetailF2");
-                    Press(form, Keys.F2);
-                    Pump(() => Column(overview, "HoldID").Contains("1001")
-                        && Convert.ToString(overview.Rows[Column(overview, "HoldID").IndexOf("1001")].Cells["CurHoldQuantity"].Value) == (held - 4).ToString());
-                }
+                        Place(close, 4);
+                    }
+                }, Ok));
+                Assert.Contains(boxes, b => b.Contains("操作成功"));
+                // The overview (F2) queries the holdings again: 4 of them are closed.
+                DataGridView overview = Grid(form, "dgvHoldDetailF2");
+                Press(form, Keys.F2);
+                Pump(() => Column(overview, "HoldID").Contains("1001")
+                    && Convert.ToString(overview.Rows[Column(overview, "HoldID").IndexOf("1001")].Cells["CurHoldQuantity"].Value) == (held - 4).ToString());
             });
         }
 
         [Fact]
         public void Job5_WithdrawsTheLimitOrderFromF2()
         {
-            Run(() =>
+            RunWindow(standIn, form =>
             {
-                using (MainForm form = Open(standIn, "trader1", "111111"))
+                DataGridView orders = Grid(form, "dgvOrderF2");
+                Pump(() => orders.Rows.Count == 1);
+                MouseDown(form, "dgvOrderF2_CellMouseDown", 0, 0, MouseButtons.Right);
+                // The confirmation, then the result box; after OK the order list is queried again.
+                var boxes = Answering(() =>
                 {
-                    DataGridView orders = Grid(form, "dgvOrderF2");
-                    Pump(() => orders.Rows.Count == 1);
-                    MouseDown(form, "dgvOrderF2_CellMouseDown", 0, 0, MouseButtons.Right);
-                    // The confirmation, then the result box; after OK the order list is queried again.
-                    var boxes = Answering(() =>
-                    {
-                        Field<ToolStripMenuItem>(form, "tsmWithDrawOrderF2").PerformClick();
-                        Pump(() => orders.Rows.Count == 0);
-                    }, Ok);
-                    Assert.Contains(boxes, b => b.Contains("确定撤销指价单吗"));
-                    Assert.Contains(boxes, b => b.Contains("撤销委托操作成功"));
-                }
+                    Field<ToolStripMenuItem>(form, "tsmWithDrawOrderF2").PerformClick();
+                    Pump(() => orders.Rows.Count == 0);
+                }, Ok);
+                Assert.Contains(boxes, b => b.Contains("确定撤销指价单吗"));
+                Assert.Contains(boxes, b => b.Contains("撤销委托操作成功"));
             });
         }
 
@@ -216,72 +198,66 @@ namespace ReactViewTests
         [Fact]
         public void Job3_ClosesFromTheToolbarTheHoldSummaryAndAQuote()
         {
-            Run(() =>
+            RunWindow(standIn, form =>
             {
-                using (MainForm form = Open(standIn, "trader1", "111111"))
+                DataGridView hold = Grid(form, "dgvHold");
+                Press(form, Keys.F6);
+                Pump(() => Held(hold, "OIL01", "2") > 0 && Held(hold, "AG01", "1") > 0);
+                // Toolbar 平仓: buy back one barrel of the sold oil.
+                long oil = Held(hold, "OIL01", "2");
+                var boxes = Answering(() => Find<Button>(form, "btnCloseWarehouse").PerformClick(), Submit<CloseOrder>(1, close =>
                 {
-                    DataGridView hold = Grid(form, "dgvHold");
-                    Press(form, Keys.F6);
-                    Pump(() => Held(hold, "OIL01", "2") > 0 && Held(hold, "AG01", "1") > 0);
-                    // Toolbar 平仓: buy back one barrel of the sold oil.
-                    long oil = Held(hold, "OIL01", "2");
-                    var boxes = Answering(() => Find<Button>(form, "btnCloseWarehouse").PerformClick(), Submit<CloseOrder>(1, close =>
-                    {
-                        ComboBox commodity = Find<ComboBox>(close, "cboCommodity");
-                        commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "OIL01");
-                        Find<RadioButton>(close, "rdoButtonBuy").Checked = true;
-                    }));
-                    Assert.Contains(boxes, b => b.Contains("操作成功"));
-                    Pump(() => Held(hold, "OIL01", "2") == oil - 1, "toolbar close");
-                    // F6: 平仓 of the bought silver through BuyBackForm.
-                    long silver = Held(hold, "AG01", "1");
-                    int row = hold.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Convert.ToString(r.Cells["CommodityID"].Value) == "AG01" && Convert.ToString(r.Cells["BuySell"].Value) == "1");
-                    MouseDown(form, "dgvHold_CellMouseDown", 0, row, MouseButtons.Right);
-                    Answering(() => Field<ToolStripMenuItem>(form, "tsmCloseWarehouse").PerformClick(), Submit<BuyBackForm>(2));
-                    Pump(() => Held(hold, "AG01", "1") == silver - 2, "F6 close");
-                    // 市价回购 from the quote grid: the silver row's buy price, i.e. sell back the bought silver.
-                    MouseDown(form, "dgvHQ_CellMouseDown", 3, 0, MouseButtons.Right);
-                    Answering(() => Field<ToolStripMenuItem>(form, "tsmSJCloseWarehouseHQ").PerformClick(), Submit<BuyBackForm>(1));
-                    Pump(() => Held(hold, "AG01", "1") == silver - 3, "quote buy-back");
-                }
+                    ComboBox commodity = Find<ComboBox>(close, "cboCommodity");
+                    commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "OIL01");
+                    Find<RadioButton>(close, "rdoButtonBuy").Checked = true;
+                }));
+                Assert.Contains(boxes, b => b.Contains("操作成功"));
+                Pump(() => Held(hold, "OIL01", "2") == oil - 1, "toolbar close");
+                // F6: 平仓 of the bought silver through BuyBackForm.
+                long silver = Held(hold, "AG01", "1");
+                int row = hold.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Convert.ToString(r.Cells["CommodityID"].Value) == "AG01" && Convert.ToString(r.Cells["BuySell"].Value) == "1");
+                MouseDown(form, "dgvHold_CellMouseDown", 0, row, MouseButtons.Right);
+                Answering(() => Field<ToolStripMenuItem>(form, "tsmCloseWarehouse").PerformClick(), Submit<BuyBackForm>(2));
+                Pump(() => Held(hold, "AG01", "1") == silver - 2, "F6 close");
+                // 市价回购 from the quote grid: the silver row's buy price, i.e. sell back the bought silver.
+                MouseDown(form, "dgvHQ_CellMouseDown", 3, 0, MouseButtons.Right);
+                Answering(() => Field<ToolStripMenuItem>(form, "tsmSJCloseWarehouseHQ").PerformClick(), Submit<BuyBackForm>(1));
+                Pump(() => Held(hold, "AG01", "1") == silver - 3, "quote buy-back");
             });
         }
 
         [Fact]
         public void Job4_SetsStopLossAndProfitOfAHoldingAndWithdrawsThemFromF5()
         {
-            Run(() =>
+            RunWindow(standIn, form =>
             {
-                using (MainForm form = Open(standIn, "trader1", "111111"))
+                DataGridView detail = Grid(form, "dgvHoldDetailF5");
+                Press(form, Keys.F5);
+                Func<string, string> cell = c => Convert.ToString(detail.Rows[Column(detail, "HoldID").IndexOf("1003")].Cells[c].Value);
+                Pump(() => Column(detail, "HoldID").Contains("1003"));
+                // 指价平仓 of the sold silver 1003 (the limit panel): stop loss above, stop profit below the price.
+                MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, Column(detail, "HoldID").IndexOf("1003"), MouseButtons.Right);
+                var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmZJCloseWarehouseF5").PerformClick(), Submit<CloseOrder>(4, close =>
                 {
-                    DataGridView detail = Grid(form, "dgvHoldDetailF5");
-                    Press(form, Keys.F5);
-                    Func<string, string> cell = c => Convert.ToString(detail.Rows[Column(detail, "HoldID").IndexOf("1003")].Cells[c].Value);
-                    Pump(() => Column(detail, "HoldID").Contains("1003"));
-                    // 指价平仓 of the sold silver 1003 (the limit panel): stop loss above, stop profit below the price.
+                    Find<CheckBox>(close, "checkBoxZS").Checked = true;
+                    Find<NumericUpDown>(close, "nudUpDownZS").Value = 4200;
+                    Find<CheckBox>(close, "checkBoxZY").Checked = true;
+                    Find<NumericUpDown>(close, "nudUpDownZY").Value = 3900;
+                }));
+                Assert.Contains(boxes, b => b.Contains("指价平仓下单成功"));
+                Pump(() => cell("StopLossPrice").StartsWith("4200") && cell("StopProfitPrice").StartsWith("3900"), "stop levels set");
+                // 撤销止损价, then 撤销止盈价: confirmation and result boxes answered with OK.
+                foreach (string item in new[] { "tsmWithdrawLossPriceF5", "tsmWithdrawProfitPriceF5" })
+                {
                     MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, Column(detail, "HoldID").IndexOf("1003"), MouseButtons.Right);
-                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmZJCloseWarehouseF5").PerformClick(), Submit<CloseOrder>(4, close =>
+                    Assert.True(Field<ToolStripMenuItem>(form, item).Enabled, item);
+                    boxes = Answering(() =>
                     {
-                        Find<CheckBox>(close, "checkBoxZS").Checked = true;
-                        Find<NumericUpDown>(close, "nudUpDownZS").Value = 4200;
-                        Find<CheckBox>(close, "checkBoxZY").Checked = true;
-                        Find<NumericUpDown>(close, "nudUpDownZY").Value = 3900;
-                    }));
-                    Assert.Contains(boxes, b => b.Contains("指价平仓下单成功"));
-                    Pump(() => cell("StopLossPrice").StartsWith("4200") && cell("StopProfitPrice").StartsWith("3900"), "stop levels set");
-                    // 撤销止损价, then 撤销止盈价: confirmation and result boxes answered with OK.
-                    foreach (string item in new[] { "tsmWithdrawLossPriceF5", "tsmWithdrawProfitPriceF5" })
-                    {
-                        MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, Column(detail, "HoldID").IndexOf("1003"), MouseButtons.Right);
-                        Assert.True(Field<ToolStripMenuItem>(form, item).Enabled, item);
-                        boxes = Answering(() =>
-                        {
-                            Field<ToolStripMenuItem>(form, item).PerformClick();
-                            Pump(() => item.Contains("Loss") ? Convert.ToDouble(cell("StopLossPrice")) == 0 : Convert.ToDouble(cell("StopProfitPrice")) == 0, item);
-                        }, Ok);
-                    }
-                    Assert.Equal(0, Convert.ToDouble(cell("StopLossPrice")));
+                        Field<ToolStripMenuItem>(form, item).PerformClick();
+                        Pump(() => item.Contains("Loss") ? Convert.ToDouble(cell("StopLossPrice")) == 0 : Convert.ToDouble(cell("StopProfitPrice")) == 0, item);
+                    }, Ok);
                 }
+                Assert.Equal(0, Convert.ToDouble(cell("StopLossPrice")));
             });
         }
 
@@ -290,28 +266,25 @@ namespace ReactViewTests
         {
             standIn.Logon("", "trader1", "111111");
             System.IO.File.Delete(AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/trader1alert.xml");
-            Run(() =>
+            RunWindow(standIn, form =>
             {
-                using (MainForm form = Open(standIn, "trader1", "111111"))
-                {
-                    DataGridView alerts = Grid(form, "dgvAlertInfo");
-                    Press(form, Keys.F10);
-                    // 新建: silver, 买价大于 4100, shown in a window.
-                    CreateAlert(form, "4100");
-                    Pump(() => alerts.Rows.Count == 1, "alert listed");
-                    // 启用/停用 toggles the flag.
-                    MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
-                    string valid = Convert.ToString(alerts.Rows[0].Cells["AlertValidValue"].Value);
-                    Field<ToolStripMenuItem>(form, "tsmStart").PerformClick();
-                    Assert.NotEqual(valid, Convert.ToString(alerts.Rows[0].Cells["AlertValidValue"].Value));
-                    MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
-                    Field<ToolStripMenuItem>(form, "tsmStart").PerformClick();
-                    Assert.Equal("Y", Convert.ToString(alerts.Rows[0].Cells["AlertValidValue"].Value));
-                    // 删除, confirmed.
-                    MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
-                    Answering(() => Field<ToolStripMenuItem>(form, "tsmDelete").PerformClick(), Ok);
-                    Pump(() => alerts.Rows.Count == 0, "alert deleted");
-                }
+                DataGridView alerts = Grid(form, "dgvAlertInfo");
+                Press(form, Keys.F10);
+                // 新建: silver, 买价大于 4100, shown in a window.
+                CreateAlert(form, "4100");
+                Pump(() => alerts.Rows.Count == 1, "alert listed");
+                // 启用/停用 toggles the flag.
+                MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
+                string valid = Convert.ToString(alerts.Rows[0].Cells["AlertValidValue"].Value);
+                Field<ToolStripMenuItem>(form, "tsmStart").PerformClick();
+                Assert.NotEqual(valid, Convert.ToString(alerts.Rows[0].Cells["AlertValidValue"].Value));
+                MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
+                Field<ToolStripMenuItem>(form, "tsmStart").PerformClick();
+                Assert.Equal("Y", Convert.ToString(alerts.Rows[0].Cells["AlertValidValue"].Value));
+                // 删除, confirmed.
+                MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
+                Answering(() => Field<ToolStripMenuItem>(form, "tsmDelete").PerformClick(), Ok);
+                Pump(() => alerts.Rows.Count == 0, "alert deleted");
             });
         }
 
@@ -344,37 +317,34 @@ namespace ReactViewTests
             System.IO.File.Delete(file);
             try
             {
-                Run(() =>
+                RunWindow(standIn, form =>
                 {
-                    using (MainForm form = Open(standIn, "trader1", "111111"))
+                    DataGridView alerts = Grid(form, "dgvAlertInfo");
+                    Press(form, Keys.F10);
+                    // 新建 (threshold 4100), then 修改 the listed alert to 4200.
+                    foreach (string threshold in new[] { "4100", "4200" })
                     {
-                        DataGridView alerts = Grid(form, "dgvAlertInfo");
-                        Press(form, Keys.F10);
-                        // 新建 (threshold 4100), then 修改 the listed alert to 4200.
-                        foreach (string threshold in new[] { "4100", "4200" })
+                        ToolStripMenuItem item = Field<ToolStripMenuItem>(form, threshold == "4100" ? "tsmCreate" : "tsmChange");
+                        Answering(() => item.PerformClick(), For<AlertSet>(box =>
                         {
-                            ToolStripMenuItem item = Field<ToolStripMenuItem>(form, threshold == "4100" ? "tsmCreate" : "tsmChange");
-                            Answering(() => item.PerformClick(), For<AlertSet>(box =>
+                            ComboBox commodity = Find<ComboBox>(box, "cboAlertItem");
+                            if (threshold == "4100")
                             {
-                                ComboBox commodity = Find<ComboBox>(box, "cboAlertItem");
-                                if (threshold == "4100")
-                                {
-                                    commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "AG01");
-                                }
-                                // 修改 opens with the saved alert filled in.
-                                Assert.Equal(threshold == "4100" ? "" : "4100|AG01", threshold == "4100" ? "" : Find<TextBox>(box, "txtThreshold").Text + "|" + ((CBListItemVO)commodity.SelectedItem).Key);
-                                Find<TextBox>(box, "txtThreshold").Text = threshold;
-                                Find<DateTimePicker>(box, "dtStartTime").Value = DateTime.Today;
-                                Find<DateTimePicker>(box, "dtEndTime").Value = DateTime.Today.AddDays(1).AddSeconds(-1);
-                                Button sure = Find<Button>(box, "btnSure");
-                                if (sure.Enabled)
-                                {
-                                    ClickAfterTick(box, sure);
-                                }
-                            }, Ok));
-                            Pump(() => alerts.Rows.Count == 1 && Convert.ToString(alerts.Rows[0].Cells["AlertCondition"].Value).EndsWith(threshold), "alert " + threshold);
-                            MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
-                        }
+                                commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "AG01");
+                            }
+                            // 修改 opens with the saved alert filled in.
+                            Assert.Equal(threshold == "4100" ? "" : "4100|AG01", threshold == "4100" ? "" : Find<TextBox>(box, "txtThreshold").Text + "|" + ((CBListItemVO)commodity.SelectedItem).Key);
+                            Find<TextBox>(box, "txtThreshold").Text = threshold;
+                            Find<DateTimePicker>(box, "dtStartTime").Value = DateTime.Today;
+                            Find<DateTimePicker>(box, "dtEndTime").Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+                            Button sure = Find<Button>(box, "btnSure");
+                            if (sure.Enabled)
+                            {
+                                ClickAfterTick(box, sure);
+                            }
+                        }, Ok));
+                        Pump(() => alerts.Rows.Count == 1 && Convert.ToString(alerts.Rows[0].Cells["AlertCondition"].Value).EndsWith(threshold), "alert " + threshold);
+                        MouseDown(form, "dgvAlertInfo_CellMouseDown", 0, 0, MouseButtons.Right);
                     }
                 });
                 Assert.Contains("<AlertThreshold>4200</AlertThreshold>", System.IO.File.ReadAllText(file));
@@ -394,26 +364,23 @@ namespace ReactViewTests
             System.IO.File.Delete(config + "alertMessage.xml");
             try
             {
-                Run(() =>
+                RunWindow(standIn, form =>
                 {
-                    using (MainForm form = Open(standIn, "trader1", "111111"))
+                    DataGridView alerts = Grid(form, "dgvAlertInfo");
+                    Press(form, Keys.F10);
+                    // 白银买价大于 4300 in a window, valid the whole day.
+                    CreateAlert(form, "4300");
+                    Pump(() => alerts.Rows.Count == 1, "alert listed");
+                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is AlertMessage);
+                    lock (standIn.Server.State.Sync)
                     {
-                        DataGridView alerts = Grid(form, "dgvAlertInfo");
-                        Press(form, Keys.F10);
-                        // 白银买价大于 4300 in a window, valid the whole day.
-                        CreateAlert(form, "4300");
-                        Pump(() => alerts.Rows.Count == 1, "alert listed");
-                        Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is AlertMessage);
-                        lock (standIn.Server.State.Sync)
-                        {
-                            standIn.Server.State.Table("ReactQuote").Single(q => q["C"] == "AG01")["B"] = "4350";
-                        }
-                        Pump(() => Application.OpenForms.Cast<Form>().Any(f => f is AlertMessage && f.Visible), "alert shown");
-                        Form shown = Application.OpenForms.Cast<Form>().First(f => f is AlertMessage);
-                        Assert.Equal("预警提示", shown.Text);
-                        Assert.Contains("白银买价大于4300", Grid(shown, "dataGridYJMessage").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["AlertCondition"].Value)));
-                        shown.Close();
+                        standIn.Server.State.Table("ReactQuote").Single(q => q["C"] == "AG01")["B"] = "4350";
                     }
+                    Pump(() => Application.OpenForms.Cast<Form>().Any(f => f is AlertMessage && f.Visible), "alert shown");
+                    Form shown = Application.OpenForms.Cast<Form>().First(f => f is AlertMessage);
+                    Assert.Equal("预警提示", shown.Text);
+                    Assert.Contains("白银买价大于4300", Grid(shown, "dataGridYJMessage").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["AlertCondition"].Value)));
+                    shown.Close();
                 });
             }
             finally
@@ -510,43 +477,37 @@ namespace ReactViewTests
             try
             {
                 bool showDialog = false;
-                Run(() =>
+                RunWindow(standIn, form =>
                 {
-                    using (MainForm form = Open(standIn, "trader1", "111111"))
+                    // Favourites: only 原油; the confirmation switch flipped; vertical cards.
+                    Settings(form, set =>
                     {
-                        // Favourites: only 原油; the confirmation switch flipped; vertical cards.
-                        Settings(form, set =>
-                        {
-                            Find<Button>(set, "btnAllDelete").PerformClick();
-                            ListBox all = Find<ListBox>(set, "lstCommodity");
-                            all.SelectedIndex = all.Items.IndexOf("原油");
-                            Find<Button>(set, "btnAdd").PerformClick();
-                            CheckBox confirm = Find<CheckBox>(set, "chkShowDialog");
-                            showDialog = !confirm.Checked;
-                            confirm.Checked = showDialog;
-                            Find<RadioButton>(set, "rdoVertical").Checked = true;
-                            Find<Button>(set, "btnSubmit").PerformClick();
-                        });
-                        // The window keeps only the favourites: one card and the listing rows of 原油
-                        // (the pending spot orders, 现货挂牌, are not filtered).
-                        Pump(() => Field<System.Collections.Generic.Dictionary<string, ReactTradeView.MyControl.TraderControlLib>>(form, "m_MyTradeCtrl").Keys.SequenceEqual(new[] { "OIL01" })
-                            && Listed(form) == "原油", "favourites filter");
-                    }
+                        Find<Button>(set, "btnAllDelete").PerformClick();
+                        ListBox all = Find<ListBox>(set, "lstCommodity");
+                        all.SelectedIndex = all.Items.IndexOf("原油");
+                        Find<Button>(set, "btnAdd").PerformClick();
+                        CheckBox confirm = Find<CheckBox>(set, "chkShowDialog");
+                        showDialog = !confirm.Checked;
+                        confirm.Checked = showDialog;
+                        Find<RadioButton>(set, "rdoVertical").Checked = true;
+                        Find<Button>(set, "btnSubmit").PerformClick();
+                    });
+                    // The window keeps only the favourites: one card and the listing rows of 原油
+                    // (the pending spot orders, 现货挂牌, are not filtered).
+                    Pump(() => Field<System.Collections.Generic.Dictionary<string, ReactTradeView.MyControl.TraderControlLib>>(form, "m_MyTradeCtrl").Keys.SequenceEqual(new[] { "OIL01" })
+                        && Listed(form) == "原油", "favourites filter");
                 });
-                Run(() =>
+                RunWindow(standIn, form =>
                 {
-                    using (MainForm form = Open(standIn, "trader1", "111111"))
+                    string read = null;
+                    Settings(form, set =>
                     {
-                        string read = null;
-                        Settings(form, set =>
-                        {
-                            read = string.Join(",", Find<ListBox>(set, "lstMyCommodity").Items.Cast<object>().Select(Convert.ToString))
-                                + "|" + Find<CheckBox>(set, "chkShowDialog").Checked + "|" + Find<RadioButton>(set, "rdoVertical").Checked;
-                            set.Close();
-                        });
-                        Assert.Equal("原油|" + showDialog + "|True", read);
-                        Assert.Equal("原油", Listed(form));
-                    }
+                        read = string.Join(",", Find<ListBox>(set, "lstMyCommodity").Items.Cast<object>().Select(Convert.ToString))
+                            + "|" + Find<CheckBox>(set, "chkShowDialog").Checked + "|" + Find<RadioButton>(set, "rdoVertical").Checked;
+                        set.Close();
+                    });
+                    Assert.Equal("原油|" + showDialog + "|True", read);
+                    Assert.Equal("原油", Listed(form));
                 });
             }
             finally
@@ -624,80 +585,71 @@ namespace ReactViewTests
         [Fact]
         public void Job6_AppliesForDeliveryOfAHoldingFromF5()
         {
-            Run(() =>
+            RunWindow(standIn, form =>
             {
-                using (MainForm form = Open(standIn, "trader1", "111111"))
+                DataGridView apply = Tab(form, Keys.F9, "dgvDeliveryApply");
+                int before = apply.Rows.Count;
+                DataGridView detail = Grid(form, "dgvHoldDetailF5");
+                Press(form, Keys.F5);
+                Pump(() => Column(detail, "HoldID").Contains("1001"));
+                // The bought silver 1001: a buyer names no bills; the confirmation and result boxes get OK.
+                MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, Column(detail, "HoldID").IndexOf("1001"), MouseButtons.Right);
+                var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDeliveryApplyF5").PerformClick(), For<ReactTradeView.Delivery.DeliveryApplyForm>(box =>
                 {
-                    DataGridView apply = Tab(form, Keys.F9, "dgvDeliveryApply");
-                    int before = apply.Rows.Count;
-                    DataGridView detail = Grid(form, "dgvHoldDetailF5");
-                    Press(form, Keys.F5);
-                    Pump(() => Column(detail, "HoldID").Contains("1001"));
-                    // The bought silver 1001: a buyer names no bills; the confirmation and result boxes get OK.
-                    MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, Column(detail, "HoldID").IndexOf("1001"), MouseButtons.Right);
-                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDeliveryApplyF5").PerformClick(), For<ReactTradeView.Delivery.DeliveryApplyForm>(box =>
+                    Button applyButton = Find<Button>(box, "btnApply");
+                    if (applyButton.Enabled)
                     {
-                        Button applyButton = Find<Button>(box, "btnApply");
-                        if (applyButton.Enabled)
-                        {
-                            ClickAfterTick(box, applyButton);
-                        }
-                    }, Ok));
-                    Assert.Contains(boxes, b => b.Contains("交收申请成功"));
-                    // The whole holding is applied for: it leaves F5, and F9 lists the application.
-                    Pump(() => !Column(detail, "HoldID").Contains("1001"), "holding gone");
-                    Press(form, Keys.F9);
-                    Pump(() => apply.Rows.Count == before + 1, "application listed");
-                }
+                        ClickAfterTick(box, applyButton);
+                    }
+                }, Ok));
+                Assert.Contains(boxes, b => b.Contains("交收申请成功"));
+                // The whole holding is applied for: it leaves F5, and F9 lists the application.
+                Pump(() => !Column(detail, "HoldID").Contains("1001"), "holding gone");
+                Press(form, Keys.F9);
+                Pump(() => apply.Rows.Count == before + 1, "application listed");
             });
         }
 
         [Fact]
         public void Job6_ListingDetailFromTheQuoteGridShowsTheListing()
         {
-            Run(() =>
+            RunWindow(standIn, form =>
             {
-                using (MainForm form = Open(standIn, "trader1", "111111"))
-                {
-                    DataGridView hq = Grid(form, "dgvHQ");
-                    Pump(() => hq.Rows.Count > 0);
-                    DataGridViewRow listing = hq.Rows[0];
-                    MouseDown(form, "dgvHQ_CellMouseDown", 0, 0, MouseButtons.Right);
-                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDelistDetail").PerformClick(), Close);
-                    string[] shown = { "GuaPaiID", "CommodityName", "SurplusNum" };
-                    Assert.Contains(boxes, b => shown.All(c => b.Split('|').Contains(Convert.ToString(listing.Cells[c].Value))));
-                }
+                DataGridView hq = Grid(form, "dgvHQ");
+                Pump(() => hq.Rows.Count > 0);
+                DataGridViewRow listing = hq.Rows[0];
+                MouseDown(form, "dgvHQ_CellMouseDown", 0, 0, MouseButtons.Right);
+                var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDelistDetail").PerformClick(), Close);
+                string[] shown = { "GuaPaiID", "CommodityName", "SurplusNum" };
+                Assert.Contains(boxes, b => shown.All(c => b.Split('|').Contains(Convert.ToString(listing.Cells[c].Value))));
             });
         }
 
         [Fact]
         public void Job6_DelistDeliveryFromTheQuoteGrid()
         {
-            Run(() =>
+            RunWindow(standIn, form =>
             {
-                using (MainForm form = Open(standIn, "trader1", "111111"))
+                DataGridView apply = Tab(form, Keys.F9, "dgvDeliveryApply");
+                int before = apply.Rows.Count;
+                // A listing row of the quote grid that buys (a buyer names no bills).
+                DataGridView hq = Grid(form, "dgvHQ");
+                int row = hq.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Convert.ToString(r.Cells["DaySurplusNum"].Value) != ""
+                    && Convert.ToString(r.Cells["HQBuySell"].Value) == ReactTradeView.Library.ReaderResourceObject.GetResourceString("HQBuySell1"));
+                Assert.True(row >= 0);
+                MouseDown(form, "dgvHQ_CellMouseDown", 0, row, MouseButtons.Right);
+                var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDelistDelivery").PerformClick(), For<DelistDelivery>(box =>
                 {
-                    DataGridView apply = Tab(form, Keys.F9, "dgvDeliveryApply");
-                    int before = apply.Rows.Count;
-                    // A listing row of the quote grid that buys (a buyer names no bills).
-                    DataGridView hq = Grid(form, "dgvHQ");
-                    int row = hq.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Convert.ToString(r.Cells["DaySurplusNum"].Value) != ""
-                        && Convert.ToString(r.Cells["HQBuySell"].Value) == ReactTradeView.Library.ReaderResourceObject.GetResourceString("HQBuySell1"));
-                    Assert.True(row >= 0);
-                    MouseDown(form, "dgvHQ_CellMouseDown", 0, row, MouseButtons.Right);
-                    var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDelistDelivery").PerformClick(), For<DelistDelivery>(box =>
+                    Button delivery = Find<Button>(box, "btnDelivery");
+                    if (delivery.Enabled)
                     {
-                        Button delivery = Find<Button>(box, "btnDelivery");
-                        if (delivery.Enabled)
-                        {
-                            Find<NumericUpDown>(box, "numericUpDownQty").Value = 1;
-                            ClickAfterTick(box, delivery);
-                        }
-                    }, Ok));
-                    Assert.Contains(boxes, b => b.Contains("交收申请成功"));
-                    Press(form, Keys.F9);
-                    Pump(() => apply.Rows.Count == before + 1, "application listed");
-                }
+                        Find<NumericUpDown>(box, "numericUpDownQty").Value = 1;
+                        ClickAfterTick(box, delivery);
+                    }
+                }, Ok));
+                Assert.Contains(boxes, b => b.Contains("交收申请成功"));
+                Press(form, Keys.F9);
+                Pump(() => apply.Rows.Count == before + 1, "application listed");
             });
         }
     }

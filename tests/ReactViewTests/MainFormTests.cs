@@ -63,54 +63,48 @@ namespace ReactViewTests
             alerts.CreateFile("ReactModule/Config/trader1alert.xml");
             alerts.WriteXmlData(new[] { "AlertType", "AlertOption", "AlertCondition", "AlertThreshold", "AlertMode", "SYDZ", "TriggedTime", "AlertValidPeriod", "IsValid", "LimitPeriod", "RepeatCount" },
                 new[] { "0", "AG01", "0", "5000", "01", "", "", "00:00:00--23:59:59", "Y", "0", "1" });
-            Run(() =>
+            RunWindow(standIn, form =>
             {
-                using (MainForm form = Open(standIn, "trader1", "111111"))
-                {
-                    TabControl tabs = Find<TabControl>(form, "tabControlEx1");
-                    Pump(() => Column(Grid(form, "dgvHoldDetailF2"), "HoldID").Count == 3);
-                    Assert.Equal(new[] { "1003", "1002", "1001" }, Column(Grid(form, "dgvHoldDetailF2"), "HoldID"));
-                    Pump(() => Grid(form, "dgvOrderF2").Rows.Count > 0);
-                    Assert.Equal(new[] { "2002" }, Column(Grid(form, "dgvOrderF2"), "OrderNo"));
+                TabControl tabs = Find<TabControl>(form, "tabControlEx1");
+                Pump(() => Column(Grid(form, "dgvHoldDetailF2"), "HoldID").Count == 3);
+                Assert.Equal(new[] { "1003", "1002", "1001" }, Column(Grid(form, "dgvHoldDetailF2"), "HoldID"));
+                Pump(() => Grid(form, "dgvOrderF2").Rows.Count > 0);
+                Assert.Equal(new[] { "2002" }, Column(Grid(form, "dgvOrderF2"), "OrderNo"));
 
-                    Show(form, Keys.F3, 1, () => Column(Grid(form, "dgvOrderF3"), "OrderNo").Count == 2);
-                    Assert.Equal(new[] { "2002", "2001" }, Column(Grid(form, "dgvOrderF3"), "OrderNo"));
-                    Show(form, Keys.F4, 2, () => Grid(form, "dgvTradeF4").Rows.Count > 0);
-                    Assert.Equal(new[] { "3001" }, Column(Grid(form, "dgvTradeF4"), "TradeNo"));
-                    Show(form, Keys.F5, 3, () => Grid(form, "dgvHoldDetailF5").Rows.Count > 0);
-                    Assert.Equal(new[] { "1003", "1002", "1001" }, Column(Grid(form, "dgvHoldDetailF5"), "HoldID"));
-                    Show(form, Keys.F6, 4, () => Grid(form, "dgvHold").Rows.Count > 0);
-                    Assert.Equal(new[] { "白银", "白银", "原油" }.OrderBy(n => n, StringComparer.Ordinal), Column(Grid(form, "dgvHold"), "CommodityName").OrderBy(n => n, StringComparer.Ordinal));
-                    Show(form, Keys.F7, 5, () => Find<Label>(form, "labFirmIDFlagValue").Text == "trader1");
-                    Show(form, Keys.F8, 6, () => Find<Label>(form, "labCommodityFlagIDValue").Text.Length > 0);
-                    Assert.Equal("AG01", Find<Label>(form, "labCommodityFlagIDValue").Text);
-                    Show(form, Keys.F9, 7, () => Grid(form, "dgvDeliveryApply").Rows.Count > 0);
-                    Assert.Equal(new[] { "100000" }, Column(Grid(form, "dgvDeliveryApply"), "ApplyID"));
-                    Show(form, Keys.F10, 8, () => Grid(form, "dgvAlertInfo").Rows.Count > 0);
-                    Assert.Equal(new[] { "白银" }, Column(Grid(form, "dgvAlertInfo"), "AlertOption"));
-                    Show(form, Keys.F2, 0, () => true);
-                }
+                Show(form, Keys.F3, 1, () => Column(Grid(form, "dgvOrderF3"), "OrderNo").Count == 2);
+                Assert.Equal(new[] { "2002", "2001" }, Column(Grid(form, "dgvOrderF3"), "OrderNo"));
+                Show(form, Keys.F4, 2, () => Grid(form, "dgvTradeF4").Rows.Count > 0);
+                Assert.Equal(new[] { "3001" }, Column(Grid(form, "dgvTradeF4"), "TradeNo"));
+                Show(form, Keys.F5, 3, () => Grid(form, "dgvHoldDetailF5").Rows.Count > 0);
+                Assert.Equal(new[] { "1003", "1002", "1001" }, Column(Grid(form, "dgvHoldDetailF5"), "HoldID"));
+                Show(form, Keys.F6, 4, () => Grid(form, "dgvHold").Rows.Count > 0);
+                Assert.Equal(new[] { "白银", "白银", "原油" }.OrderBy(n => n, StringComparer.Ordinal), Column(Grid(form, "dgvHold"), "CommodityName").OrderBy(n => n, StringComparer.Ordinal));
+                Show(form, Keys.F7, 5, () => Find<Label>(form, "labFirmIDFlagValue").Text == "trader1");
+                Show(form, Keys.F8, 6, () => Find<Label>(form, "labCommodityFlagIDValue").Text.Length > 0);
+                Assert.Equal("AG01", Find<Label>(form, "labCommodityFlagIDValue").Text);
+                Show(form, Keys.F9, 7, () => Grid(form, "dgvDeliveryApply").Rows.Count > 0);
+                Assert.Equal(new[] { "100000" }, Column(Grid(form, "dgvDeliveryApply"), "ApplyID"));
+                Show(form, Keys.F10, 8, () => Grid(form, "dgvAlertInfo").Rows.Count > 0);
+                Assert.Equal(new[] { "白银" }, Column(Grid(form, "dgvAlertInfo"), "AlertOption"));
+                Show(form, Keys.F2, 0, () => true);
             });
         }
 
         [Fact]
         public void TopFloatingPLIsTheSumOfTheHoldDetails()
         {
-            Run(() =>
+            RunWindow(standIn, form =>
             {
-                using (MainForm form = Open(standIn, "trader1", "111111"))
+                DataGridView detail = Grid(form, "dgvHoldDetailF2");
+                Pump(() => Column(detail, "HoldID").Count == 3);
+                Func<double> sum = () => Column(detail, "FloatingPL").Sum(v => double.Parse(v, CultureInfo.InvariantCulture));
+                Assert.NotEqual(0, sum());
+                // The account reply writes this label too; the next quote refresh writes it from the holds.
+                lock (standIn.Server.State.Sync)
                 {
-                    DataGridView detail = Grid(form, "dgvHoldDetailF2");
-                    Pump(() => Column(detail, "HoldID").Count == 3);
-                    Func<double> sum = () => Column(detail, "FloatingPL").Sum(v => double.Parse(v, CultureInfo.InvariantCulture));
-                    Assert.NotEqual(0, sum());
-                    // The account reply writes this label too; the next quote refresh writes it from the holds.
-                    lock (standIn.Server.State.Sync)
-                    {
-                        standIn.Server.State.Table("ReactQuote").Single(q => q["C"] == "AG01")["B"] = "4048";
-                    }
-                    Pump(() => double.Parse(Find<Label>(form, "labCurDayFLValue").Text, NumberStyles.Any, CultureInfo.InvariantCulture) == sum());
+                    standIn.Server.State.Table("ReactQuote").Single(q => q["C"] == "AG01")["B"] = "4048";
                 }
+                Pump(() => double.Parse(Find<Label>(form, "labCurDayFLValue").Text, NumberStyles.Any, CultureInfo.InvariantCulture) == sum());
             });
         }
 

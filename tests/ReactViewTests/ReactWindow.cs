@@ -38,6 +38,18 @@ namespace ReactViewTests
             return form;
         }
 
+        /// <summary>Runs body on the UI thread with the window opened for trader1, and closes the window.</summary>
+        public static void RunWindow(ReactStandIn standIn, Action<ReactTradeView.MainForm> body)
+        {
+            WindowHarness.Run(() =>
+            {
+                using (ReactTradeView.MainForm form = Open(standIn, "trader1", "111111"))
+                {
+                    body(form);
+                }
+            });
+        }
+
         public static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true).Single();
