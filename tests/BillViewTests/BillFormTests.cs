@@ -173,6 +173,35 @@ namespace BillViewTests
         }
 
         [Fact]
+        public void RegisterBillApplyGridMenuExportsItsRowsToXls()
+        {
+            string xls = Path.Combine(Path.GetTempPath(), "BillViewTests_" + Guid.NewGuid().ToString("N") + ".xls");
+            try
+            {
+                Run(() =>
+                {
+                    using (BillView.BillForm form = Open())
+                    {
+                        ContextMenuStrip menu = OpenTab(form, "RegisterBillApply", "dgvRegisterBillApply").dgvDefine.ContextMenuStrip;
+                        Assert.Equal(new[] { "显示项", "保存列宽", "数据导出" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+                        ToolStripItem export = ((ToolStripMenuItem)menu.Items[2]).DropDownItems["XLS"];
+                        Assert.Contains("导出完毕", Answering(() => export.PerformClick(), box => SaveAs(box, xls)).Last());
+                    }
+                });
+                using (FileStream file = File.OpenRead(xls))
+                {
+                    NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(file).GetSheetAt(0);
+                    Assert.Equal(4, sheet.LastRowNum);
+                    Assert.Equal(new[] { "1004", "1005", "1011", "1012" }, Enumerable.Range(1, 4).Select(r => sheet.GetRow(r).GetCell(0).StringCellValue));
+                }
+            }
+            finally
+            {
+                File.Delete(xls);
+            }
+        }
+
+        [Fact]
         public void RegisterBillApplyPagesByItsOwnTotalAndRefusesPageZero()
         {
             Run(() =>

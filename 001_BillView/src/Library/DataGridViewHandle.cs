@@ -160,6 +160,44 @@ namespace BillView.Library
         }
 
         /// <summary>
+        /// 初始化快捷菜单：显示项、保存列宽（写INI文件的节 strKey）、数据导出
+        /// </summary>
+        public static void InitContextMenuStrip(ContextMenuStrip contextMenuStrip, UtilFile.INI.IniFile iniFile, string strKey, Dictionary<string, ColItemInfoVO> dictColItemData, DataGridView dgv)
+        {
+            try
+            {
+                ToolStripMenuItem tsmShow = new ToolStripMenuItem(ReaderResourceObject.GetResourceString("ShowItems"));
+                contextMenuStrip.Items.Add(tsmShow);
+                foreach (KeyValuePair<string, ColItemInfoVO> item in dictColItemData)
+                {
+                    ColItemInfoVO vo = item.Value;
+                    if (vo.DisplayType != 2)
+                    {
+                        ToolStripMenuItem tsmShowItem = new ToolStripMenuItem(ReaderResourceObject.GetResourceString(item.Key), null, null, item.Key);
+                        tsmShow.DropDownItems.Add(tsmShowItem);
+                        tsmShowItem.Checked = vo.DisplayType == 0;
+                        tsmShowItem.Click += (sender, e) => ShowDataGridViewItems(sender, dictColItemData, dgv);
+                    }
+                }
+                //保存列宽
+                ToolStripMenuItem tsmRecodPlot = new ToolStripMenuItem(ReaderResourceObject.GetResourceString("SavePlotItem"));
+                contextMenuStrip.Items.Add(tsmRecodPlot);
+                tsmRecodPlot.Click += (sender, e) => SaveDataGridViewPlot(iniFile, strKey, dictColItemData, dgv);
+
+                //数据导出
+                ToolStripMenuItem tsmExported = new ToolStripMenuItem(ReaderResourceObject.GetResourceString("DataExport"));
+                contextMenuStrip.Items.Add(tsmExported);
+                ToolStripMenuItem tsmExportedXls = new ToolStripMenuItem(ReaderResourceObject.GetResourceString("ExportToXLS"), null, null, "XLS");
+                tsmExported.DropDownItems.Add(tsmExportedXls);
+                tsmExportedXls.Click += (sender, e) => DataGridViewToExcel(dgv);
+            }
+            catch (Exception ex)
+            {
+                BillService.BillMemoryData.GetInstance().BillLogger.Error("初始化" + strKey + "快捷菜单出错，错误原因：" + ex.Message);
+            }
+        }
+
+        /// <summary>
         /// 保存列表显示项与列宽到INI文件
         /// </summary>
         ///<param name="strKey">INI节名</param>

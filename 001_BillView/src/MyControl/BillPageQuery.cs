@@ -116,61 +116,7 @@ namespace BillView.MyControl
             ContextMenuStrip contextMenuStrip = new ContextMenuStrip(this.components);
             contextMenuStrip.Name = "contextMenuStrip" + key;
             this.dgvPage.dgvDefine.ContextMenuStrip = contextMenuStrip;
-            try
-            {
-                ToolStripMenuItem tsmShow = new ToolStripMenuItem(Library.ReaderResourceObject.GetResourceString("ShowItems"));
-                contextMenuStrip.Items.Add(tsmShow);
-                foreach (KeyValuePair<string, VO.ColItemInfoVO> item in dictColumnInfo)
-                {
-                    VO.ColItemInfoVO vo = item.Value;
-                    if (vo.DisplayType != 2)
-                    {
-                        ToolStripMenuItem tsmShowItem = new ToolStripMenuItem(Library.ReaderResourceObject.GetResourceString(item.Key), null, null, item.Key);
-                        tsmShow.DropDownItems.Add(tsmShowItem);
-                        tsmShowItem.Checked = vo.DisplayType == 0;
-                        tsmShowItem.Click += new EventHandler(ShowItems_Click);
-                    }
-                }
-                //保存列宽
-                ToolStripMenuItem tsmRecodPlot = new ToolStripMenuItem(Library.ReaderResourceObject.GetResourceString("SavePlotItem"));
-                contextMenuStrip.Items.Add(tsmRecodPlot);
-                tsmRecodPlot.Click += new EventHandler(SavePlot_Click);
-
-                //数据导出
-                ToolStripMenuItem tsmExported = new ToolStripMenuItem(Library.ReaderResourceObject.GetResourceString("DataExport"));
-                contextMenuStrip.Items.Add(tsmExported);
-                ToolStripMenuItem tsmExportedXls = new ToolStripMenuItem(Library.ReaderResourceObject.GetResourceString("ExportToXLS"), null, null, "XLS");
-                tsmExported.DropDownItems.Add(tsmExportedXls);
-                tsmExportedXls.Click += new EventHandler(Export_Click);
-            }
-            catch (Exception ex)
-            {
-                BillService.BillMemoryData.GetInstance().BillLogger.Error("初始化" + caption + "快捷菜单出错，错误原因：" + ex.Message);
-            }
-        }
-
-        /// <summary>
-        /// 控制gridview 项的显示
-        /// </summary>
-        private void ShowItems_Click(object sender, EventArgs e)
-        {
-            Library.DataGridViewHandle.ShowDataGridViewItems(sender, dictColumnInfo, this.dgvPage.dgvDefine);
-        }
-
-        /// <summary>
-        /// 保存列宽到ini文件
-        /// </summary>
-        private void SavePlot_Click(object sender, EventArgs e)
-        {
-            Library.DataGridViewHandle.SaveDataGridViewPlot(iniFile, key, dictColumnInfo, this.dgvPage.dgvDefine);
-        }
-
-        /// <summary>
-        /// 导出列表
-        /// </summary>
-        private void Export_Click(object sender, EventArgs e)
-        {
-            Library.DataGridViewHandle.DataGridViewToExcel(this.dgvPage.dgvDefine);
+            Library.DataGridViewHandle.InitContextMenuStrip(contextMenuStrip, iniFile, key, dictColumnInfo, this.dgvPage.dgvDefine);
         }
 
         /// <summary>

@@ -28,6 +28,7 @@ namespace BillView.MyControl
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RegisterBillApply));
             this.pnlFilter = new System.Windows.Forms.Panel();
             this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
@@ -35,6 +36,7 @@ namespace BillView.MyControl
             this.txtBillID = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.labBillID = new System.Windows.Forms.Label();
             this.dgvRegisterBillApply = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage();
+            this.contextMenuStripUnRegisterBill = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.pnlFilter.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -132,6 +134,11 @@ namespace BillView.MyControl
             this.dgvRegisterBillApply.NumPerPage = 10;
             this.dgvRegisterBillApply.Size = new System.Drawing.Size(750, 290);
             this.dgvRegisterBillApply.TabIndex = 10;
+            // 
+            // contextMenuStripUnRegisterBill
+            // 
+            this.contextMenuStripUnRegisterBill.Name = "contextMenuStripUnRegisterBill";
+            this.contextMenuStripUnRegisterBill.Size = new System.Drawing.Size(61, 4);
             // 
             // RegisterBillApply
             // 

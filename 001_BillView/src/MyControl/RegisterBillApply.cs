@@ -194,6 +194,7 @@ namespace BillView.MyControl
         /// <summary>
         /// Must run before results arrive, because the DataTable columns come from this dictionary.
         /// If the section is empty, the table has no columns and the grid shows no data.
+        /// The grid's right-click menu is filled from the same columns.
         /// </summary>
         internal void InitRegisterBillApplyQueryColumnInfo()
         {
@@ -203,6 +204,7 @@ namespace BillView.MyControl
             //把dictionary字符串转换dictionary<字段名,字段信息>
             dictRegisterBillApplyQueryColumnInfo = BillView.Library.DataGridViewHandle.GetDataGridViewColumnInfo(dict);
             BillView.Library.DataGridViewHandle.InitDataGridViewColumn(this.dgvRegisterBillApply.dgvDefine, dictRegisterBillApplyQueryColumnInfo);
+            BillView.Library.DataGridViewHandle.InitContextMenuStrip(this.contextMenuStripUnRegisterBill, RegisterBillQueryIniFile, "RegisterBillApply", dictRegisterBillApplyQueryColumnInfo, this.dgvRegisterBillApply.dgvDefine);
         }
 
         /// <summary>
