@@ -34,11 +34,6 @@ namespace BillView.MyControl
             QueryCurrent();
         }
 
-        public void FillAlreadOutBill(object o)
-        {
-            FillPage(o);
-        }
-
         protected override void QueryPage(long currentPag, long pagNum, short isAscDesc, WaitCallback callback)
         {
             alreadOutBillQueryService.QueryOutBillByAsync(new BillService.VO.OutBillQueryConditionVO() { CurrentPag = currentPag, PagNum = pagNum, SortFiled = sortField, IsAscDesc = isAscDesc }, callback);

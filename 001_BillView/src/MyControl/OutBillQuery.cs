@@ -29,11 +29,6 @@ namespace BillView.MyControl
             QueryCurrent();
         }
 
-        public void FillOutBillApply(object o)
-        {
-            FillPage(o);
-        }
-
         protected override void QueryPage(long currentPag, long pagNum, short isAscDesc, WaitCallback callback)
         {
             outBillApplyQueryService.QueryApplyOutBillByAsync(new BillService.VO.ApplyOutBillCoditionVO() { CurrentPag = currentPag, PagNum = pagNum, SortFiled = sortField, IsAscDesc = isAscDesc }, callback);

@@ -34,11 +34,6 @@ namespace BillView.MyControl
             QueryCurrent();
         }
 
-        public void FillUnRegisterBill(object o)
-        {
-            FillPage(o);
-        }
-
         protected override void QueryPage(long currentPag, long pagNum, short isAscDesc, WaitCallback callback)
         {
             unRegisterBillQueryService.QueryUnRegisterBillByAsync(new BillService.VO.UnRegisterBillConditionVO() { CurrentPag = currentPag, PagNum = pagNum, SortFiled = sortField, IsAscDesc = isAscDesc }, callback);
