@@ -110,6 +110,39 @@ namespace SaleTests
         }
 
         [Fact]
+        public void LaterSessionsOfADayWithMoreThan500TradesReturnEachTradeOnce()
+        {
+            string buffer = "20261213_trader1_tradeBuffer.buf";
+            File.Delete(buffer);
+            try
+            {
+                using (SaleStandIn standIn = new SaleStandIn())
+                {
+                    // 506 more trades for trader1 beside the seeded trade 500: the first session writes the buffer file.
+                    List<TradeServer.Row> table = standIn.Server.State.Table("SaleTrade");
+                    TradeServer.Row seeded = table.Single(t => t["TN"] == "500");
+                    for (int n = 1001; n <= 1506; n++)
+                    {
+                        TradeServer.Row trade = seeded.Copy();
+                        trade["TN"] = n.ToString();
+                        table.Add(trade);
+                    }
+                    for (int session = 1; session <= 3; session++)
+                    {
+                        SaleMemoryData.GetInstance().HtUserDataInfo["trader1"] = new UserDataVO { UserID = "trader1" };
+                        List<TradeDetailResultCollectionVO> trades = new TradeDetailQueryService().QueryTradeSync(new TradeDetailQueryConditionVO { RecordCount = 100 });
+                        Assert.NotNull(trades);
+                        Assert.Equal(new long[] { 500 }.Concat(Enumerable.Range(1001, 506).Select(n => (long)n)), trades.Select(t => t.TradeNo).OrderBy(n => n));
+                    }
+                }
+            }
+            finally
+            {
+                File.Delete(buffer);
+            }
+        }
+
+        [Fact]
         public void OrderBufferFileIsReadOnFirstQuery()
         {
             string file = Path.Combine(Environment.CurrentDirectory, "SaleModule/Config/20261213_trader1_orderBuffer.buf");

@@ -181,6 +181,9 @@ namespace SaleService.Service
                     // The last record read becomes LastTradeID, which assumes the file holds
                     // trades in ascending TradeNo order.
                     userData.LastTradeID = tradeBufferList[tradeBufferList.Count - 1].TradeNo;
+                    // The trades are already in the file: later ones are appended, the list is
+                    // not written again.
+                    userData.IsWriteTradeFile = true;
                 }
                 else
                 {
