@@ -343,6 +343,8 @@ namespace IssueService.Service
 		/// <param name="strBufferFileName">文件名</param>
 		private void WriteTradeBufferInfo(List<TradeDetailResultCollectionVO> tradeInfoList, String strBufferFileName)
 		{
+			// A missing folder is created, or the buffer cannot be written.
+			new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(strBufferFileName)).Create();
 			System.IO.FileStream aFile = null;
 			if (System.IO.File.Exists(strBufferFileName))
 			{
