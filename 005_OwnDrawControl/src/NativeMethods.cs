@@ -262,5 +262,26 @@ namespace OwnDrawControl
             SendMessageNative(hwnd, EM_SETMARGINS, new IntPtr(EC_LEFTMARGIN | EC_RIGHTMARGIN), new IntPtr((right << 16) | (left & 0xFFFF)));
             return true;
         }
+
+        /// <summary>
+        /// 表格滚动到像素偏移。Mono 6.8's DataGridView stores FirstDisplayedScrollingRowIndex and
+        /// HorizontalScrollingOffset without scrolling, so under Mono its own scroll bar handler is called.
+        /// </summary>
+        public static void ScrollGrid(DataGridView dgv, bool vertical, int offset)
+        {
+            if (IsMono)
+            {
+                // Mono shows whole columns from the one at the offset (hidden ones counted), so a horizontal
+                // offset is rounded up to a column's start, as rows are; else the last column is never reached.
+                int left = 0, shown = 0;
+                for (int i = 0; !vertical && shown < offset && i < dgv.Columns.Count; i++)
+                {
+                    left += dgv.Columns[i].Width;
+                    shown += dgv.Columns[i].Visible ? dgv.Columns[i].Width : 0;
+                }
+                typeof(DataGridView).GetMethod(vertical ? "OnVScrollBarScroll" : "OnHScrollBarScroll", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(dgv, new object[] { dgv, new ScrollEventArgs(ScrollEventType.ThumbPosition, vertical ? offset : left, vertical ? ScrollOrientation.VerticalScroll : ScrollOrientation.HorizontalScroll) });
+            }
+        }
     }
 }

@@ -49,10 +49,12 @@ namespace OwnDrawTests
                     // Inside the grid's border: 18 pixels in from its right edge.
                     Assert.Equal(grid.Right - 18, grid.scrollV.Left);
 
-                    // Dragging the thumb halfway down scrolls the grid to about the middle row.
+                    // Dragging the thumb halfway down scrolls the grid to about the middle row, shown at its top.
+                    int top = grid.GetCellDisplayRectangle(0, 0, false).Top;
                     grid.scrollV.MoveScrollBar(grid.Height / 2);
                     Ui.Pump();
                     Assert.InRange(grid.FirstDisplayedScrollingRowIndex, 40, 60);
+                    Assert.Equal(top, grid.GetCellDisplayRectangle(0, grid.FirstDisplayedScrollingRowIndex, false).Top);
                     grid.scrollV.MoveScrollBar(-grid.Height);
                     Assert.Equal(0, grid.FirstDisplayedScrollingRowIndex);
 

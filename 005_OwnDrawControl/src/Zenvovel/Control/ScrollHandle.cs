@@ -348,6 +348,7 @@ namespace OwnDrawControl.Zenvovel.Control
                 // Position is converted back to a row index rounded up, e.g. nPos 111 with
                 // 22-pixel rows gives 5.04, so row 6.
                 dgv.FirstDisplayedScrollingRowIndex = (int)((double)MyScroll.si.nPos / (dgv.RowTemplate.Height + dgv.RowTemplate.DividerHeight) + 0.9999999);//滚动条设置与dgv滚动联动
+                NativeMethods.ScrollGrid(dgv, true, dgv.FirstDisplayedScrollingRowIndex * (dgv.RowTemplate.Height + dgv.RowTemplate.DividerHeight));
             }
 
             internal override void BtnTop_MouseClick(object sender, MouseEventArgs e)
