@@ -130,6 +130,17 @@ namespace OwnDrawTests
                     combo.Text = "zz";
                     Ui.Pump();
                     Assert.False(combo.FilterVisible());
+
+                    // Down moves to the second match and Return chooses it, as the keys reach the focused control.
+                    combo.Text = "s";
+                    Ui.Pump();
+                    string second = list.listBox.Items[1].ToString();
+                    Message down = Message.Create(combo.Handle, 0x100, (IntPtr)Keys.Down, IntPtr.Zero);
+                    combo.PreProcessMessage(ref down);
+                    Message enter = Message.Create(list.listBox.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);
+                    list.listBox.PreProcessMessage(ref enter);
+                    Assert.Equal(second, combo.Text);
+                    Assert.False(combo.FilterVisible());
                 }
             });
         }

@@ -84,7 +84,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyListBox
 
         private void bindingCob_LostFocus(object sender, EventArgs e)
         {
-            if (!listBox.scrollV.isFocused() && !listBox.Focused && !this.Focused)
+            // Under Mono the list is not yet Focused while the combo loses focus to it, but it already contains the focus.
+            if (!listBox.scrollV.isFocused() && !listBox.Focused && !this.Focused && !(NativeMethods.IsMono && this.ContainsFocus))
             {
                 this.Hide();
             }
