@@ -6,12 +6,12 @@ using ReactService.VO;
 namespace ReactService.Service
 {
     /// <summary>
-    /// 平仓下单服务
+    /// 下单服务：建仓(委托类型 1)或平仓(委托类型 2)
     /// </summary>
     public class OrderSService
     {
         /// <summary>
-        /// 平仓下单(同步)
+        /// 下单(同步)
         /// </summary>
         /// <param name="conditionVO">条件</param>
         /// <returns>返回包(RetCode &lt; 0 时 RetMessage 为错误码文件中的文字), null when no reply</returns>
@@ -19,7 +19,7 @@ namespace ReactService.Service
         {
             if (conditionVO == null)
             {
-                ReactMemoryData.GetInstance().ReactLogger.Error("同步平仓下单出错，参数conditionVO值为空");
+                ReactMemoryData.GetInstance().ReactLogger.Error("同步下单出错，参数conditionVO值为空");
                 return null;
             }
             try
@@ -35,7 +35,7 @@ namespace ReactService.Service
 
         private OrderSResponseVO OrderS(OrderSConditionVO conditionVO)
         {
-            return ServiceRequest.Send<OrderSResponseVO>("平仓下单", userInfo =>
+            return ServiceRequest.Send<OrderSResponseVO>(conditionVO.OrderType == 1 ? "建仓下单" : "平仓下单", userInfo =>
             {
                 OrderSRequestVO reqVO = new OrderSRequestVO();
                 reqVO.UserID = userInfo.UserID;
