@@ -42,6 +42,7 @@ namespace TradeServer.Protocols
         private const long DelistTooMuch = -998304000011;
         private const long BuySellWrong = -998304000012;
         private const long AccountUnknown = -998304000013;
+        private const long FundsShort = -998304000014;
 
         private static readonly Random random = new Random();
 
@@ -261,6 +262,15 @@ namespace TradeServer.Protocols
                 if (closing.Count == 0) return Reply.Error(HoldingUnknown, "持仓不存在");
                 if (closing.Sum(h => L(h, "HQ")) < quantity) return Reply.Error(CloseTooMuch, "平仓数量超过可平持仓");
             }
+            // IF is the balance net of the held margin (the window adds the margin and the floating
+            // P/L to it): an open takes its margin from it, a close gives the margin back with its P/L.
+            Row firm = Mine(r, "ReactFirm").FirstOrDefault();
+            double openMargin = price * quantity * unit * D(commodity, "MAV");
+            if (r["OS"] != "2" && firm != null
+                && openMargin > D(firm, "IF") - D(firm, "ORF") + Mine(r, "ReactHoldDetail").Sum(h => FloatingPL(r.State, h)))
+            {
+                return Reply.Error(FundsShort, "可用资金不足");
+            }
 
             string now = Now();
             Row order = new Row();
@@ -281,7 +291,6 @@ namespace TradeServer.Protocols
             order["UT"] = now;
             r.State.Table("ReactOrder").Add(order);
 
-            Row firm = Mine(r, "ReactFirm").FirstOrDefault();
             long left = quantity;
             foreach (Row hold in closing)
             {
@@ -296,6 +305,7 @@ namespace TradeServer.Protocols
                 if (firm != null)
                 {
                     firm["RM"] = Num(D(firm, "RM") - margin);
+                    firm["IF"] = Num(D(firm, "IF") + margin + pl);
                     firm["PL"] = Num(D(firm, "PL") + pl);
                 }
                 left -= take;
@@ -312,14 +322,18 @@ namespace TradeServer.Protocols
                 hold["OP"] = Num(price);
                 hold["HP"] = Num(price);
                 hold["OT"] = now;
-                hold["MAR"] = Num(price * quantity * unit * D(commodity, "MAV"));
+                hold["MAR"] = Num(openMargin);
                 hold["SL"] = "0";
                 hold["SP"] = "0";
                 hold["OI"] = r["OI"];
                 hold["UT"] = now;
                 r.State.Table("ReactHoldDetail").Add(hold);
                 AddTrade(r, order, hold, quantity, price, 0);
-                if (firm != null) firm["RM"] = Num(D(firm, "RM") + D(hold, "MAR"));
+                if (firm != null)
+                {
+                    firm["RM"] = Num(D(firm, "RM") + openMargin);
+                    firm["IF"] = Num(D(firm, "IF") - openMargin);
+                }
             }
             return Reply.Ok(Reply.Tag("TR", 0));
         }
@@ -417,14 +431,15 @@ namespace TradeServer.Protocols
         }
 
         /// <summary>
-        /// The bills named in BII/BIS (';'-separated): each the user's, unused and of the commodity.
+        /// The bills named in BII/BIS (';'-separated from DeliveryApplyForm, ','-separated from
+        /// DelistDelivery): each the user's, unused and of the commodity.
         /// A sell side delivers goods, so it must name bills; a buy side names none.
         /// </summary>
         private static bool TakeBills(Request r, string commodityID, string buySell, out List<Row> bills)
         {
             string ids = r["BII"] != "" ? r["BII"] : r["BIS"];
             bills = new List<Row>();
-            foreach (string id in ids.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string id in ids.Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 Row bill = Mine(r, "ReactBill").FirstOrDefault(b => b["BII"] == id && b["USED"] != "1" && b["COI"] == commodityID);
                 if (bill == null) return false;
