@@ -28,6 +28,9 @@ namespace ReactViewTests
                 DataGridView detail = Grid(form, "dgvHoldDetailF2");
                 Pump(() => Column(detail, "HoldID").Count >= 3 && Find<Label>(form, "labCurrentCapitalValue").Text != "0.00");
                 int before = Column(detail, "HoldID").Count;
+                // 可用资金 less the floating P/L of F2 is the balance net of the held margin.
+                Func<double> balance = () => Figure(form, "labCurRealFundValue") - Column(detail, "FloatingPL").Sum(v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture));
+                double balanceBefore = balance();
                 Answering(() => Find<Button>(form, "btnOpenWarehouse").PerformClick(), For<OpenOrder>(order =>
                 {
                     ComboBox commodity = Find<ComboBox>(order, "cboCommodity");
@@ -39,7 +42,17 @@ namespace ReactViewTests
                 Pump(() => Column(detail, "HoldID").Count == before + 1);
                 Assert.Equal("卖出", Convert.ToString(detail.Rows[0].Cells["BuySellText"].Value));
                 Assert.Equal("3", Convert.ToString(detail.Rows[0].Cells["CurHoldQuantity"].Value));
+                // The available funds go down by the new position's margin.
+                double margin = Convert.ToDouble(detail.Rows[0].Cells["OccupyMargin"].Value);
+                Assert.True(margin > 0);
+                Pump(() => Math.Abs(balanceBefore - margin - balance()) < 0.01, "funds less the margin");
             });
+        }
+
+        /// <summary>The number a top label of the window shows.</summary>
+        private static double Figure(Form form, string label)
+        {
+            return double.Parse(Find<Label>(form, label).Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         [Fact]
@@ -89,19 +102,29 @@ namespace ReactViewTests
                 DataGridView trades = Tab(form, Keys.F4, "dgvTradeF4");
                 int before = Column(trades, "TradeNo").Count;
                 // 指价摘牌单 from the quote grid (right-click on the sell price of the first row), then from
-                // the first quote card's menu; each time with a price of one's own.
+                // the first quote card's menu; each time with a price of one's own, kept over a quote refresh.
                 MouseDown(form, "dgvHQ_CellMouseDown", 4, 0, MouseButtons.Right);
                 var card = AllControls(form).OfType<ReactTradeView.MyControl.TraderControlLib>().First(c => c.Visible);
+                int refreshes = 0;
+                form.HQRefreshEvent += o => refreshes++;
                 foreach (ToolStripMenuItem menu in new[] { Field<ToolStripMenuItem>(form, "tsmZJOpenWarehouseHQ"), Field<ToolStripMenuItem>(card, "tsmZJOpenWarehouseHQCard") })
                 {
                     decimal price = 0;
+                    int typedAt = -1;
                     Answering(() => menu.PerformClick(), For<DelistForm>(delist =>
                     {
-                        Assert.Equal("指价摘牌单", delist.Text);
                         NumericUpDown limit = Find<NumericUpDown>(delist, "nudUpDownPrice");
-                        Assert.True(limit.Enabled);
-                        price = limit.Value = limit.Value - 1;
-                        Place(delist, 1);
+                        if (typedAt < 0)
+                        {
+                            Assert.Equal("指价摘牌单", delist.Text);
+                            Assert.True(limit.Enabled);
+                            price = limit.Value = limit.Value - 1;
+                            typedAt = refreshes;
+                        }
+                        else if (refreshes > typedAt + 1 && Find<Button>(delist, "btnSubmit").Enabled)
+                        {
+                            Place(delist, 1);
+                        }
                     }, Close));
                     before++;
                     Pump(() => Column(trades, "TradeNo").Count == before, menu.Name);
@@ -262,6 +285,42 @@ namespace ReactViewTests
         }
 
         [Fact]
+        public void Job4_AStopLossOnTheWrongSideIsRefusedByTheDialog()
+        {
+            RunWindow(standIn, form =>
+            {
+                DataGridView detail = Grid(form, "dgvHoldDetailF5");
+                Press(form, Keys.F5);
+                Pump(() => Column(detail, "HoldID").Contains("1003"));
+                // The sold silver 1003 loses when the price rises: a stop loss below the price is refused
+                // by the dialog itself (the server's refusal would say 止损价格不正确).
+                MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, Column(detail, "HoldID").IndexOf("1003"), MouseButtons.Right);
+                bool submitted = false, refused = false;
+                var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmZJCloseWarehouseF5").PerformClick(), For<CloseOrder>(close =>
+                {
+                    if (refused)
+                    {
+                        close.Close();
+                    }
+                    else if (!submitted)
+                    {
+                        submitted = true;
+                        Find<CheckBox>(close, "checkBoxZS").Checked = true;
+                        Find<NumericUpDown>(close, "nudUpDownZS").Value = 3900;
+                        Find<NumericUpDown>(close, "nudUpDownQty").Value = 4;
+                        Find<CheckBox>(close, "chkBoxConfirm").Checked = false;
+                        ClickAfterTick(close, Find<Button>(close, "btnSubmit"));
+                    }
+                }, box =>
+                {
+                    refused = true;
+                    Ok(box);
+                }));
+                Assert.Contains(boxes, b => b.Contains("止损价格不符合条件"));
+            });
+        }
+
+        [Fact]
         public void Job7_AlertIsCreatedListedToggledAndDeleted()
         {
             standIn.Logon("", "trader1", "111111");
@@ -387,6 +446,11 @@ namespace ReactViewTests
             {
                 System.IO.File.Delete(config + "alert.xml");
                 System.IO.File.Delete(config + "alertMessage.xml");
+                // The class's other tests set stop levels against the seed's quote.
+                lock (standIn.Server.State.Sync)
+                {
+                    standIn.Server.State.Table("ReactQuote").Single(q => q["C"] == "AG01")["B"] = "4049";
+                }
             }
         }
 
@@ -524,6 +588,7 @@ namespace ReactViewTests
             string[] inis = { items + "ReactHoldDetailItemF5.ini", items + "ReactHoldDetaiMemberlItemF5.ini" };
             string[] shipped = inis.Select(System.IO.File.ReadAllText).ToArray();
             string xls = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ReactViewTests_" + Guid.NewGuid().ToString("N") + ".xls");
+            int widened = 0;
             try
             {
                 Run(() =>
@@ -541,6 +606,9 @@ namespace ReactViewTests
                         openTime.PerformClick();
                         Assert.False(openTime.Checked);
                         Assert.False(detail.Columns["OpenTime"].Visible);
+                        // A column widened by hand keeps its width.
+                        detail.Columns["HoldID"].Width += 150;
+                        widened = detail.Columns["HoldID"].Width;
                         item("SavePlotItem").PerformClick();
                         // 数据导出 → 导出为Excel: the save dialog gets the path, the result box is closed.
                         var boxes = Answering(() => item("DataExport").DropDownItems["XLS"].PerformClick(), box => SaveAs(box, xls));
@@ -558,6 +626,7 @@ namespace ReactViewTests
                     using (MainForm form = Open(standIn, "trader1", "111111"))
                     {
                         Assert.False(Grid(form, "dgvHoldDetailF5").Columns["OpenTime"].Visible);
+                        Assert.True(Grid(form, "dgvHoldDetailF5").Columns["HoldID"].Width >= widened);
                     }
                 });
             }
@@ -608,6 +677,70 @@ namespace ReactViewTests
                 Press(form, Keys.F9);
                 Pump(() => apply.Rows.Count == before + 1, "application listed");
             });
+        }
+
+        [Fact]
+        public void Job6_SellSideApplicationsNameTheirBillsAndAreListedInF9()
+        {
+            lock (standIn.Server.State.Sync)
+            {
+                // A third silver bill of 2, so that a listing can be delivered with two bills.
+                TradeServer.Row bill = standIn.Server.State.Table("ReactBill").First(b => b["BII"] == "5002").Copy();
+                bill["BII"] = "5004";
+                bill["BQ"] = "2";
+                standIn.Server.State.Table("ReactBill").Add(bill);
+            }
+            RunWindow(standIn, form =>
+            {
+                DataGridView apply = Tab(form, Keys.F9, "dgvDeliveryApply");
+                int before = apply.Rows.Count;
+                // 交收申请 of the sold silver 1003 (4) from F5, with bill 5001 (4).
+                DataGridView detail = Grid(form, "dgvHoldDetailF5");
+                Press(form, Keys.F5);
+                Pump(() => Column(detail, "HoldID").Contains("1003"));
+                MouseDown(form, "dgvHoldDetailF5_CellMouseDown", 0, Column(detail, "HoldID").IndexOf("1003"), MouseButtons.Right);
+                var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDeliveryApplyF5").PerformClick(),
+                    For<ReactTradeView.Delivery.DeliveryApplyForm>(box => TickBills(box, "btnApply", "5001"), Ok));
+                // 摘牌交收 of 8 from a listing row that sells, with bills 5002 (6) and 5004 (2).
+                DataGridView hq = Grid(form, "dgvHQ");
+                int row = hq.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Convert.ToString(r.Cells["DaySurplusNum"].Value) != ""
+                    && Convert.ToString(r.Cells["HQBuySell"].Value) == ReactTradeView.Library.ReaderResourceObject.GetResourceString("HQBuySell2"));
+                MouseDown(form, "dgvHQ_CellMouseDown", 0, row, MouseButtons.Right);
+                object listed = null;
+                boxes.AddRange(Answering(() => Field<ToolStripMenuItem>(form, "tsmDelistDelivery").PerformClick(), For<DelistDelivery>(box =>
+                {
+                    NumericUpDown quantity = Find<NumericUpDown>(box, "numericUpDownQty");
+                    if (quantity.Value != 8)
+                    {
+                        // A new quantity queries the bills again: they are ticked once the new list is shown.
+                        listed = Grid(box, "dgvDeliveryBill").DataSource;
+                        quantity.Value = 8;
+                    }
+                    else if (Grid(box, "dgvDeliveryBill").DataSource != listed)
+                    {
+                        TickBills(box, "btnDelivery", "5002", "5004");
+                    }
+                }, Ok)));
+                Assert.Equal(2, boxes.Count(b => b.Contains("交收申请成功")));
+                Press(form, Keys.F9);
+                Pump(() => apply.Rows.Count == before + 2, "applications listed");
+            });
+        }
+
+        /// <summary>Once the dialog lists the bills: ticks the named ones and clicks its button.</summary>
+        private static void TickBills(Form box, string button, params string[] bills)
+        {
+            DataGridView grid = Grid(box, "dgvDeliveryBill");
+            Button click = Find<Button>(box, button);
+            if (!click.Enabled || grid.Rows.Count == 0)
+            {
+                return;
+            }
+            foreach (DataGridViewRow bill in grid.Rows.Cast<DataGridViewRow>().Where(r => bills.Contains(Convert.ToString(r.Cells["BillID"].Value))))
+            {
+                bill.Cells[0].Value = true;
+            }
+            ClickAfterTick(box, click);
         }
 
         [Fact]

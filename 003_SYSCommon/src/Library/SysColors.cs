@@ -60,7 +60,7 @@ namespace SYSCommon.Library
         public static Color QutoShowDialogInfoForColor = Color.FromArgb(51, 51, 51);
 
         public static Color ShowDialogTopColor = Color.FromArgb(0, 102, 204);
-        public static Color ShowDialogContentColor = Color.FromArgb(51, 51, 51);
+        public static Color ShowDialogContentColor = Color.FromArgb(250, 250, 250);
 
         public static Color TradeControlBackColor = Color.FromArgb(245, 245, 245);
         public static Color TradeControlTopColor = Color.FromArgb(225, 225, 225);

@@ -294,6 +294,11 @@ namespace ReactTradeView.Delivery
                     Type columnDataType = DataGridViewHandle.GetColumnType(item.Value.DataType);
                     
                     DataColumn column = new DataColumn(item.Key, columnDataType);
+                    // The check box starts unticked: Mono formats an empty (DBNull) cell as DBNull, not false.
+                    if (columnDataType == typeof(bool))
+                    {
+                        column.DefaultValue = false;
+                    }
                     table.Columns.Add(column);
                 }
                 ds.Tables.Add(table);

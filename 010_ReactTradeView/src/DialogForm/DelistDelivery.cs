@@ -335,6 +335,11 @@ namespace ReactTradeView.DialogForm
                 {
                     Type type = DataGridViewHandle.GetColumnType(pair.Value.DataType);//根据字符串类型的列类型获得实际类型
                     DataColumn dc = new DataColumn(pair.Key, type);
+                    // The check box starts unticked: Mono formats an empty (DBNull) cell as DBNull, not false.
+                    if (type == typeof(bool))
+                    {
+                        dc.DefaultValue = false;
+                    }
                     tb.Columns.Add(dc);
                 }
                 ds.Tables.Add(tb);

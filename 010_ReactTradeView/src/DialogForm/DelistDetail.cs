@@ -228,8 +228,8 @@ namespace ReactTradeView.DialogForm
                 //身份类型
                 EIdentity identityType = (EIdentity)UtilCommon.ConvertType.StrToInt(
                     CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                //会员
-                if (identityType == EIdentity.MEMBER)
+                //客户
+                if (identityType == EIdentity.CUSTOMER)
                 {
                     CommDataCollectionVO commDataCollectionVO=null;
                     var commDataCollection = CommDataCollectionHandle.GetCommDataCollection();
@@ -256,8 +256,8 @@ namespace ReactTradeView.DialogForm
                         lbLastDayValue.Text = commDataCollectionVO.LastTime;
                     }
                 }
-                //客户
-                else if (identityType == EIdentity.CUSTOMER)
+                //会员
+                else if (identityType == EIdentity.MEMBER)
                 {
                     CommDataMemberCollectionVO commDataMemberCollectionVO=null;
                     var commDataMemberCollection = MemberCommDataColletionHandle.GetCommDataMemberCollection();

@@ -205,6 +205,11 @@ namespace ReactTradeView.DialogForm
             txtBuySell.BackColor = currentBuySell == ((int)EBuySell.Buy).ToString("d") ? SysColors.BuyButtonBackColor : SysColors.SellButtonBackColor;
             nudUpDownPrice.Enabled = tradeType == ETradeType.Limit;
             this.Text = tradeType == ETradeType.Limit ? "指价摘牌单" : "市价摘牌单";
+            if (tradeType == ETradeType.Limit)
+            {
+                BindTextBoxHQ(null);
+                return;
+            }
             ListenQuotes();
         }
 
@@ -213,7 +218,7 @@ namespace ReactTradeView.DialogForm
         /// </summary>
         protected override void BindTextBoxHQ(object o)
         {
-            if (!refreshGNFlag || (tradeType == ETradeType.Limit && o != null))
+            if (!refreshGNFlag)
             {
                 return;
             }

@@ -146,7 +146,8 @@ namespace ReactTradeView.DialogForm
         /// </summary>
         protected void EndInitializeOrderForm(string name, string text)
         {
-            this.ClientSize = new System.Drawing.Size(340, 270);
+            // 面板高 270，另加自绘标题栏 30 和下边框 1
+            this.ClientSize = new System.Drawing.Size(340, 301);
             this.Controls.Add(this.panOpen);
             this.KeyPreview = true;
             this.MaximizeBox = false;

@@ -299,16 +299,21 @@ namespace ReactTradeView.Library
                 string[] arrReplace = new string[dictColItemData.Count];
                 // Each column's DisplayIndex is used as its slot, so entries are written in
                 // on-screen order, not creation order. Every DisplayIndex must be below
-                // dictColItemData.Count, and every column name must be a key in it.
+                // dictColItemData.Count, and every column name must be a key in it. A shown
+                // column keeps the width on screen (the file's units: widths are not scaled).
                 foreach (DataGridViewColumn col in dgv.Columns)
                 {
                     arrReplace[col.DisplayIndex] = col.Name;
+                    if (col.Visible)
+                    {
+                        dictColItemData[col.Name].Width = col.Width;
+                    }
                 }
                 for (int i = 0; i < arrReplace.Length; i++)
                 {
                     string strColName = arrReplace[i];
-                    // The layout written is the values in dictColItemData, not the live grid, so
-                    // visibility changes must already be stored in DisplayType.
+                    // Visibility is written from DisplayType, so visibility changes must already
+                    // be stored there.
                     ColItemInfoVO coItemInfo = dictColItemData[strColName];
                     string strColItemInfo = string.Format("{0};{1};{2};{3};{4};{5}", coItemInfo.Width.ToString(), coItemInfo.Format
                         , coItemInfo.SortID.ToString(), coItemInfo.DataType.ToString(), coItemInfo.DisplayType.ToString(), coItemInfo.Alignment.ToString());
