@@ -69,6 +69,37 @@ namespace OwnDrawTests
         }
 
         [Fact]
+        public void WithBothBarsTheDownArrowOfTheVerticalBarMovesTheGridOneRow()
+        {
+            Ui.Run(() =>
+            {
+                using (Form form = new Form())
+                {
+                    MyDataGridView grid = new MyDataGridView { Bounds = new Rectangle(0, 0, 300, 200), AllowUserToAddRows = false, RowHeadersVisible = false };
+                    for (int c = 0; c < 3; c++) grid.Columns.Add("C" + c, "C" + c);
+                    foreach (DataGridViewColumn column in grid.Columns) column.Width = 150;
+                    form.Controls.Add(grid);
+                    Ui.Show(form);
+                    for (int i = 0; i < 100; i++) grid.Rows.Add("row" + i);
+                    Ui.Pump();
+                    Assert.True(grid.scrollV.Visible && grid.scrollH.Visible);
+                    // The arrow is the bar's lowest 17 pixels; the click goes to the control on top there.
+                    Point arrow = new Point(grid.scrollV.Left + 8, grid.scrollV.Bottom - 8);
+                    System.Windows.Forms.Control hit = form.GetChildAtPoint(arrow);
+                    Assert.Same(grid.scrollV, hit);
+                    int first = grid.FirstDisplayedScrollingRowIndex;
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 8, hit.Height - 8, 0);
+                    foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                    {
+                        typeof(System.Windows.Forms.Control).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(hit, new object[] { click });
+                    }
+                    Ui.Pump();
+                    Assert.Equal(first + 1, grid.FirstDisplayedScrollingRowIndex);
+                }
+            });
+        }
+
+        [Fact]
         public void TabControlRoundTipAndLableShowWhatCallersSet()
         {
             Ui.Run(() =>

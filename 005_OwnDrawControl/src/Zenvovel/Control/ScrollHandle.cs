@@ -224,6 +224,12 @@ namespace OwnDrawControl.Zenvovel.Control
                 {
                     MyScroll.Location = new Point(dgv.Location.X + dgv.Width - 17, dgv.Location.Y);
                 }
+                // Mono's grid shows its first rows again after a resize while FirstDisplayedScrollingRowIndex keeps
+                // its row, so the grid is scrolled back to that row (nothing under Windows).
+                if (dgv.FirstDisplayedScrollingRowIndex > 0)
+                {
+                    NativeMethods.ScrollGrid(dgv, true, dgv.FirstDisplayedScrollingRowIndex * (dgv.RowTemplate.Height + dgv.RowTemplate.DividerHeight));
+                }
                 //刷新滚动条长度
                 RefreshScroll();
                 //设置滚动条置于顶层
@@ -269,7 +275,7 @@ namespace OwnDrawControl.Zenvovel.Control
                     else//显示滚动条
                     {
                         MyScroll.scrollInfo.isVisible = true;
-                        MyScroll.scrollInfo.controlHeight = dgv.Height;
+                        MyScroll.scrollInfo.controlHeight = dgv.Height - ((isScrollH) ? 17 : 0);
                         MyScroll.scrollInfo.pnlBarHeight = MyScroll.scrollInfo.controlHeight - (MyScroll.isLeftRightBtnShow ? 34 : 0);
                         MyScroll.scrollInfo.scrollBarHeight = (int)((double)MyScroll.si.nPage / MyScroll.si.nMax * MyScroll.scrollInfo.pnlBarHeight);
                         MyScroll.scrollInfo.scrollBarPos = (int)((double)MyScroll.si.nPos / MyScroll.si.nMax * MyScroll.scrollInfo.pnlBarHeight);
