@@ -137,7 +137,7 @@ namespace ReactTradeView.DialogForm
             this.pnlS.Margin = new System.Windows.Forms.Padding(2);
             this.pnlS.Name = "pnlS";
             this.pnlS.Padding = new System.Windows.Forms.Padding(2);
-            this.pnlS.Size = new System.Drawing.Size(343, 203);
+            this.pnlS.Size = new System.Drawing.Size(380, 203);
             this.pnlS.TabIndex = 205;
             // 
             // lbPriceValue
