@@ -250,6 +250,58 @@ namespace ReactViewTests
         }
 
         [Fact]
+        public void Job3_AQuantityRetypedAfterARefusalIsTheOneClosed()
+        {
+            RunWindow(standIn, form =>
+            {
+                DataGridView hold = Grid(form, "dgvHold");
+                Press(form, Keys.F6);
+                Pump(() => Held(hold, "OIL01", "2") > 0);
+                long oil = Held(hold, "OIL01", "2");
+                // Toolbar 平仓 of the sold oil: more than is held is refused, then 1 typed into the same box is closed.
+                int typed = 0;
+                var boxes = Answering(() => Find<Button>(form, "btnCloseWarehouse").PerformClick(), For<CloseOrder>(close =>
+                {
+                    if (typed == 2 || !Find<Button>(close, "btnSubmit").Enabled)
+                    {
+                        return;
+                    }
+                    ComboBox commodity = Find<ComboBox>(close, "cboCommodity");
+                    commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "OIL01");
+                    Find<RadioButton>(close, "rdoButtonBuy").Checked = true;
+                    Find<CheckBox>(close, "chkBoxConfirm").Checked = false;
+                    Find<CheckBox>(close, "chkBoxDianCha").Checked = false;
+                    Find<NumericUpDown>(close, "nudUpDownQty").Controls.OfType<TextBox>().Single().Text = typed++ == 0 ? (oil + 2).ToString() : "1";
+                    ClickAfterTick(close, Find<Button>(close, "btnSubmit"));
+                }, Ok));
+                Assert.Contains(boxes, b => b.Contains("请输入正确的平仓数量"));
+                Assert.Contains(boxes, b => b.Contains("操作成功"));
+                Pump(() => Held(hold, "OIL01", "2") == oil - 1, "retyped close");
+            });
+        }
+
+        [Fact]
+        public void Job3_AfterACloseFromF6ItsFloatingPLIsTheSumOfF2sRows()
+        {
+            RunWindow(standIn, form =>
+            {
+                DataGridView hold = Grid(form, "dgvHold");
+                DataGridView detail = Grid(form, "dgvHoldDetailF2");
+                Press(form, Keys.F6);
+                Pump(() => Held(hold, "OIL01", "2") > 1);
+                long oil = Held(hold, "OIL01", "2");
+                int row = hold.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Convert.ToString(r.Cells["CommodityID"].Value) == "OIL01" && Convert.ToString(r.Cells["BuySell"].Value) == "2");
+                MouseDown(form, "dgvHold_CellMouseDown", 0, row, MouseButtons.Right);
+                Answering(() => Field<ToolStripMenuItem>(form, "tsmCloseWarehouse").PerformClick(), Submit<BuyBackForm>(1));
+                // F2's hold details are queried again after the trade, though F2 is not shown, and F6 sums them.
+                Func<DataGridView, string, double> sum = (grid, column) => Column(grid, column).Sum(v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture));
+                Pump(() => Held(hold, "OIL01", "2") == oil - 1
+                    && detail.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["CommodityID"].Value) == "OIL01").Sum(r => Convert.ToInt64(r.Cells["CurHoldQuantity"].Value)) == oil - 1
+                    && Math.Abs(sum(hold, "FloatingPL") - sum(detail, "FloatingPL")) < 0.01, "F6 after the close");
+            });
+        }
+
+        [Fact]
         public void Job4_SetsStopLossAndProfitOfAHoldingAndWithdrawsThemFromF5()
         {
             RunWindow(standIn, form =>
@@ -676,6 +728,10 @@ namespace ReactViewTests
                 Pump(() => !Column(detail, "HoldID").Contains("1001"), "holding gone");
                 Press(form, Keys.F9);
                 Pump(() => apply.Rows.Count == before + 1, "application listed");
+                // 货款 = 10 × 4000 × contract unit 1; 保证金 = the holding's margin of the 10 lots.
+                DataGridViewRow applied = apply.Rows[Column(apply, "HoldID").IndexOf("1001")];
+                Assert.Equal(40000, Convert.ToDouble(applied.Cells["Loan"].Value));
+                Assert.Equal(4000, Convert.ToDouble(applied.Cells["DeliveryMargin"].Value));
             });
         }
 
@@ -755,6 +811,8 @@ namespace ReactViewTests
                 var boxes = Answering(() => Field<ToolStripMenuItem>(form, "tsmDelistDetail").PerformClick(), Close);
                 string[] shown = { "GuaPaiID", "CommodityName", "SurplusNum" };
                 Assert.Contains(boxes, b => shown.All(c => b.Split('|').Contains(Convert.ToString(listing.Cells[c].Value))));
+                // 最后交易日 and the late-fee steps (lower bound first) of the silver.
+                Assert.Contains(boxes, b => b.Split('|').Contains("2026-12-31") && b.Split('|').Contains("1至5天") && b.Split('|').Contains("固定金额"));
             });
         }
 

@@ -81,7 +81,7 @@ namespace ReactTradeView.DialogForm
         private void SetLocation()
         {
             this.Height = ControlLayout.ResizelHeight(468);
-            this.Width = ControlLayout.ResizeWidth(490);
+            this.Width = ControlLayout.ResizeWidth(586);
             SetControl(pnContext);
             foreach (Control c in pnContext.Controls)
             {
@@ -191,9 +191,8 @@ namespace ReactTradeView.DialogForm
                         lbPl.Text = commodityCollectionVO.DefaultDelayFeeValue.ToString();
                         lbPl.Location = new Point(margin + width, top);
                         gbDeliveryLateFees.Controls.Add(lbPl);
-                        // Adds one row per late-fee step, each 30 pixels below the previous one.
-                        // The group panel is 100 pixels high in the designer, so rows beyond its
-                        // height are clipped rather than resized. YanQiList and its inner list are
+                        // Adds one row per late-fee step, each 30 pixels below the previous one;
+                        // the group panel grows with its rows. YanQiList and its inner list are
                         // dereferenced without a null check.
                         for (int j = 0; j < commodityCollectionVO.YanQiList.YanQiList.Count; j++)
                         {
@@ -223,6 +222,7 @@ namespace ReactTradeView.DialogForm
                             lbYtsfzns.Location = new Point(margin + width, top);
                             gbDeliveryLateFees.Controls.Add(lbYtsfzns);
                         }
+                        gbDeliveryLateFees.Height = Math.Max(gbDeliveryLateFees.Height, top + height);
                     }
                 }
                 //身份类型

@@ -2,6 +2,8 @@ using System;
 using ReactProtocol.Zenvovel.VO.ReactRequestVO;
 using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using ReactService.VO;
+using UtilSendMessage.Enum;
+using UtilSendMessage.SendMessage;
 
 namespace ReactService.Service
 {
@@ -33,9 +35,13 @@ namespace ReactService.Service
             return null;
         }
 
+        /// <summary>
+        /// A successful order sends 交易类指令成功 (ETradeEenturst) to the trading window, which then queries its
+        /// funds and holdings again, the hold details included.
+        /// </summary>
         private OrderSResponseVO OrderS(OrderSConditionVO conditionVO)
         {
-            return ServiceRequest.Send<OrderSResponseVO>(conditionVO.OrderType == 1 ? "建仓下单" : "平仓下单", userInfo =>
+            OrderSResponseVO response = ServiceRequest.Send<OrderSResponseVO>(conditionVO.OrderType == 1 ? "建仓下单" : "平仓下单", userInfo =>
             {
                 OrderSRequestVO reqVO = new OrderSRequestVO();
                 reqVO.UserID = userInfo.UserID;
@@ -54,6 +60,18 @@ namespace ReactService.Service
                 reqVO.RandomKey = Guid.NewGuid().ToString("N");
                 return reqVO;
             }, x => x.Result);
+            if (response != null && response.Result.RetCode >= 0)
+            {
+                UtilSendMessage.SendMessage.UtilSendMessage.SendMessage(new MessageInfoVO()
+                {
+                    SendFormName = EFormName.ReactTradeView,
+                    FormName = EFormName.ReactTradeView,
+                    MessageType = (int)EDemoMessageType.ETradeEenturst,
+                    MessageFormat = EMessageFormat.EString,
+                    MessageContent = conditionVO.CommodityID
+                });
+            }
+            return response;
         }
     }
 }

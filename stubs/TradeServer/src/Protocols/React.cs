@@ -402,10 +402,14 @@ namespace TradeServer.Protocols
             if (!TakeBills(r, hold["COI"], hold["BS"], out bills)) return Reply.Error(BillUnusable, "仓单不存在或不可用");
 
             string now = Now();
+            // The delivered lots' share of the holding's margin moves to the application (DM).
+            double margin = D(hold, "MAR") * quantity / L(hold, "HQ");
             hold["HQ"] = (L(hold, "HQ") - quantity).ToString();
+            hold["MAR"] = Num(D(hold, "MAR") - margin);
             hold["UT"] = now;
             Row apply = NewApply(r, hold["COI"], hold["BS"], quantity, D(hold, "HP"), bills, "1", now);
             apply["HN"] = hold["HN"];
+            apply["DM"] = Num(margin);
             return Reply.Ok(Reply.Tag("DAN", apply["DN"]));
         }
 
@@ -459,6 +463,9 @@ namespace TradeServer.Protocols
             apply["BS"] = buySell;
             apply["DP"] = Num(price);
             apply["DQ"] = quantity.ToString();
+            // 交收货款 = quantity × price × contract unit, as DeliveryApplyForm's 总额 shows it.
+            Row commodity = Commodity(r.State, commodityID);
+            apply["DPM"] = Num(quantity * price * (commodity == null ? 0 : D(commodity, "CTS")));
             apply["AT"] = now;
             apply["DT"] = "1";
             apply["DTY"] = type;
