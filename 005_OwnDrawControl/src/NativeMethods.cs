@@ -283,5 +283,21 @@ namespace OwnDrawControl
                     .Invoke(dgv, new object[] { dgv, new ScrollEventArgs(ScrollEventType.ThumbPosition, vertical ? offset : left, vertical ? ScrollOrientation.VerticalScroll : ScrollOrientation.HorizontalScroll) });
             }
         }
+
+        /// <summary>
+        /// 表格Resize时保持滚动位置。Mono's DataGridView.OnResize raises Resize and then scrolls the grid to the values
+        /// of its own hidden scroll bars, which ScrollGrid does not move, so from Resize they are set to where the grid is.
+        /// </summary>
+        public static void KeepGridScroll(DataGridView dgv)
+        {
+            if (IsMono)
+            {
+                foreach (string name in new[] { "verticalScrollBar", "horizontalScrollBar" })
+                {
+                    ScrollBar bar = (ScrollBar)typeof(DataGridView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dgv);
+                    bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, bar is VScrollBar ? dgv.VerticalScrollingOffset : dgv.HorizontalScrollingOffset));
+                }
+            }
+        }
     }
 }

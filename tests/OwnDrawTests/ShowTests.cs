@@ -69,7 +69,7 @@ namespace OwnDrawTests
         }
 
         [Fact]
-        public void WithBothBarsTheDownArrowOfTheVerticalBarMovesTheGridOneRow()
+        public void WithBothBarsTheDownArrowMovesTheGridOneRowAndAResizeKeepsTheScrolledCell()
         {
             Ui.Run(() =>
             {
@@ -95,6 +95,21 @@ namespace OwnDrawTests
                     }
                     Ui.Pump();
                     Assert.Equal(first + 1, grid.FirstDisplayedScrollingRowIndex);
+
+                    // A resize keeps the cell that the own bars scrolled to at the grid's top left.
+                    grid.scrollV.MoveScrollBar(grid.Height / 2);
+                    grid.scrollH.MoveScrollBar(grid.Width / 2);
+                    Ui.Pump();
+                    DataGridView.HitTestInfo before = grid.HitTest(5, grid.ColumnHeadersHeight + 5);
+                    Assert.True(before.RowIndex > 1 && before.ColumnIndex > 0, before.ToString());
+                    foreach (Size size in new[] { new Size(400, 260), new Size(300, 200) })
+                    {
+                        grid.Size = size;
+                        Ui.Pump();
+                        DataGridView.HitTestInfo after = grid.HitTest(5, grid.ColumnHeadersHeight + 5);
+                        Assert.Equal(before.RowIndex, after.RowIndex);
+                        Assert.Equal(before.ColumnIndex, after.ColumnIndex);
+                    }
                 }
             });
         }

@@ -224,12 +224,7 @@ namespace OwnDrawControl.Zenvovel.Control
                 {
                     MyScroll.Location = new Point(dgv.Location.X + dgv.Width - 17, dgv.Location.Y);
                 }
-                // Mono's grid shows its first rows again after a resize while FirstDisplayedScrollingRowIndex keeps
-                // its row, so the grid is scrolled back to that row (nothing under Windows).
-                if (dgv.FirstDisplayedScrollingRowIndex > 0)
-                {
-                    NativeMethods.ScrollGrid(dgv, true, dgv.FirstDisplayedScrollingRowIndex * (dgv.RowTemplate.Height + dgv.RowTemplate.DividerHeight));
-                }
+                NativeMethods.KeepGridScroll(dgv);
                 //刷新滚动条长度
                 RefreshScroll();
                 //设置滚动条置于顶层
