@@ -518,6 +518,7 @@ namespace ReactTradeView
                 if (form.IsButtonOkOrCancel)
                 {
                     QueryFirmInfoLable();
+                    refreshHoldDetailInfo = 0;
                     UpdateRefreshFlag();
                     TabSelectMuch(null);
                 }

@@ -710,6 +710,10 @@ namespace ReactViewTests
             {
                 DataGridView apply = Tab(form, Keys.F9, "dgvDeliveryApply");
                 int before = apply.Rows.Count;
+                Func<string, double> figure = name => double.Parse(Find<Label>(form, name).Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture);
+                Press(form, Keys.F7);
+                Pump(() => Find<Label>(form, "labFirmIDFlagValue").Text == "trader1" && figure("OccupyMarginText") > 0, "F7");
+                double occupied = figure("OccupyMarginText");
                 DataGridView detail = Grid(form, "dgvHoldDetailF5");
                 Press(form, Keys.F5);
                 Pump(() => Column(detail, "HoldID").Contains("1001"));
@@ -732,6 +736,15 @@ namespace ReactViewTests
                 DataGridViewRow applied = apply.Rows[Column(apply, "HoldID").IndexOf("1001")];
                 Assert.Equal(40000, Convert.ToDouble(applied.Cells["Loan"].Value));
                 Assert.Equal(4000, Convert.ToDouble(applied.Cells["DeliveryMargin"].Value));
+                // F7: the application's margin leaves 占用保证金 for 交收保证金.
+                Press(form, Keys.F7);
+                Pump(() => figure("DeliveryMarginText") == 4000 && figure("OccupyMarginText") == occupied - 4000, "F7 after the application");
+                // F2's hold details are queried again, though F2 is not shown, and F6 sums them.
+                DataGridView hold = Grid(form, "dgvHold");
+                DataGridView detailF2 = Grid(form, "dgvHoldDetailF2");
+                Func<DataGridView, double> floating = grid => Column(grid, "FloatingPL").Sum(v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture));
+                Press(form, Keys.F6);
+                Pump(() => !Column(detailF2, "HoldID").Contains("1001") && hold.Rows.Count > 0 && Math.Abs(floating(hold) - floating(detailF2)) < 0.01, "F6 after the application");
             });
         }
 

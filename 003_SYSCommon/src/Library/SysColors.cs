@@ -63,7 +63,7 @@ namespace SYSCommon.Library
         public static Color ShowDialogContentColor = Color.FromArgb(250, 250, 250);
 
         public static Color TradeControlBackColor = Color.FromArgb(245, 245, 245);
-        public static Color TradeControlTopColor = Color.FromArgb(225, 225, 225);
+        public static Color TradeControlTopColor = Color.FromArgb(0, 102, 204);
         public static Color TradeTipBorderColor = Color.FromArgb(170, 170, 170);
         public static Color TradeTipControlBackColor = Color.FromArgb(255, 255, 225);
         public static Color TradeTipFontColor = Color.FromArgb(51, 51, 51);

@@ -402,11 +402,18 @@ namespace TradeServer.Protocols
             if (!TakeBills(r, hold["COI"], hold["BS"], out bills)) return Reply.Error(BillUnusable, "仓单不存在或不可用");
 
             string now = Now();
-            // The delivered lots' share of the holding's margin moves to the application (DM).
+            // The delivered lots' share of the holding's margin moves to the application (DM), and in the
+            // firm's funds from the held margin RM to the day's delivery margin TDM (F7's 交收保证金).
             double margin = D(hold, "MAR") * quantity / L(hold, "HQ");
             hold["HQ"] = (L(hold, "HQ") - quantity).ToString();
             hold["MAR"] = Num(D(hold, "MAR") - margin);
             hold["UT"] = now;
+            Row firm = Mine(r, "ReactFirm").FirstOrDefault();
+            if (firm != null)
+            {
+                firm["RM"] = Num(D(firm, "RM") - margin);
+                firm["TDM"] = Num(D(firm, "TDM") + margin);
+            }
             Row apply = NewApply(r, hold["COI"], hold["BS"], quantity, D(hold, "HP"), bills, "1", now);
             apply["HN"] = hold["HN"];
             apply["DM"] = Num(margin);
