@@ -713,7 +713,7 @@ namespace ReactViewTests
                 Func<string, double> figure = name => double.Parse(Find<Label>(form, name).Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture);
                 Press(form, Keys.F7);
                 Pump(() => Find<Label>(form, "labFirmIDFlagValue").Text == "trader1" && figure("OccupyMarginText") > 0, "F7");
-                double occupied = figure("OccupyMarginText");
+                double occupied = figure("OccupyMarginText"), delivering = figure("DeliveryMarginText");
                 DataGridView detail = Grid(form, "dgvHoldDetailF5");
                 Press(form, Keys.F5);
                 Pump(() => Column(detail, "HoldID").Contains("1001"));
@@ -738,7 +738,7 @@ namespace ReactViewTests
                 Assert.Equal(4000, Convert.ToDouble(applied.Cells["DeliveryMargin"].Value));
                 // F7: the application's margin leaves 占用保证金 for 交收保证金.
                 Press(form, Keys.F7);
-                Pump(() => figure("DeliveryMarginText") == 4000 && figure("OccupyMarginText") == occupied - 4000, "F7 after the application");
+                Pump(() => figure("DeliveryMarginText") == delivering + 4000 && figure("OccupyMarginText") == occupied - 4000, "F7 after the application");
                 // F2's hold details are queried again, though F2 is not shown, and F6 sums them.
                 DataGridView hold = Grid(form, "dgvHold");
                 DataGridView detailF2 = Grid(form, "dgvHoldDetailF2");
