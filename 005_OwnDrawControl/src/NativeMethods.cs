@@ -285,19 +285,58 @@ namespace OwnDrawControl
         }
 
         /// <summary>
-        /// 表格Resize时保持滚动位置。Mono's DataGridView.OnResize raises Resize and then scrolls the grid to the values
-        /// of its own hidden scroll bars, which ScrollGrid does not move, so from Resize they are set to where the grid is.
+        /// 表格显示的第一行（列）。Mono 6.8's FirstDisplayedScrollingRowIndex returns the value last set, not the row that the
+        /// grid shows after keys, a resize or a new binding moved it, so under Mono the grid's own field is read.
         /// </summary>
-        public static void KeepGridScroll(DataGridView dgv)
+        public static int FirstShown(DataGridView dgv, bool vertical)
+        {
+            if (!IsMono)
+            {
+                return vertical ? dgv.FirstDisplayedScrollingRowIndex : dgv.FirstDisplayedScrollingColumnIndex;
+            }
+            return (int)typeof(DataGridView).GetField(vertical ? "first_row_index" : "first_col_index", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dgv);
+        }
+
+        /// <summary>
+        /// 表格Resize时保持滚动位置。Mono's DataGridView.OnResize raises Resize and then scrolls the grid to the values
+        /// of its own hidden scroll bars, which ScrollGrid does not move, so from Resize the grid is scrolled and the bars
+        /// are set. The row and column shown first stay, but no further than the first from which all the rest fit beside
+        /// the own bars (barWidth, barHeight): a grown grid shows its first column, or its last row at the bottom.
+        /// </summary>
+        public static void KeepGridScroll(DataGridView dgv, int barWidth, int barHeight)
         {
             if (IsMono)
             {
+                ScrollGrid(dgv, true, KeptOffset(FirstShown(dgv, true), dgv.ClientSize.Height - (dgv.ColumnHeadersVisible ? dgv.ColumnHeadersHeight : 0) - barHeight,
+                    dgv.Rows.Count, i => dgv.Rows[i].Visible ? dgv.Rows[i].Height : 0));
+                ScrollGrid(dgv, false, KeptOffset(FirstShown(dgv, false), dgv.ClientSize.Width - (dgv.RowHeadersVisible ? dgv.RowHeadersWidth : 0) - barWidth,
+                    dgv.Columns.Count, i => dgv.Columns[i].Visible ? dgv.Columns[i].Width : 0));
                 foreach (string name in new[] { "verticalScrollBar", "horizontalScrollBar" })
                 {
                     ScrollBar bar = (ScrollBar)typeof(DataGridView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dgv);
-                    bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, bar is VScrollBar ? dgv.VerticalScrollingOffset : dgv.HorizontalScrollingOffset));
+                    int offset = bar is VScrollBar ? dgv.VerticalScrollingOffset : dgv.HorizontalScrollingOffset;
+                    bar.Maximum = Math.Max(bar.Maximum, offset);
+                    bar.Value = offset;
                 }
             }
+        }
+
+        /// <summary>
+        /// 保持的滚动偏移：第first个之前的显示尺寸之和，first不超过其后都能放进space的第一个
+        /// </summary>
+        private static int KeptOffset(int first, int space, int count, Func<int, int> shown)
+        {
+            int start = count;
+            while (start > 0 && shown(start - 1) <= space)
+            {
+                space -= shown(--start);
+            }
+            int offset = 0;
+            for (int i = 0; i < Math.Min(first, start); i++)
+            {
+                offset += shown(i);
+            }
+            return offset;
         }
     }
 }

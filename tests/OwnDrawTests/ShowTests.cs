@@ -87,13 +87,17 @@ namespace OwnDrawTests
                     Point arrow = new Point(grid.scrollV.Left + 8, grid.scrollV.Bottom - 8);
                     System.Windows.Forms.Control hit = form.GetChildAtPoint(arrow);
                     Assert.Same(grid.scrollV, hit);
-                    int first = grid.FirstDisplayedScrollingRowIndex;
-                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 8, hit.Height - 8, 0);
-                    foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                    Action clickArrow = () =>
                     {
-                        typeof(System.Windows.Forms.Control).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(hit, new object[] { click });
-                    }
-                    Ui.Pump();
+                        MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 8, hit.Height - 8, 0);
+                        foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                        {
+                            typeof(System.Windows.Forms.Control).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(hit, new object[] { click });
+                        }
+                        Ui.Pump();
+                    };
+                    int first = grid.FirstDisplayedScrollingRowIndex;
+                    clickArrow();
                     Assert.Equal(first + 1, grid.FirstDisplayedScrollingRowIndex);
 
                     // A resize keeps the cell that the own bars scrolled to at the grid's top left.
@@ -110,6 +114,26 @@ namespace OwnDrawTests
                         Assert.Equal(before.RowIndex, after.RowIndex);
                         Assert.Equal(before.ColumnIndex, after.ColumnIndex);
                     }
+                    // Widened until every column fits, the grid shows its first column; scrolled to the end and made
+                    // taller, its last row stands at the bottom, over the own horizontal bar.
+                    grid.Size = new Size(500, 200);
+                    Ui.Pump();
+                    Assert.Equal(0, grid.HitTest(5, grid.ColumnHeadersHeight + 5).ColumnIndex);
+                    grid.Size = new Size(300, 200);
+                    grid.scrollV.MoveScrollBar(grid.Height);
+                    Ui.Pump();
+                    grid.Size = new Size(300, 400);
+                    Ui.Pump();
+                    Assert.Equal(99, grid.HitTest(5, grid.Height - 17 - grid.RowTemplate.Height / 2).RowIndex);
+
+                    // Filled again after a scroll, the grid and its own thumb are at the top, and the arrow moves one row.
+                    grid.Rows.Clear();
+                    for (int i = 0; i < 100; i++) grid.Rows.Add("again" + i);
+                    Ui.Pump();
+                    Assert.Equal(0, grid.HitTest(5, grid.ColumnHeadersHeight + 5).RowIndex);
+                    Assert.Equal(0, grid.scrollV.si.nPos);
+                    clickArrow();
+                    Assert.Equal(1, grid.HitTest(5, grid.ColumnHeadersHeight + 5).RowIndex);
                 }
             });
         }

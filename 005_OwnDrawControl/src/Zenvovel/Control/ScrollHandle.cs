@@ -224,7 +224,8 @@ namespace OwnDrawControl.Zenvovel.Control
                 {
                     MyScroll.Location = new Point(dgv.Location.X + dgv.Width - 17, dgv.Location.Y);
                 }
-                NativeMethods.KeepGridScroll(dgv);
+                isScrollVVisible(dgv);
+                NativeMethods.KeepGridScroll(dgv, isScrollV ? 17 : 0, isScrollH ? 17 : 0);
                 //刷新滚动条长度
                 RefreshScroll();
                 //设置滚动条置于顶层
@@ -259,7 +260,7 @@ namespace OwnDrawControl.Zenvovel.Control
                     MyScroll.si.nPage = (uint)(dgv.Height - ((dgv.ColumnHeadersVisible) ? dgv.ColumnHeadersHeight : 0) - ((isScrollH) ? 17 : 0));
                     // Position is the first shown row times row height, e.g. row 5 at 22 pixels
                     // gives nPos 110.
-                    MyScroll.si.nPos = dgv.FirstDisplayedScrollingRowIndex * (dgv.RowTemplate.Height + dgv.RowTemplate.DividerHeight);
+                    MyScroll.si.nPos = NativeMethods.FirstShown(dgv, true) * (dgv.RowTemplate.Height + dgv.RowTemplate.DividerHeight);
 
                     // When the page covers all content no bar is needed; with zero rows nMax is 0
                     // and this branch always applies.
