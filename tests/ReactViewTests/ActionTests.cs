@@ -49,6 +49,32 @@ namespace ReactViewTests
             });
         }
 
+        [Fact]
+        public void Job1_AMembersOpenAddsItsLotsToTheMemberNetPositionOfF2()
+        {
+            Run(() =>
+            {
+                using (MainForm form = Open(standIn, "member1", "333333"))
+                {
+                    DataGridView fund = Grid(form, "dgvMemberFund");
+                    Pump(() => Column(fund, "MemberJingTouCun").SequenceEqual(new[] { "5" }));
+                    // The member figures are queried every MemberRefreshtime seconds (10 in ReactConfig.xml).
+                    Config.MemberRefreshtime = 1;
+                    Answering(() => Find<Button>(form, "btnOpenWarehouse").PerformClick(), For<OpenOrder>(order =>
+                    {
+                        ComboBox commodity = Find<ComboBox>(order, "cboCommodity");
+                        commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "AG01");
+                        Find<RadioButton>(order, "rdoButtonBuy").Checked = true;
+                        Place(order, 2);
+                    }, Close));
+                    // Bought from trader1: the member holds 2 more lots, its customers 2 fewer.
+                    Pump(() => Column(fund, "MemberJingTouCun").SequenceEqual(new[] { "7" }), "会员净头寸");
+                    Assert.Equal(new[] { "-7" }, Column(fund, "CustomerJingTouCun"));
+                    Config.MemberRefreshtime = 10;
+                }
+            });
+        }
+
         /// <summary>The number a top label of the window shows.</summary>
         private static double Figure(Form form, string label)
         {

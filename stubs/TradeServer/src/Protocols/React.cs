@@ -137,6 +137,17 @@ namespace TradeServer.Protocols
         [Protocol("firmhold_sum")]
         public static object FirmHoldSum(Request r)
         {
+            // Per commodity, from the member's open holdings: MJTC its own net lots (bought less sold), CJTC the
+            // side of them that trader counterparties hold, DJTC the two together; MH and the P/L fields as seeded.
+            foreach (Row sum in Mine(r, "ReactFirmHoldSum"))
+            {
+                List<Row> holds = Mine(r, "ReactHoldDetail").Where(h => h["COI"] == sum["COI"]).ToList();
+                long member = holds.Sum(h => (h["BS"] == "1" ? 1 : -1) * L(h, "HQ"));
+                long customers = -holds.Where(h => r.State.Users.Any(u => u["U"] == h["OI"] && u["TYPE"] == "0")).Sum(h => (h["BS"] == "1" ? 1 : -1) * L(h, "HQ"));
+                sum["MJTC"] = member.ToString();
+                sum["CJTC"] = customers.ToString();
+                sum["DJTC"] = (member + customers).ToString();
+            }
             return Reply.List(Mine(r, "ReactFirmHoldSum"));
         }
 
