@@ -33,9 +33,7 @@ namespace ReactViewTests
                 double balanceBefore = balance();
                 Answering(() => Find<Button>(form, "btnOpenWarehouse").PerformClick(), For<OpenOrder>(order =>
                 {
-                    ComboBox commodity = Find<ComboBox>(order, "cboCommodity");
-                    commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "OIL01");
-                    Find<RadioButton>(order, "rdoButtonSell").Checked = true;
+                    Choose(order, "OIL01", "rdoButtonSell");
                     Place(order, 3);
                 }, Close));
                 // The new holding (sold at the sell quote) shows in F2 after the forced refresh.
@@ -62,9 +60,7 @@ namespace ReactViewTests
                     Config.MemberRefreshtime = 1;
                     Answering(() => Find<Button>(form, "btnOpenWarehouse").PerformClick(), For<OpenOrder>(order =>
                     {
-                        ComboBox commodity = Find<ComboBox>(order, "cboCommodity");
-                        commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "AG01");
-                        Find<RadioButton>(order, "rdoButtonBuy").Checked = true;
+                        Choose(order, "AG01", "rdoButtonBuy");
                         Place(order, 2);
                     }, Close));
                     // Bought from trader1: the member holds 2 more lots, its customers 2 fewer.
@@ -209,6 +205,14 @@ namespace ReactViewTests
             });
         }
 
+        /// <summary>Picks the commodity and the side (rdoButtonBuy or rdoButtonSell) of an order dialog.</summary>
+        private static void Choose(Form dialog, string commodityID, string side)
+        {
+            ComboBox commodity = Find<ComboBox>(dialog, "cboCommodity");
+            commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == commodityID);
+            Find<RadioButton>(dialog, side).Checked = true;
+        }
+
         /// <summary>Sets the order dialog's quantity, turns its confirmation off and submits it.</summary>
         private static void Place(Form dialog, int quantity)
         {
@@ -256,9 +260,7 @@ namespace ReactViewTests
                 long oil = Held(hold, "OIL01", "2");
                 var boxes = Answering(() => Find<Button>(form, "btnCloseWarehouse").PerformClick(), Submit<CloseOrder>(1, close =>
                 {
-                    ComboBox commodity = Find<ComboBox>(close, "cboCommodity");
-                    commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "OIL01");
-                    Find<RadioButton>(close, "rdoButtonBuy").Checked = true;
+                    Choose(close, "OIL01", "rdoButtonBuy");
                 }));
                 Assert.Contains(boxes, b => b.Contains("操作成功"));
                 Pump(() => Held(hold, "OIL01", "2") == oil - 1, "toolbar close");
@@ -292,9 +294,7 @@ namespace ReactViewTests
                     {
                         return;
                     }
-                    ComboBox commodity = Find<ComboBox>(close, "cboCommodity");
-                    commodity.SelectedIndex = commodity.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "OIL01");
-                    Find<RadioButton>(close, "rdoButtonBuy").Checked = true;
+                    Choose(close, "OIL01", "rdoButtonBuy");
                     Find<CheckBox>(close, "chkBoxConfirm").Checked = false;
                     Find<CheckBox>(close, "chkBoxDianCha").Checked = false;
                     Find<NumericUpDown>(close, "nudUpDownQty").Controls.OfType<TextBox>().Single().Text = typed++ == 0 ? (oil + 2).ToString() : "1";

@@ -142,8 +142,9 @@ namespace TradeServer.Protocols
             foreach (Row sum in Mine(r, "ReactFirmHoldSum"))
             {
                 List<Row> holds = Mine(r, "ReactHoldDetail").Where(h => h["COI"] == sum["COI"]).ToList();
-                long member = holds.Sum(h => (h["BS"] == "1" ? 1 : -1) * L(h, "HQ"));
-                long customers = -holds.Where(h => r.State.Users.Any(u => u["U"] == h["OI"] && u["TYPE"] == "0")).Sum(h => (h["BS"] == "1" ? 1 : -1) * L(h, "HQ"));
+                Func<Row, long> lots = h => (h["BS"] == "1" ? 1 : -1) * L(h, "HQ");
+                long member = holds.Sum(lots);
+                long customers = -holds.Where(h => r.State.Users.Any(u => u["U"] == h["OI"] && u["TYPE"] == "0")).Sum(lots);
                 sum["MJTC"] = member.ToString();
                 sum["CJTC"] = customers.ToString();
                 sum["DJTC"] = (member + customers).ToString();
