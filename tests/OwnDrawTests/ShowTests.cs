@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -22,6 +23,17 @@ namespace OwnDrawTests
         private static bool Near(Color a, Color b, int tolerance = 12)
         {
             return Math.Abs(a.R - b.R) <= tolerance && Math.Abs(a.G - b.G) <= tolerance && Math.Abs(a.B - b.B) <= tolerance;
+        }
+
+        /// <summary>Presses and releases the left button at (8, y) of a control, as a click on it.</summary>
+        private static void Click(System.Windows.Forms.Control control, int y)
+        {
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 8, y, 0);
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+            {
+                typeof(System.Windows.Forms.Control).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { click });
+            }
+            Ui.Pump();
         }
 
         [Fact]
@@ -87,15 +99,7 @@ namespace OwnDrawTests
                     Point arrow = new Point(grid.scrollV.Left + 8, grid.scrollV.Bottom - 8);
                     System.Windows.Forms.Control hit = form.GetChildAtPoint(arrow);
                     Assert.Same(grid.scrollV, hit);
-                    Action clickArrow = () =>
-                    {
-                        MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 8, hit.Height - 8, 0);
-                        foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
-                        {
-                            typeof(System.Windows.Forms.Control).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(hit, new object[] { click });
-                        }
-                        Ui.Pump();
-                    };
+                    Action clickArrow = () => Click(hit, hit.Height - 8);
                     int first = grid.FirstDisplayedScrollingRowIndex;
                     clickArrow();
                     Assert.Equal(first + 1, grid.FirstDisplayedScrollingRowIndex);
@@ -134,6 +138,41 @@ namespace OwnDrawTests
                     Assert.Equal(0, grid.scrollV.si.nPos);
                     clickArrow();
                     Assert.Equal(1, grid.HitTest(5, grid.ColumnHeadersHeight + 5).RowIndex);
+                }
+            });
+        }
+
+        [Fact]
+        public void TheVerticalBarShowsForTheRowsOfASortedViewAndItsUpArrowMovesOneRowFromTheEnd()
+        {
+            Ui.Run(() =>
+            {
+                using (Form form = new Form())
+                {
+                    MyDataGridView grid = new MyDataGridView { Bounds = new Rectangle(0, 0, 300, 625), AllowUserToAddRows = false, RowHeadersVisible = false };
+                    grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+                    grid.ColumnHeadersHeight = grid.RowTemplate.Height = 30;
+                    grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "N" });
+                    form.Controls.Add(grid);
+                    Ui.Show(form, 500, 700);
+                    DataTable table = new DataTable();
+                    table.Columns.Add("N", typeof(int));
+                    for (int i = 0; i < 40; i++) table.Rows.Add(i);
+                    // As the programs fill their grids: a new view is bound, then sorted.
+                    DataView view = new DataView(table);
+                    grid.DataSource = view;
+                    view.Sort = "N desc";
+                    Ui.Pump();
+                    Assert.True(grid.scrollV.Visible);
+
+                    grid.scrollV.MoveScrollBar(grid.Height);
+                    Ui.Pump();
+                    // At the end rows 21-39 show; ▴ and ▾ each move one row.
+                    Assert.Equal(21, grid.HitTest(5, grid.ColumnHeadersHeight + 5).RowIndex);
+                    Click(grid.scrollV, 8);
+                    Assert.Equal(20, grid.HitTest(5, grid.ColumnHeadersHeight + 5).RowIndex);
+                    Click(grid.scrollV, grid.scrollV.Height - 8);
+                    Assert.Equal(21, grid.HitTest(5, grid.ColumnHeadersHeight + 5).RowIndex);
                 }
             });
         }

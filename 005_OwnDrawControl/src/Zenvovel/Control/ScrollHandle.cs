@@ -356,17 +356,25 @@ namespace OwnDrawControl.Zenvovel.Control
             internal override void BtnTop_MouseClick(object sender, MouseEventArgs e)
             {
                 if (dgv == null || MyScroll.si.nMax == 0) return;
-                // One row converted to track pixels, e.g. 22 * 300 / 880 = 7; this is zero when
-                // rows are short against a long list.
-                int temp = (dgv.RowTemplate.Height + dgv.RowTemplate.DividerHeight) * MyScroll.scrollInfo.pnlBarHeight / MyScroll.si.nMax;
-                MyScroll.MoveScrollBar(-temp);
+                MoveRows(-1);
             }
 
             internal override void BtnBottom_MouseClick(object sender, MouseEventArgs e)
             {
                 if (dgv == null || MyScroll.si.nMax == 0) return;
-                int temp = (dgv.RowTemplate.Height + dgv.RowTemplate.DividerHeight) * MyScroll.scrollInfo.pnlBarHeight / MyScroll.si.nMax;
-                MyScroll.MoveScrollBar(temp);
+                MoveRows(1);
+            }
+
+            /// <summary>
+            /// An arrow moves the grid by whole rows from the row it shows, at most to the row from which the rest fill
+            /// the page; a step of the thumb in pixels, turned back into a row, may round to the same row.
+            /// </summary>
+            private void MoveRows(int rows)
+            {
+                int step = dgv.RowTemplate.Height + dgv.RowTemplate.DividerHeight;
+                int last = (int)Math.Ceiling((double)(MyScroll.si.nMax - MyScroll.si.nPage) / step);
+                MyScroll.si.nPos = Math.Max(0, Math.Min(last, NativeMethods.FirstShown(dgv, true) + rows)) * step;
+                BindingData();
             }
             internal override void Control_MouseWheel(object sender, MouseEventArgs e)
             {
