@@ -265,12 +265,22 @@ namespace OwnDrawControl
 
         /// <summary>
         /// 表格滚动到像素偏移。Mono 6.8's DataGridView stores FirstDisplayedScrollingRowIndex and
-        /// HorizontalScrollingOffset without scrolling, so under Mono its own scroll bar handler is called.
+        /// HorizontalScrollingOffset without scrolling, so under Mono its own scroll bar handler is called. That handler
+        /// stops at the first row from which the rest fill the grid's whole height, the strip under the own horizontal bar
+        /// counted, so it is started from the last row, where it does not stop short; the own bars keep the offset in range.
+        /// Mono brings a clicked row into view and steps the wheel from its hidden bar's value, which is set to the offset;
+        /// the vertical bar's step is nulled, as the own bar scrolls for the wheel before Mono does.
         /// </summary>
         public static void ScrollGrid(DataGridView dgv, bool vertical, int offset)
         {
             if (IsMono)
             {
+                ScrollBar bar = (ScrollBar)typeof(DataGridView).GetField(vertical ? "verticalScrollBar" : "horizontalScrollBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dgv);
+                if (vertical)
+                {
+                    typeof(DataGridView).GetField("first_row_index", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dgv, Math.Max(0, dgv.Rows.Count - 1));
+                    bar.SmallChange = 0;
+                }
                 // Mono shows whole columns from the one at the offset (hidden ones counted), so a horizontal
                 // offset is rounded up to a column's start, as rows are; else the last column is never reached.
                 int left = 0, shown = 0;
@@ -281,6 +291,9 @@ namespace OwnDrawControl
                 }
                 typeof(DataGridView).GetMethod(vertical ? "OnVScrollBarScroll" : "OnHScrollBarScroll", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(dgv, new object[] { dgv, new ScrollEventArgs(ScrollEventType.ThumbPosition, vertical ? offset : left, vertical ? ScrollOrientation.VerticalScroll : ScrollOrientation.HorizontalScroll) });
+                int value = vertical ? dgv.VerticalScrollingOffset : dgv.HorizontalScrollingOffset;
+                bar.Maximum = Math.Max(bar.Maximum, value);
+                bar.Value = value;
             }
         }
 
@@ -311,13 +324,6 @@ namespace OwnDrawControl
                     dgv.Rows.Count, i => dgv.Rows[i].Visible ? dgv.Rows[i].Height : 0));
                 ScrollGrid(dgv, false, KeptOffset(FirstShown(dgv, false), dgv.ClientSize.Width - (dgv.RowHeadersVisible ? dgv.RowHeadersWidth : 0) - barWidth,
                     dgv.Columns.Count, i => dgv.Columns[i].Visible ? dgv.Columns[i].Width : 0));
-                foreach (string name in new[] { "verticalScrollBar", "horizontalScrollBar" })
-                {
-                    ScrollBar bar = (ScrollBar)typeof(DataGridView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dgv);
-                    int offset = bar is VScrollBar ? dgv.VerticalScrollingOffset : dgv.HorizontalScrollingOffset;
-                    bar.Maximum = Math.Max(bar.Maximum, offset);
-                    bar.Value = offset;
-                }
             }
         }
 

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -34,6 +34,18 @@ namespace OwnDrawTests
                 typeof(System.Windows.Forms.Control).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { click });
             }
             Ui.Pump();
+        }
+
+        /// <summary>Shows a grid 300 wide with 30 px rows under a 30 px header, with the given columns.</summary>
+        private static MyDataGridView ShowGrid(Form form, int height, params DataGridViewColumn[] columns)
+        {
+            MyDataGridView grid = new MyDataGridView { Bounds = new Rectangle(0, 0, 300, height), AllowUserToAddRows = false, RowHeadersVisible = false };
+            grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            grid.ColumnHeadersHeight = grid.RowTemplate.Height = 30;
+            grid.Columns.AddRange(columns);
+            form.Controls.Add(grid);
+            Ui.Show(form, 500, height + 75);
+            return grid;
         }
 
         [Fact]
@@ -149,12 +161,7 @@ namespace OwnDrawTests
             {
                 using (Form form = new Form())
                 {
-                    MyDataGridView grid = new MyDataGridView { Bounds = new Rectangle(0, 0, 300, 625), AllowUserToAddRows = false, RowHeadersVisible = false };
-                    grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-                    grid.ColumnHeadersHeight = grid.RowTemplate.Height = 30;
-                    grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "N" });
-                    form.Controls.Add(grid);
-                    Ui.Show(form, 500, 700);
+                    MyDataGridView grid = ShowGrid(form, 625, new DataGridViewTextBoxColumn { DataPropertyName = "N" });
                     DataTable table = new DataTable();
                     table.Columns.Add("N", typeof(int));
                     for (int i = 0; i < 40; i++) table.Rows.Add(i);
@@ -173,6 +180,45 @@ namespace OwnDrawTests
                     Assert.Equal(20, grid.HitTest(5, grid.ColumnHeadersHeight + 5).RowIndex);
                     Click(grid.scrollV, grid.scrollV.Height - 8);
                     Assert.Equal(21, grid.HitTest(5, grid.ColumnHeadersHeight + 5).RowIndex);
+                }
+            });
+        }
+
+        [Fact]
+        public void AtTheEndTheLastRowShowsAboveTheHorizontalBarAndTheGridKeepsItsPlaceForTheWheelAndTheCurrentRow()
+        {
+            Ui.Run(() =>
+            {
+                using (Form form = new Form())
+                {
+                    MyDataGridView grid = ShowGrid(form, 725, new DataGridViewTextBoxColumn { Width = 150 }, new DataGridViewTextBoxColumn { Width = 150 }, new DataGridViewTextBoxColumn { Width = 150 });
+                    for (int i = 0; i < 40; i++) grid.Rows.Add(i, i, i);
+                    Ui.Pump();
+                    Func<int> first = () => grid.HitTest(5, grid.ColumnHeadersHeight + 5).RowIndex;
+                    Assert.True(grid.scrollV.Visible && grid.scrollH.Visible);
+
+                    // At the end rows 18-39 show, the last one whole above the own horizontal bar; ▴ and ▾ move one row.
+                    grid.scrollV.MoveScrollBar(grid.Height);
+                    Ui.Pump();
+                    Assert.Equal(18, first());
+                    Assert.InRange(grid.GetRowDisplayRectangle(39, false).Bottom, 1, grid.Height - 17);
+                    Click(grid.scrollV, 8);
+                    Assert.Equal(17, first());
+                    Click(grid.scrollV, grid.scrollV.Height - 8);
+                    Assert.Equal(18, first());
+
+                    // Scrolled to the middle by the own bar, a wheel notch moves three rows on, and the row cut at the
+                    // grid's bottom edge made current moves the grid no more than one row.
+                    grid.scrollV.MoveScrollBar(-grid.Height / 3);
+                    Ui.Pump();
+                    int middle = first();
+                    typeof(System.Windows.Forms.Control).GetMethod("OnMouseWheel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.None, 0, 8, 100, -120) });
+                    Ui.Pump();
+                    Assert.Equal(middle + 3, first());
+                    grid.CurrentCell = grid.Rows[middle + 3 + 23].Cells[0];
+                    Ui.Pump();
+                    Assert.InRange(first(), middle + 3, middle + 4);
                 }
             });
         }
