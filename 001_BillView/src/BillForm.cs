@@ -81,14 +81,14 @@ namespace BillView
 
         private void AddSystemName()
         {
-            // Dictionary.Add throws on a duplicate key and SysNameDic is static, so this may run
-            // only once per process; a second BillForm would fail here.
-            Config.SysNameDic.Add("301", "报价系统");
-            Config.SysNameDic.Add("302", "发售系统");
-            Config.SysNameDic.Add("303", "订单系统");
-            Config.SysNameDic.Add("307", "直供系统");
-            Config.SysNameDic.Add("310", "现货购销系统");
-            Config.SysNameDic.Add("308", "应价系统");
+            // SysNameDic is static, so entries are set by key; a later BillForm in the same
+            // process simply sets the same values again.
+            Config.SysNameDic["301"] = "报价系统";
+            Config.SysNameDic["302"] = "发售系统";
+            Config.SysNameDic["303"] = "订单系统";
+            Config.SysNameDic["307"] = "直供系统";
+            Config.SysNameDic["310"] = "现货购销系统";
+            Config.SysNameDic["308"] = "应价系统";
         }
         /// <summary>
         /// 设置颜色配置信息
