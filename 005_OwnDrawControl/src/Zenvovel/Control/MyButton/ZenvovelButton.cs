@@ -14,7 +14,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
         /// <summary>
         /// 圆角的背景颜色
         /// </summary>
-        private static Color filletBackColor = Color.Transparent;
+        private Color filletBackColor = Color.Transparent;
 
         /// <summary>
         /// 指定圆角的背景颜色是否需要特殊颜色
@@ -45,7 +45,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
             {
                 filletBackColor = value;
                 // OnPaint returns immediately on null, so this line draws nothing. The value is
-                // also static, so it is shared by all buttons.
+                // kept separately for each button.
                 OnPaint(null);
             }
         }
@@ -89,8 +89,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
             set
             {
                 filletRadius = value;
-                // Radius 0 or less makes Win8Paint use a plain rectangle. Win7Paint always builds
-                // arcs of size filletRadius * 2.
+                // Radius 0 or less makes Win8Paint and Win7Paint use a plain rectangle. Arcs of
+                // size filletRadius * 2 are built only for a positive radius.
                 OnPaint(null);
             }
         }
@@ -217,9 +217,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
             }
             if (!isSpecialBackColor)
             {
-                // filletBackColor is static, so this assignment changes the corner colour for
-                // every ZenvovelButton, not just this one. A button with IsSpecialBackColor set
-                // still shows whatever value the last painted button left here.
+                // filletBackColor belongs to this button, so this assignment changes only its
+                // own corner colour. A button with IsSpecialBackColor set keeps its own value.
                 filletBackColor = this.Parent.BackColor;
             }
             Graphics sg = e.Graphics;
@@ -335,7 +334,9 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
             //画刷配置，主要用背景颜色设置填充画刷
             Brush sb = new SolidBrush(backColorTemp);
             //绘图相关处理
-            GraphicsPath path = Button_GDI.GetRoundRectangle(this.DisplayRectangle, filletRadius);
+            GraphicsPath path = filletRadius > 0 ? Button_GDI.GetRoundRectangle(this.DisplayRectangle, filletRadius) : new GraphicsPath();
+            if (filletRadius <= 0)
+                path.AddRectangle(this.DisplayRectangle);
             //绘制按钮外形
             graphics.FillPath(sb, path);
             //绘制按钮边框
@@ -354,9 +355,11 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
             // and around the top-right arc. It then closes with a curve back to the bottom-left
             // start, lightening the upper-left half.
             path1.AddLine(new Point(this.DisplayRectangle.X, this.DisplayRectangle.Bottom - filletRadius - 1), new Point(this.DisplayRectangle.X, this.DisplayRectangle.Y + filletRadius));
-            path1.AddArc(new Rectangle(this.DisplayRectangle.X, this.DisplayRectangle.Y, filletRadius * 2, filletRadius * 2), 180, 90);
+            if (filletRadius > 0)
+                path1.AddArc(new Rectangle(this.DisplayRectangle.X, this.DisplayRectangle.Y, filletRadius * 2, filletRadius * 2), 180, 90);
             path1.AddLine(new Point(this.DisplayRectangle.X + filletRadius, this.DisplayRectangle.Y), new Point(this.DisplayRectangle.Right - filletRadius - 1, this.DisplayRectangle.Y));
-            path1.AddArc(new Rectangle(this.DisplayRectangle.Right - filletRadius * 2 - 1, this.DisplayRectangle.Y, filletRadius * 2, filletRadius * 2), 270, 90);
+            if (filletRadius > 0)
+                path1.AddArc(new Rectangle(this.DisplayRectangle.Right - filletRadius * 2 - 1, this.DisplayRectangle.Y, filletRadius * 2, filletRadius * 2), 270, 90);
             path1.AddCurve(new Point[2] { new Point(this.DisplayRectangle.X, this.DisplayRectangle.Bottom - filletRadius - 1), new Point(this.DisplayRectangle.Right - 1, this.DisplayRectangle.Y + filletRadius + 1) }, 0.5F);
             // The highlight alpha ranges from 10 to 60, so it only tints the gradient beneath it.
             sb = new LinearGradientBrush(this.DisplayRectangle, Color.FromArgb(10, Color.White), Color.FromArgb(60, Color.White), LinearGradientMode.ForwardDiagonal);
