@@ -69,9 +69,9 @@ namespace OwnDrawControl.Zenvovel.Control
                 MyScrollV.GetScrollInfo(controlHandle, SB_VERT, ref controlSI); // 获取滚动条为显示 "v" 
                 if (controlSI.nMax > 0)
                 {
-                    // Any content (nMax above zero) with a nonzero page or a position short of
-                    // nMax shows the bar.
-                    if (controlSI.nMax > controlSI.nPos || controlSI.nPage > 0)
+                    // Any content (nMax above zero) with a nonzero page smaller than nMax shows
+                    // the bar.
+                    if (controlSI.nPage > 0 && controlSI.nPage < controlSI.nMax)
                     {
                         scrollInfo.isVisible = true;
                         // The bar height is taken from the page size reported by the text box,
