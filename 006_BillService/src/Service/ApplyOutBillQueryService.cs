@@ -89,18 +89,23 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步查询出库仓单出错，参数为空");
             }
+            WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
+            List<ApplyOutBillCollectionVO> rslt = null;
             try
             {
-                WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 ApplyOutBillCoditionVO applyOutBillCoditionVO = (ApplyOutBillCoditionVO)waitCallStateVO.RequestCondition;
-                // If the query throws, the exception is only logged and the callback is never
-                // invoked, so the caller gets no completion signal.
-                List<ApplyOutBillCollectionVO> rslt = QueryApplyOutBillInfo(applyOutBillCoditionVO);
+                // If the query throws, the exception is logged and the callback receives an
+                // empty list, as the synchronous method returns.
+                rslt = QueryApplyOutBillInfo(applyOutBillCoditionVO);
                 waitCallStateVO.CallBack(rslt);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
+                if (rslt == null && waitCallStateVO != null && waitCallStateVO.CallBack != null)
+                {
+                    waitCallStateVO.CallBack(new List<ApplyOutBillCollectionVO>());
+                }
             }
         }
 
