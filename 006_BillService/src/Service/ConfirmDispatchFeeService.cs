@@ -75,18 +75,32 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步确定配送费出错，参数为空");
             }
+            WaitCallStateVO ioo = null;
+            bool callbackInvoked = false;
             try
             {
-                WaitCallStateVO ioo = (WaitCallStateVO)o;
+                ioo = (WaitCallStateVO)o;
                 ConfirmDispatchFeeConditionVO confirmDispatchFeeConditionVO = (ConfirmDispatchFeeConditionVO)ioo.RequestCondition;
                 ConfirmDispatchFeeResponseVO confirmDispatchFeeResponseVO = ConfirmDispatchFee(confirmDispatchFeeConditionVO);
-                // May pass null when no reply came back; the callback is skipped entirely if an
-                // exception occurred.
+                // May pass null when no reply came back; if an exception occurred, the callback
+                // receives a fresh response object instead.
+                callbackInvoked = true;
                 ioo.CallBack(confirmDispatchFeeResponseVO);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
+                if (!callbackInvoked && ioo != null && ioo.CallBack != null)
+                {
+                    try
+                    {
+                        ioo.CallBack(new ConfirmDispatchFeeResponseVO());
+                    }
+                    catch (Exception cbEx)
+                    {
+                        BillMemoryData.GetInstance().BillLogger.Error(cbEx.Message.ToString());
+                    }
+                }
             }
         }
 
