@@ -86,22 +86,29 @@ namespace BillService.Service
                 throw new ArgumentException("异步查询融资仓单出错，参数为空");
             }
 
+            WaitCallStateVO waitCallState = null;
+            bool callbackInvoked = false;
             try
             {
-                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
+                waitCallState = (WaitCallStateVO)o;
                 FinancingBillConditionVO financingBillConditionVO = (FinancingBillConditionVO)waitCallState.RequestCondition;
 
                 List<FinancingBillCollectionVO> result = QueryFinancingBillInfo(financingBillConditionVO);
 
                 // The callback runs on the pool thread, not the caller's; UI code must marshal
                 // back itself. If it throws, the error is logged like a query failure.
+                callbackInvoked = true;
                 waitCallState.CallBack.Invoke(result);
             }
             catch (Exception excep)
             {
-                // On failure the callback is never invoked, so a waiting caller gets no signal
+                // On a query failure the callback gets an empty list, so a waiting caller learns
                 // that the query ended.
                 BillMemoryData.GetInstance().BillLogger.Error(excep.Message.ToString());
+                if (!callbackInvoked && waitCallState != null && waitCallState.CallBack != null)
+                {
+                    waitCallState.CallBack.Invoke(new List<FinancingBillCollectionVO>());
+                }
             } 
         }
 
