@@ -85,21 +85,37 @@ namespace BillService.Service
                 throw new ArgumentException("异步查询冻结仓单出错，参数为空");
             }
 
+            WaitCallStateVO waitCallState = null;
+            bool callbackInvoked = false;
+
             try
             {
-                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
+                waitCallState = (WaitCallStateVO)o;
                 FrozenBillConditionVO frozenBillConditionVO = (FrozenBillConditionVO)waitCallState.RequestCondition;
 
                 List<FrozenBillCollectionVO> result = QueryFrozenBillInfo(frozenBillConditionVO);
 
                 // The callback runs on the pool thread; an exception from it is logged like a
                 // query failure.
+                callbackInvoked = true;
                 waitCallState.CallBack.Invoke(result);
             }
             catch (Exception excep)
             {
-                // On failure the callback is never invoked.
+                // On a query failure the callback gets an empty list, as the sync call returns.
                 BillMemoryData.GetInstance().BillLogger.Error(excep.Message.ToString());
+
+                if (!callbackInvoked && waitCallState != null && waitCallState.CallBack != null)
+                {
+                    try
+                    {
+                        waitCallState.CallBack.Invoke(new List<FrozenBillCollectionVO>());
+                    }
+                    catch (Exception callbackExcep)
+                    {
+                        BillMemoryData.GetInstance().BillLogger.Error(callbackExcep.Message.ToString());
+                    }
+                }
             } 
         }
 
