@@ -78,6 +78,7 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步查询所选号出错，参数为空");
             }
+            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO ioo = (WaitCallStateVO)o;
@@ -85,11 +86,17 @@ namespace BillService.Service
                 GetSelectnumQueryResultVO getSelectnumQueryResultVO = GetSelectnum(getSelectnumConditionVO);
                 // A null result is passed through when the reply was missing; callers must check
                 // for it.
+                callbackInvoked = true;
                 ioo.CallBack(getSelectnumQueryResultVO);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
+                WaitCallStateVO state = o as WaitCallStateVO;
+                if (!callbackInvoked && state != null && state.CallBack != null)
+                {
+                    state.CallBack(new GetSelectnumQueryResultVO());
+                }
             }
         }
 
