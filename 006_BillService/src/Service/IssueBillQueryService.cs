@@ -87,9 +87,17 @@ namespace BillService.Service
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 IssueBillConditionVO issueBillConditionVO = (IssueBillConditionVO)state.RequestCondition;
-                List<IssueBillCollectionVO> issueBillVO = this.QueryIssueBillInfo(issueBillConditionVO);
-                // If the query throws, the callback is never invoked and the error only goes to
-                // the log.
+                List<IssueBillCollectionVO> issueBillVO;
+                try
+                {
+                    issueBillVO = this.QueryIssueBillInfo(issueBillConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    issueBillVO = new List<IssueBillCollectionVO>();
+                }
+                // If the query throws, the error is logged and the callback receives an empty list.
                 state.CallBack.Invoke(issueBillVO);
             }
             catch (Exception ex)
