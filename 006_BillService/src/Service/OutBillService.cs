@@ -82,18 +82,23 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步仓单出库申请出错，参数为空");
             }
+            WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
+            bool called = false;
             try
             {
-                WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 OutBillConditionVO outBillConditionVO = (OutBillConditionVO)waitCallStateVO.RequestCondition;
-                // An exception here is logged and the callback is skipped, so the caller is never
-                // notified.
+                // An exception here is logged and the callback receives an empty OutBillResponseVO.
                 OutBillResponseVO rslt = OutBill(outBillConditionVO);
+                called = true;
                 waitCallStateVO.CallBack(rslt);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
+                if (!called && waitCallStateVO != null && waitCallStateVO.CallBack != null)
+                {
+                    waitCallStateVO.CallBack(new OutBillResponseVO());
+                }
             }
         }
 
