@@ -90,18 +90,24 @@ namespace BillService.Service
                 throw new ArgumentException("异步查询拆单出错，参数为空");
             }
 
+            WaitCallStateVO state = null;
+            List<SpearateBillCollectionVO> spearateBillVO = null;
             try
             {
-                WaitCallStateVO state = (WaitCallStateVO)o;
+                state = (WaitCallStateVO)o;
                 SpearateBillQueryConditonVO spearateBillQueryConditonVO = (SpearateBillQueryConditonVO)state.RequestCondition;
-                List<SpearateBillCollectionVO> spearateBillVO = this.QuerySpearateBillInfo(spearateBillQueryConditonVO);
+                spearateBillVO = this.QuerySpearateBillInfo(spearateBillQueryConditonVO);
                 // The callback receives a List<SpearateBillCollectionVO> boxed as object; if the
-                // query throws, the callback is never called and the error is only logged.
+                // query throws, the error is logged and the callback receives an empty list.
                 state.CallBack.Invoke(spearateBillVO);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
+                if (state != null && state.CallBack != null && spearateBillVO == null)
+                {
+                    state.CallBack.Invoke(new List<SpearateBillCollectionVO>());
+                }
             }
         }
 
