@@ -45,11 +45,16 @@ namespace IssueService
         /// <returns></returns>
         public static string RemoveMarketID(string id)
         {
-            // Only the "99" prefix is stripped, so "991001" becomes "1001", while an ID carrying
-            // any other market code is returned unchanged.
-            if (!String.IsNullOrEmpty(id) && id.Length >= 2 && id.Substring(0, 2) == "99")
+            // The prefix that AddMarketID uses is stripped: the configured market code, or "99"
+            // when none is set, so "991001" becomes "1001".
+            string prefix = SYSCommon.CommonMemoryData.GetInstance().MarketID;
+            if (String.IsNullOrEmpty(prefix))
             {
-                return id.Substring(2);
+                prefix = "99";
+            }
+            if (!String.IsNullOrEmpty(id) && id.StartsWith(prefix, StringComparison.Ordinal))
+            {
+                return id.Substring(prefix.Length);
             }
             return id;
         }
