@@ -84,11 +84,19 @@ namespace IssueService.Service
             try
             {
                 // Errors from the query, including a missing user, missing data or a failed server
-                // reply, are thrown and then logged here, and in that case the callback is never
-                // invoked.
+                // reply, are thrown and logged, and the callback then gets an empty list.
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 ConditionOrderQueryConditionVO queryCondition = (ConditionOrderQueryConditionVO)waitCallState.RequestCondition;
-                List<ConditionOrderInfo> itemList = QueryConditionOrderInfo(queryCondition);
+                List<ConditionOrderInfo> itemList;
+                try
+                {
+                    itemList = QueryConditionOrderInfo(queryCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    itemList = new List<ConditionOrderInfo>();
+                }
                 waitCallState.CallBack.Invoke(itemList);
             }
             catch (Exception e)
