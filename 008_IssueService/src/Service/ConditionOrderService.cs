@@ -81,9 +81,18 @@ namespace IssueService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 ConditionOrderConditionVO condition = (ConditionOrderConditionVO)waitCallState.RequestCondition;
-                ConditionOrderResponseVO transferInfo = ConditionOrder(condition);
-                // The callback only gets responses with a non-negative return code, because
-                // failures throw before this line and are only logged.
+                ConditionOrderResponseVO transferInfo;
+                try
+                {
+                    transferInfo = ConditionOrder(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    transferInfo = new ConditionOrderResponseVO();
+                }
+                // Failures throw and are logged; the callback then gets an empty response, as the
+                // synchronous call returns.
                 waitCallState.CallBack.Invoke(transferInfo); //异步调用                 
             }
             catch (Exception e)
