@@ -147,6 +147,7 @@ namespace IssueService.Service
                 // The update time is stored only on success, so a failed query leaves the previous
                 // value in place.
                 userData.HoldSumUpdateTime = repHoldSumResponseVO.Result.UpdateTime ;
+                this.ClearQueriedHoldSum(userData, holdQueryConditionVO);
                 //持仓查询处理
 
                 repHoldSumInfoList = this.HandleHoldSumInfo(userData,repHoldSumResponseVO.ResultList.ResultCollection);
@@ -232,6 +233,19 @@ namespace IssueService.Service
 
             userData.HtDataInfo[EUserDataName.HoldSumData .ToString()] = tempHoldSumInfoList;
             return tempHoldSumInfoList;
+        }
+
+        /// <summary>
+        /// Drops cached rows covered by a full-set query, so rows missing from the reply are not kept.
+        /// </summary>
+        private void ClearQueriedHoldSum(UserDataVO userData, HoldSumQueryConditionVO holdQueryConditionVO)
+        {
+            if (!userData.HtDataInfo.ContainsKey(EUserDataName.HoldSumData.ToString()))
+            {
+                return;
+            }
+            List<HoldSumResultCollectionVO> cachedList = (List<HoldSumResultCollectionVO>)userData.HtDataInfo[EUserDataName.HoldSumData.ToString()];
+            cachedList.RemoveAll(r => string.IsNullOrEmpty(holdQueryConditionVO.CommodityID) || r.CommodityID == holdQueryConditionVO.CommodityID);
         }
 
         /// <summary>
@@ -326,6 +340,8 @@ namespace IssueService.Service
                     IssueMemoryData.GetInstance().IssueLogger.Error(string.Format("持仓查询出错：{0}({1})", repHoldSumResponseVO.Result.RetMessage, repHoldSumResponseVO.Result.RetCode.ToString()));
                     break;
                 }
+
+                this.ClearQueriedHoldSum(userData, holdQueryConditionVO);
 
                 if (repHoldSumResponseVO.ResultList.ResultCollection.Count == 0)
                 {
