@@ -63,11 +63,14 @@ namespace IssueService.Service.IssueOperateService
         /// <param name="o">回调方法传入值(WaitCallback类型)</param>
         private void QueryReissueApplyInfoState(object o)
         {
+            WaitCallback waitCallback = null;
+            bool callbackInvoked = false;
             try
             {
-                WaitCallback waitCallback = (WaitCallback)o;
+                waitCallback = (WaitCallback)o;
                 List<ReissueApplyQueryResultCollectionVO> result_list = this.QueryReissueApplyInfo();
                 // The callback receives null for every failure the query reports itself.
+                callbackInvoked = true;
                 waitCallback(result_list);
             }
             catch (Exception e)
@@ -75,6 +78,17 @@ namespace IssueService.Service.IssueOperateService
                 // Exceptions, including ones from the callback, are only logged and never reach
                 // the caller.
                 IssueMemoryData.GetInstance().IssueLogger.Error(e.Message.ToString());
+                if (!callbackInvoked && waitCallback != null)
+                {
+                    try
+                    {
+                        waitCallback(null);
+                    }
+                    catch (Exception ex)
+                    {
+                        IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
+                    }
+                }
             }
         }
 
