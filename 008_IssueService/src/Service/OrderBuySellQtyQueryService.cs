@@ -62,15 +62,31 @@ namespace IssueService.Service
         }
 
         /// <summary>
-        /// Nothing catches exceptions here, so a failure in the query or the callback escapes on
-        /// the thread-pool thread.
+        /// Exceptions from the query or the callback are logged on the thread-pool thread; a failed
+        /// query is passed to the callback as null.
         /// </summary>
         private void OrderBuySellQtyQueryCallback(object o)
         {
             WaitCallStateVO stateVO = o as WaitCallStateVO;
             OrderBuySellQtyQueryConditionVO orderBuySellQtyQueryConditionVO =
                 (OrderBuySellQtyQueryConditionVO)stateVO.RequestCondition;
-            stateVO.CallBack.Invoke(this.OrderBuySellQtyQuery(orderBuySellQtyQueryConditionVO));
+            OrderBuySellQtyQueryResponseVO response = null;
+            try
+            {
+                response = this.OrderBuySellQtyQuery(orderBuySellQtyQueryConditionVO);
+            }
+            catch (Exception e)
+            {
+                IssueMemoryData.GetInstance().IssueLogger.Error(string.Format("异步查询下单参考量失败：{0}", e.Message.ToString()));
+            }
+            try
+            {
+                stateVO.CallBack.Invoke(response);
+            }
+            catch (Exception e)
+            {
+                IssueMemoryData.GetInstance().IssueLogger.Error(string.Format("异步查询下单参考量回调出错：{0}", e.Message.ToString()));
+            }
         }
 
         /// <summary>
