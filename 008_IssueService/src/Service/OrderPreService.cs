@@ -77,7 +77,16 @@ namespace IssueService.Service
 
                 //请求数据处理
                 List<OrderConditionVO> reqOrderInfoList = (List<OrderConditionVO>)waitCallState.RequestCondition;
-                List<OrderResponseVO> repOrderReponseVO = this.Order(reqOrderInfoList);
+                List<OrderResponseVO> repOrderReponseVO;
+                try
+                {
+                    repOrderReponseVO = this.Order(reqOrderInfoList);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    repOrderReponseVO = new List<OrderResponseVO>();
+                }
                 waitCallState.CallBack.Invoke(repOrderReponseVO);
             }
             catch (Exception e)
@@ -150,13 +159,13 @@ namespace IssueService.Service
             }
 
 
-            // User data is checked only after all orders are sent. If it is missing, the orders
-            // have been placed but null is returned.
+            // User data is checked only after all orders are sent. If it is missing, the
+            // responses are returned without updating the cache.
             UserDataVO userData = IssueMemoryData.GetInstance().GetUserDataInfo();
             if (userData == null)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error("委托查询出错，内存中没有用户数据");
-                return null;
+                return rtnRepOrderInfoList;
             }
 
             //委托数据处理
