@@ -71,19 +71,33 @@ namespace IssueService.Service
         /// <param name="o"></param>
         private void OrderState(object o)
         {
+            WaitCallStateVO waitCall = null;
+            bool calledBack = false;
             try
             {
-                WaitCallStateVO waitCall = (WaitCallStateVO)o;
+                waitCall = (WaitCallStateVO)o;
                 // The cast relies on OrderByAsync having stored an OrderConditionVO in
                 // RequestCondition.
                 OrderConditionVO orderCondition = (OrderConditionVO)waitCall.RequestCondition;
                 OrderResponseVO orderRepVO = this.Order(orderCondition);
-                // If Order throws, the callback is never invoked and the exception is only logged.
+                // If Order throws, the exception is logged and the callback is invoked with null.
+                calledBack = true;
                 waitCall.CallBack(orderRepVO);
             }
             catch (Exception ex)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
+                if (!calledBack && waitCall != null && waitCall.CallBack != null)
+                {
+                    try
+                    {
+                        waitCall.CallBack(null);
+                    }
+                    catch (Exception cbEx)
+                    {
+                        IssueMemoryData.GetInstance().IssueLogger.Error(cbEx.Message.ToString());
+                    }
+                }
             }
         }
 
@@ -142,9 +156,9 @@ namespace IssueService.Service
                 if (userDataInfo == null)
                 {
                     IssueMemoryData.GetInstance().IssueLogger.Error("委托查询出错，内存中没有用户数据");
-                    // The server has accepted the order at this point, yet null is returned when
-                    // user data is missing, so the caller sees failure for a placed order.
-                    return null;
+                    // The server has accepted the order at this point, so the reply is returned
+                    // even when user data is missing and the cache cannot be updated.
+                    return orderRepVO;
                 }
                 this.HandleOrderInfo(userDataInfo, orderInfoList);
             }
