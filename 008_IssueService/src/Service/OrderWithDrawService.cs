@@ -66,14 +66,22 @@ namespace IssueService.Service
         /// <param name="o"></param>
         private void OrderWithDrawState(object o)
         {
+            WaitCallStateVO waitCall = (WaitCallStateVO)o;
+            OrderWithDrawResponseVO orderWithDrawRepVO = null;
             try
             {
-                WaitCallStateVO waitCall = (WaitCallStateVO)o;
                 // The cast relies on OrderWithDrawByAsync having stored an
                 // OrderWithDrawConditionVO.
                 OrderWithDrawConditionVO orderWithDrawCondition = (OrderWithDrawConditionVO)waitCall.RequestCondition;
-                OrderWithDrawResponseVO orderWithDrawRepVO = this.OrderWithDraw(orderWithDrawCondition);
-                // If OrderWithDraw throws, the callback never runs and the caller is not notified.
+                orderWithDrawRepVO = this.OrderWithDraw(orderWithDrawCondition);
+            }
+            catch (Exception ex)
+            {
+                IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
+            }
+            try
+            {
+                // If OrderWithDraw throws, the callback still runs and receives null.
                 waitCall.CallBack(orderWithDrawRepVO);
             }
             catch (Exception ex)
