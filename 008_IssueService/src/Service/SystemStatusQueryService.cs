@@ -27,8 +27,8 @@ namespace IssueService.Service
         /// <param name="waitCallback"></param>
         public void SystemStatusQueryAsync(WaitCallback waitCallback)
         {
-            // The callback is not checked for null. A null callback makes the worker thread throw
-            // with no catch.
+            // The callback is not checked for null here. The worker thread logs the failure
+            // instead of throwing.
             ThreadPool.QueueUserWorkItem(new WaitCallback(this.SystemStatusQueryCallback), waitCallback);
         }
 
@@ -38,10 +38,26 @@ namespace IssueService.Service
         /// <param name="o"></param>
         private void SystemStatusQueryCallback(object o)
         {
-            // An exception on this pool thread is not caught, so it goes unhandled under .NET
-            // rules.
+            // An exception on this pool thread is caught and logged so it does not go unhandled;
+            // a failed query is handed on as null.
             WaitCallback waitCall = o as WaitCallback;
-            waitCall(this.SystemStatusQuery());
+            object response = null;
+            try
+            {
+                response = this.SystemStatusQuery();
+            }
+            catch (System.Exception ex)
+            {
+                IssueMemoryData.GetInstance().IssueLogger.Error(string.Format("查询系统状态失败：{0}", ex.Message));
+            }
+            try
+            {
+                waitCall(response);
+            }
+            catch (System.Exception ex)
+            {
+                IssueMemoryData.GetInstance().IssueLogger.Error(string.Format("查询系统状态回调出错：{0}", ex.Message));
+            }
         }
 
 
