@@ -108,7 +108,10 @@ namespace ReactTradeView.Delivery
                 // Delivery quantity is the held count times the commodity's Unit, for example 5
                 // held times Unit 10 gives 50. GetBillInfo compares the ticked receipt total
                 // against this label.
-                labDeliveryQtyValue.Text = (this.HoldQty * dictCmi[this.CommodityID].Unit).ToString();
+                if (dictCmi != null && dictCmi.ContainsKey(this.CommodityID))
+                {
+                    labDeliveryQtyValue.Text = (this.HoldQty * dictCmi[this.CommodityID].Unit).ToString();
+                }
                 this.InitDeliveryBillColumnInfo();
                 this.QueyDeliveryBill();
             }
