@@ -1210,8 +1210,8 @@ namespace ReactTradeView.DialogForm
             catch (Exception)
             {
                 MessageBox.Show("文件读取出错，请检查文件是否符合要求");
-                // The exception is rethrown after the message, so btnSounds_Click receives it.
-                throw;
+                // After the message the file is treated as not acceptable.
+                return false;
             }
         }
 
