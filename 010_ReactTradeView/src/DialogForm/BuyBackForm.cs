@@ -250,6 +250,7 @@ namespace ReactTradeView.DialogForm
             InitializeComponent();
             this.mainForm = mainForm;
             this.orderShwoInfo = order;
+            this.FormClosed += delegate { this.mainForm.HQRefreshEvent -= BindTextBoxHQ; };
         }
         /// <summary>
         /// PreFilterMessage
@@ -1359,6 +1360,7 @@ namespace ReactTradeView.DialogForm
                     return;
                 }
                 ComboBox combox = (ComboBox)sender;
+                closeTradeType = (ETradeType)ConvertType.StrToInt(((CBListItemVO)combox.SelectedItem).Key);
                 SetGroupBox();
             
                 string tradeType = ((CBListItemVO)combox.SelectedItem).Key;
@@ -1453,7 +1455,8 @@ namespace ReactTradeView.DialogForm
                 {
                     return;
                 }
-                currentBuySell = GetBuySell();
+                currentBuySell = rdoButtonBuy.Checked ? EBuySell.买.ToString("d") : EBuySell.卖.ToString("d");
+                lbBuySellValue.Text = ReaderResourceObject.GetResourceString(rdoButtonBuy.Checked ? "HQBuySell1" : "HQBuySell2");
                 BindQty();
                 BindTextBoxHQ(new object());
 
@@ -1483,7 +1486,8 @@ namespace ReactTradeView.DialogForm
                 {
                     return;
                 }
-                currentBuySell = GetBuySell();
+                currentBuySell = rdoButtonSell.Checked ? EBuySell.卖.ToString("d") : EBuySell.买.ToString("d");
+                lbBuySellValue.Text = ReaderResourceObject.GetResourceString(rdoButtonSell.Checked ? "HQBuySell2" : "HQBuySell1");
                 BindQty();
                 BindTextBoxHQ(new object());
 
@@ -1909,6 +1913,10 @@ namespace ReactTradeView.DialogForm
             catch (Exception ex)
             {
                 ReactMemoryData.GetInstance().ReactLogger.Error("市价下单出错，错误原因：" + ex.Message);
+                if (this.IsHandleCreated)
+                {
+                    this.BeginInvoke(new ResponseVOSCallback(OrderSMessage), new object[] { null, null });
+                }
             }
         }
 
@@ -1962,7 +1970,7 @@ namespace ReactTradeView.DialogForm
                         this.Close();
                     }
                 }
-                else
+                else if (response != null)
                 {
                     if (ReactSetInfo.FailShowDialog)
                     {
@@ -2317,7 +2325,7 @@ namespace ReactTradeView.DialogForm
                     isCloseButtonOKOrCancel = true;
                     this.Close();
                 }
-                else
+                else if (response != null)
                 {
                     if (ReactSetInfo.FailShowDialog)
                     {
