@@ -114,6 +114,7 @@ namespace ReactTradeView.DialogForm
         {
             InitializeComponent();
             this.mainForm = mainForm;
+            this.FormClosed += delegate { this.mainForm.HQRefreshEvent -= new MainForm.HQRefreshCallBack(BindTextBoxHQ); };
         }
         #endregion
         #region Resharper
@@ -2490,6 +2491,7 @@ namespace ReactTradeView.DialogForm
             catch (Exception ex)
             {
                 ReactService.ReactMemoryData.GetInstance().ReactLogger.Error("市价下单出错，错误原因：" + ex.Message);
+                mainForm.synchronizationContest.Send(new SendOrPostCallback(delegate(object state) { OrderSMessage(null, null); }), null);
             }
         }
         /// <summary>
@@ -2554,12 +2556,15 @@ namespace ReactTradeView.DialogForm
                     }
                 }
 
-                SetSubmitControls(false);
-                ActiveSubmitMask(false);
             }
             catch (Exception ex)
             {
                 ReactService.ReactMemoryData.GetInstance().ReactLogger.Error("市价下单处理出错，错误原因：" + ex.Message);
+            }
+            finally
+            {
+                SetSubmitControls(false);
+                ActiveSubmitMask(false);
             }
         }
 
