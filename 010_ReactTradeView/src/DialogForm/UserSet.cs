@@ -670,7 +670,7 @@ namespace ReactTradeView.DialogForm
                     {
                         lstBox.SelectedIndex += 1;
                     }
-                    else
+                    else if (lstBox.Items.Count > 0)
                     {
                         lstBox.SelectedIndex = 0;
                     }
@@ -681,7 +681,7 @@ namespace ReactTradeView.DialogForm
                     {
                         lstBox.SelectedIndex -= count;
                     }
-                    else
+                    else if (lstBox.Items.Count > 0)
                     {
                         lstBox.SelectedIndex = 0;
                     }
