@@ -237,15 +237,13 @@ namespace ReactTradeView
                 }
 
                 firmFundsList = (List<FirmFundsCollectionVO>)FirmFundsCollectionHandle.GetFirmFundsCollection();
-                if (firmFundsList == null)
+                if (firmFundsList == null || firmFundsList.Count == 0)
                 {
                     return;
                 }
                 if (firmFundsList.Count > 0)
                 {
-                    // memberMinFunds keeps its previous value when the list is empty.
-                    // firmFundsList[0] below then throws, because this method has no catch of its
-                    // own.
+                    // memberMinFunds is taken from the first entry of the list.
                     memberMinFunds = firmFundsList[0].MinComputeReserve;
                 }
 
