@@ -261,7 +261,7 @@ namespace ReactTradeView
                         tabControlEx1.SelectedIndex = 8;
                     break;
                 default:
-                    break;
+                    return base.ProcessCmdKey(ref msg, keyData);
             }
             return true;
         }
