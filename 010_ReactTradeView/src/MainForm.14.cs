@@ -156,9 +156,8 @@ namespace ReactTradeView
                 {
                     return;
                 }
-                // dgvOrderF2RowIndex comes from the last right-click. If the grid was refilled
-                // since then, the index may point at a different row or be out of range, and an
-                // out-of-range index is caught and logged below.
+                // dgvOrderF2RowIndex comes from the last right-click. Refilling the grid disables
+                // this item, so it can only run again after a new right-click sets the index.
                 DataGridViewRow selectedRow = dgvOrderF2.Rows[this.dgvOrderF2RowIndex];
                 long orderNo = ConvertType.StrToLong(selectedRow.Cells["OrderNo"].Value.ToString());//通知号
                 string commodityId = selectedRow.Cells["CommodityID"].Value.ToString();//商品
@@ -326,6 +325,7 @@ namespace ReactTradeView
                         DataTable dTable = DataTableSort(orderDataSetF2.Tables["OrderTable"], sqlStr, "OrderNo", "Desc");
                         DataViewAddOrderSumF2(dTable.DefaultView);
                         dgvOrderF2.DataSource = dTable.DefaultView;
+                        tsmWithDrawOrderF2.Enabled = false;
                         // The DefaultView of a newly built table starts read-only for delete, so
                         // deletion is enabled here. DataViewAddOrderSumF2 sets the same flag
                         // itself when it removes a totals row.
