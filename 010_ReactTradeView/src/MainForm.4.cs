@@ -788,7 +788,7 @@ namespace ReactTradeView
         /// <param name="o"></param>
         public void FillHold(object o)
         {
-            // A null result or an empty list leaves the previous grid contents in place.
+            // A null result leaves the previous grid contents in place; an empty list clears them.
             if (o == null)
             {
                 return;
@@ -818,6 +818,10 @@ namespace ReactTradeView
                             UpdateHoldInfoCallback(null);
                         }
                     }
+                }
+                else if (holdDataSet != null && holdDataSet.Tables.Contains("HoldTable"))
+                {
+                    holdDataSet.Tables["HoldTable"].Rows.Clear();
                 }
             }
             catch (Exception e)
