@@ -460,7 +460,7 @@ namespace ReactTradeView
                 string totalNumRes = ReaderResourceObject.TOTALNUM;
                 DataRow dataRow = data.NewRow();
                 dataRow["CommodityName"] = ReaderResourceObject.TOTAL;
-                dataRow["BuySellText"] = string.Format(totalNumRes, data.Rows.Count - 1);
+                dataRow["BuySellText"] = string.Format(totalNumRes, data.Rows.Count);
                 dataRow["CurHoldQuantity"] = sumQty;
                 dataRow["OccupyMargin"] = sumMargin;
                 dataRow["FreezeQty"] = sumFreeze;
@@ -924,6 +924,7 @@ namespace ReactTradeView
                     dataRow1["ProjectValL"] = GetFirmFundInfo(firmInfoItemList[i], firmInfo);
                     if ((i + 1) >= firmInfoItemList.Count)
                     {
+                        firmInfoTable.Rows.Add(dataRow1);
                         break;
                     }
                     dataRow1["ProjectR"] = ReaderResourceObject.GetResourceString(firmInfoItemList[i + 1]);
