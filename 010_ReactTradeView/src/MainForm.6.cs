@@ -173,28 +173,28 @@ namespace ReactTradeView
                     break;
                 case "RealMargin":
                     // The member-only figures all come from the first entry of firmFundsList.
-                    value = firmFundsList[0].RiskMargin.ToString("n2");
+                    value = firmFundsList.Count > 0 ? firmFundsList[0].RiskMargin.ToString("n2") : string.Empty;
                     break;
                 case "CurDayTransferPL":
                     value = firmInfo.InOutFund.ToString("n2");
                     break;
                 case "MemberHoldPL":
-                    value = firmFundsList[0].PureFL.ToString("n2");
+                    value = firmFundsList.Count > 0 ? firmFundsList[0].PureFL.ToString("n2") : string.Empty;
                     break;
                 case "CurDayClosePLMember":
                     value = firmInfo.CurDayTransferPL.ToString("n2");
                     break;
                 case "CustomerTradeFL":
-                    value = firmFundsList[0].TradeFL.ToString("n2");
+                    value = firmFundsList.Count > 0 ? firmFundsList[0].TradeFL.ToString("n2") : string.Empty;
                     break;
                 case "CurDayFeeMember":
                     value = (-firmInfo.CurDayFee).ToString("n2");
                     break;
                 case "DuiChongTradeFL":
-                    value = firmFundsList[0].DuiChongFL.ToString("n2");
+                    value = firmFundsList.Count > 0 ? firmFundsList[0].DuiChongFL.ToString("n2") : string.Empty;
                     break;
                 case "CurDayClosePLCustomer":
-                    value = firmFundsList[0].CustomerCurDayClosePL.ToString("n2");
+                    value = firmFundsList.Count > 0 ? firmFundsList[0].CustomerCurDayClosePL.ToString("n2") : string.Empty;
                     break;
                 case "OccupyMargin":
                     value = BizController.CalculateHoldingFund(firmInfo.CurDayMargin, firmInfo.OrderFrozenFund, firmInfo.OtherFrozenFund).ToString("n2");
@@ -234,7 +234,7 @@ namespace ReactTradeView
                     }
                     break;
                 case "DeductionDotDiff":
-                    value = firmFundsList[0].DeductionDotDiff.ToString("n2");
+                    value = firmFundsList.Count > 0 ? firmFundsList[0].DeductionDotDiff.ToString("n2") : string.Empty;
                     break;
             }
             return value;
