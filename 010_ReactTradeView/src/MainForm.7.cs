@@ -133,6 +133,7 @@ namespace ReactTradeView
                     // at this point.
                     if (i + 1 >= commodityInfoItemList.Count)
                     {
+                        dataTable.Rows.Add(row);
                         break;
                     }
                     row["ProjectR"] = ReaderResourceObject.GetResourceString(commodityInfoItemList[i + 1].ToString());
@@ -410,9 +411,9 @@ namespace ReactTradeView
             {
                 if (MyMessageBox.Show("您确定要删除当前设置吗", ReaderResourceObject.GetResourceString("ReminderMessage"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, Icon) == DialogResult.OK)
                 {
-                    // Deletes by the grid row index, which assumes grid rows match XML rows one to
-                    // one. The list is reloaded even when the delete fails.
-                    if (!alertView.DeleteXmlRowByIndex(alertRowIndex))
+                    // Deletes by the XML row position kept in AlertNo (1-based), so skipped rows
+                    // do not shift it. The list is reloaded even when the delete fails.
+                    if (!alertView.DeleteXmlRowByIndex(ConvertType.StrToInt(dgvAlertInfo.Rows[alertRowIndex].Cells["AlertNo"].Value.ToString()) - 1))
                     {
                         MyMessageBox msgBox = new MyMessageBox("删除数据失败", ReaderResourceObject.GetResourceString("ReminderMessage"), MessageBoxButtons.OK, MessageBoxIcon.Hand, (Icon)ReactMemoryData.GetInstance().ReactResourceManager.GetObject("icon"));
                         msgBox.ShowDialog();
