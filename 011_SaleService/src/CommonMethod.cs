@@ -41,10 +41,13 @@ namespace SaleService
         /// <returns>目标ID</returns>
         public static string RemoveMarketID(string id)
         {
-            // Only the "99" prefix is stripped: "991234" becomes "1234", while an ID with a
-            // configured market prefix is returned unchanged.
-            if (!string.IsNullOrEmpty(id) && id.Length >= 2 && id.Substring(0, 2) == "99")
-                return id.Substring(2);
+            // The prefix that AddMarketID adds is stripped: the configured market code, or "99"
+            // when none is set, so "991234" becomes "1234".
+            string marketId = CommonMemoryData.GetInstance().MarketID;
+            if (string.IsNullOrEmpty(marketId))
+                marketId = "99";
+            if (!string.IsNullOrEmpty(id) && id.StartsWith(marketId, System.StringComparison.Ordinal))
+                return id.Substring(marketId.Length);
 
             return id;
         }
