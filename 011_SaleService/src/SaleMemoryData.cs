@@ -284,9 +284,9 @@ namespace SaleService
         {
             try
             {
-              // The lookup text itself is the resource key; GetString returns null for an unknown
-              // key, while an exception, such as no manager being set, falls back to the key.
-              return  saleResourceManager.GetString(str);
+              // The lookup text itself is the resource key; an unknown key, or an exception such
+              // as no manager being set, falls back to the key.
+              return  saleResourceManager.GetString(str) ?? str;
             }
             catch (Exception)
             {
