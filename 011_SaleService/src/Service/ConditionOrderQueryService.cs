@@ -13,7 +13,7 @@ namespace SaleService.Service
 {
     /// <summary>
     /// Client for conditional-order queries over the "SaleTrader" channel. Failures are logged, and
-    /// callers get an empty list (sync) or no callback at all (async).
+    /// callers get an empty list (sync) or a callback with an empty list (async).
     /// </summary>
     public class ConditionOrderQueryService
     {
@@ -95,10 +95,18 @@ namespace SaleService.Service
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 ConditionOrderQueryConditionVO conditionOrderQueryConditionVO = (ConditionOrderQueryConditionVO)waitCallStateVO.RequestCondition;
 
-                List<ConditionOrderInfo> conditionOrderInfo = QueryConditionOrderInfo(conditionOrderQueryConditionVO);
+                List<ConditionOrderInfo> conditionOrderInfo;
+                try
+                {
+                    conditionOrderInfo = QueryConditionOrderInfo(conditionOrderQueryConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    conditionOrderInfo = new List<ConditionOrderInfo>();
+                }
 
-                // Reached only on success. If the query throws, the error is logged and the
-                // callback is never invoked, so callers waiting on it get no signal.
+                // If the query throws, the error is logged and the callback gets an empty list.
                 waitCallStateVO.CallBack(conditionOrderInfo);
             }
             catch (Exception ex)
