@@ -79,13 +79,22 @@ namespace SaleService.Service
             {
                 throw new Exception("异步条件下单出错,参数为空"); 
             }
-            // Because ConditionOrder throws on every failure, the callback is called only with a
-            // successful reply.
+            // ConditionOrder throws on every failure; the callback then gets an empty reply object,
+            // as the synchronous method returns.
             try
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 ConditionOrderConditionVO reqVO = (ConditionOrderConditionVO)state.RequestCondition;
-                ConditionOrderResponseVO repVO = ConditionOrder(reqVO);
+                ConditionOrderResponseVO repVO;
+                try
+                {
+                    repVO = ConditionOrder(reqVO);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    repVO = new ConditionOrderResponseVO();
+                }
                 state.CallBack(repVO);
             }
             catch (Exception err)
