@@ -16,6 +16,8 @@ namespace SaleService.Service
     /// </summary>
     public class HoldDetailQueryService
     {
+        private static readonly object holdDetailLock = new object();
+
         public HoldDetailQueryService() { }
 
         /// <summary>
@@ -129,7 +131,10 @@ namespace SaleService.Service
                 // The update time is stored before merging, so a later exception in the merge
                 // still leaves the cache marked as updated.
                 userData.HoldDetailUpdateTime = response.Result.UpdateTime;
-                resultList = HandleHoldDetailInfo(userData, response.ResultList.ResultCollection);
+                lock (holdDetailLock)
+                {
+                    resultList = HandleHoldDetailInfo(userData, response.ResultList.ResultCollection);
+                }
             }
             return resultList;
         }
@@ -144,9 +149,9 @@ namespace SaleService.Service
             {
                 userData.HtDataInfo.Add(key, new List<HoldDetailResultCollectionVO>());
             }
-            List<HoldDetailResultCollectionVO> holdDetailList = (List<HoldDetailResultCollectionVO>)userData.HtDataInfo[key];
-            // An empty or null update leaves the cache untouched and returns the existing cached
-            // list.
+            List<HoldDetailResultCollectionVO> holdDetailList = new List<HoldDetailResultCollectionVO>((List<HoldDetailResultCollectionVO>)userData.HtDataInfo[key]);
+            // An empty or null update leaves the cache untouched and returns a copy of the existing
+            // cached list.
             if (repHoldDetailInfoList == null || repHoldDetailInfoList.Count == 0)
             {
                 return holdDetailList;
@@ -288,7 +293,10 @@ namespace SaleService.Service
             }
             // With no data after the retries, the null list makes the merge return the current
             // cached list instead of null.
-            return HandleHoldDetailInfo(userData, resultList);
+            lock (holdDetailLock)
+            {
+                return HandleHoldDetailInfo(userData, resultList);
+            }
         }
     }
 }
