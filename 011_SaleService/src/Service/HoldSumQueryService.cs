@@ -17,6 +17,8 @@ namespace SaleService.Service
     /// </summary>
     public class HoldSumQueryService
     {
+        private static readonly object holdSumLock = new object();
+
         /// <summary>
         /// 根据持仓汇总条件查询相关信息（同步方式）
         /// </summary>
@@ -142,7 +144,10 @@ namespace SaleService.Service
             if (holdSumResVO.ResultList != null && holdSumResVO.ResultList.ResultCollection != null)
             {
                 userData.HoldSumUpdateTime = holdSumResVO.Result.UpdateTime ;
-                holdSumResultResult = this.HandleHoldSumInfo(userData, holdSumResVO.ResultList.ResultCollection);
+                lock (holdSumLock)
+                {
+                    holdSumResultResult = this.HandleHoldSumInfo(userData, holdSumResVO.ResultList.ResultCollection);
+                }
                 return holdSumResultResult;
             }
             #endregion
@@ -297,7 +302,7 @@ namespace SaleService.Service
        
                 // A missing response or missing list ends the retries at once; only an empty list
                 // is retried.
-                if (holdSumResVO == null || holdSumResVO.ResultList == null || holdSumResVO.ResultList.ResultCollection == null)
+                if (holdSumResVO == null || (holdSumResVO.Result.RetCode >= 0 && (holdSumResVO.ResultList == null || holdSumResVO.ResultList.ResultCollection == null)))
                 {
                     SaleMemoryData.GetInstance().SaleLogger.Error("持仓查询出错：返回包为空");
                     break;
@@ -328,7 +333,10 @@ namespace SaleService.Service
 
             // Every exit goes through the merge; a null result returns the cached list, so
             // failures still hand back the last known positions.
-            holdSumResultResult = this.HandleHoldSumInfo(userData, holdSumResultResult);
+            lock (holdSumLock)
+            {
+                holdSumResultResult = this.HandleHoldSumInfo(userData, holdSumResultResult);
+            }
             return holdSumResultResult;
             #endregion
         }
