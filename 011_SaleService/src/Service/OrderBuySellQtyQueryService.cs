@@ -66,11 +66,18 @@ namespace SaleService.Service
         /// <param name="o">WaitCallStateVO类型的下单参考量查询请求参数和回调数据</param>
         private void OrderBuySellQtyQueryCallback(Object o)
         {
-            // There is no try/catch here, so an exception in the query or callback is not caught
-            // and goes unhandled on the pool thread.
-            WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
-            OrderBuySellQtyQueryConditionVO orderBuySellQtyQueryConditionVO = (OrderBuySellQtyQueryConditionVO)waitCallStateVO.RequestCondition;
-            waitCallStateVO.CallBack(OrderBuySellQtyQuery(orderBuySellQtyQueryConditionVO));
+            // An exception in the query or callback is caught and logged here,
+            // so it does not go unhandled on the pool thread.
+            try
+            {
+                WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
+                OrderBuySellQtyQueryConditionVO orderBuySellQtyQueryConditionVO = (OrderBuySellQtyQueryConditionVO)waitCallStateVO.RequestCondition;
+                waitCallStateVO.CallBack(OrderBuySellQtyQuery(orderBuySellQtyQueryConditionVO));
+            }
+            catch (Exception e)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error(string.Format("异步查询下单参考量失败：{0}", e.Message.ToString()));
+            }
         }
         /// <summary>
         /// 下单参考量查询的实际实现
