@@ -103,9 +103,18 @@ namespace SaleService.Service
                 // 从保存在WaitCallStateVO的请求参数和回调函数来调用同步下单函数
                 WaitCallStateVO requestState = (WaitCallStateVO)o;
                 List<OrderConditionVO> orderConditionVO = (List<OrderConditionVO>)requestState.RequestCondition;
-                List<OrderResponseVO> retValue = this.Order(orderConditionVO);
+                List<OrderResponseVO> retValue;
+                try
+                {
+                    retValue = this.Order(orderConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    retValue = new List<OrderResponseVO>();
+                }
                 // The callback runs on the pool thread and gets the same list the synchronous call
-                // would return, which may be null.
+                // would return, which may be null, or an empty list if the order throws.
                 requestState.CallBack(retValue);
             }
             catch (Exception ex)
@@ -195,8 +204,12 @@ namespace SaleService.Service
                 SaleMemoryData.GetInstance().SaleLogger.Error("委托查询出错，内存中没有用户数据");
                 return null;
             }
-            // The returned list is ignored; HandleOrderInfo updates the cache in place.
-            this.HandleOrderInfo(userData, orderInfo);
+            // The returned list is ignored; HandleOrderInfo updates the cache in place, under the
+            // user data's lock, which the other order services take too.
+            lock (userData.HtDataInfo.SyncRoot)
+            {
+                this.HandleOrderInfo(userData, orderInfo);
+            }
             return orderResponseVO;
         }
 
