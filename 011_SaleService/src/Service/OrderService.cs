@@ -154,9 +154,9 @@ namespace SaleService.Service
                 if (userData == null)
                 {
                     SaleMemoryData.GetInstance().SaleLogger.Error("委托查询出错，内存中没有用户数据");
-                    // Without cached user data the accepted order is not recorded, and the caller
-                    // gets null even though the server accepted it.
-                    return null;
+                    // Without cached user data the accepted order is not recorded, but the caller
+                    // still gets the server's reply.
+                    return repVO;
                 }
                 HandleOrderInfo(userData, repOrderInfoList);
             }
