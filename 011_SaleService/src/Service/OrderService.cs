@@ -77,13 +77,21 @@ namespace SaleService.Service
         /// <param name="o">参数</param>
         private void OrderState(object o)
         {
-            // If the order or the callback throws, the error is only logged and the callback is
-            // not called.
+            // If the order throws, the error is logged and the callback is called with null;
+            // if the callback throws, the error is only logged.
+            WaitCallStateVO state = (WaitCallStateVO)o;
+            OrderResponseVO repVO = null;
             try
             {
-                WaitCallStateVO state = (WaitCallStateVO)o;
                 OrderConditionVO reqVO = (OrderConditionVO)state.RequestCondition;
-                OrderResponseVO repVO = Order(reqVO);
+                repVO = Order(reqVO);
+            }
+            catch (Exception err)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error(err.Message.ToString());
+            }
+            try
+            {
                 state.CallBack(repVO);
             }
             catch (Exception err)
