@@ -41,9 +41,25 @@ namespace SaleService.Service
         private void SystemStatusQueryCallback(Object o)
         {
             WaitCallback waitCallback = o as WaitCallback;
-            // If the state is not a WaitCallback, the as-cast yields null and Invoke throws on the
-            // pool thread; query exceptions are not caught either.
-            waitCallback.Invoke(SystemStatusQuery());
+            // Exceptions from the query or the callback are logged instead of escaping the pool
+            // thread; a failed query is reported to the callback as null.
+            SystemStatusQueryResponseVO systemStatusQueryRsp = null;
+            try
+            {
+                systemStatusQueryRsp = SystemStatusQuery();
+            }
+            catch (Exception ex)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error(string.Format("查询系统状态失败：{0}", ex.ToString()));
+            }
+            try
+            {
+                waitCallback.Invoke(systemStatusQueryRsp);
+            }
+            catch (Exception ex)
+            {
+                SaleMemoryData.GetInstance().SaleLogger.Error(string.Format("查询系统状态回调失败：{0}", ex.ToString()));
+            }
         }
 
         /// <summary>
