@@ -61,13 +61,20 @@ namespace SaleService.Service
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
-                System.Collections.Generic.List<TradeSumResultCollectionVO> tradeSumResultCollectionVOList = QueryTradeSumInfo();
+                System.Collections.Generic.List<TradeSumResultCollectionVO> tradeSumResultCollectionVOList;
+                try
+                {
+                    tradeSumResultCollectionVOList = QueryTradeSumInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    tradeSumResultCollectionVOList = new System.Collections.Generic.List<TradeSumResultCollectionVO>();
+                }
                 waitCallStateVO.CallBack(tradeSumResultCollectionVOList);
             }
             catch (Exception ex)
             {
-                // Unlike the pending-order query, an exception here is only logged and the
-                // callback is never invoked, so an async caller can wait forever.
                 SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
             }
         }
@@ -144,7 +151,16 @@ namespace SaleService.Service
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
-                System.Collections.Generic.List<TradeSumResultCollectionVO> tradeSumResultCollectionVOList = TryQueryTradeSumInfo();
+                System.Collections.Generic.List<TradeSumResultCollectionVO> tradeSumResultCollectionVOList;
+                try
+                {
+                    tradeSumResultCollectionVOList = TryQueryTradeSumInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    tradeSumResultCollectionVOList = new System.Collections.Generic.List<TradeSumResultCollectionVO>();
+                }
                 waitCallStateVO.CallBack(tradeSumResultCollectionVOList);
             }
             catch (Exception ex)
