@@ -341,8 +341,7 @@ namespace ReactTradeView
             {
                 //声明接收数据的变量，转换数据
                 List<HoldDetailCollectionVO> holdDetailList = (List<HoldDetailCollectionVO>)o;
-                // An empty or null result returns early, leaving the previous grid contents on
-                // screen.
+                // An empty result clears the grid, as all positions are closed.
                 if (holdDetailList.Count > 0)
                 {
                     lock (lockHoldDetailTableF5)
@@ -370,6 +369,13 @@ namespace ReactTradeView
                         dgvHoldDetailF5.DataSource = dataView;
                         // The view's initial order is newest hold ID first.
                         dataView.Sort = "HoldID desc ";
+                    }
+                }
+                else if (holdDetailDataSetF5 != null)
+                {
+                    lock (lockHoldDetailTableF5)
+                    {
+                        holdDetailDataSetF5.Tables["HoldDetailTable"].Rows.Clear();
                     }
                 }
             }
