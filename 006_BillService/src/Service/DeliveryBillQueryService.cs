@@ -80,8 +80,17 @@ namespace BillService.Service
             {
                 WaitCallStateVO ioo = (WaitCallStateVO)o;
                 DeliveryBillConditionVO deliveryBillConditionVO = (DeliveryBillConditionVO)ioo.RequestCondition;
-                List<DeliveryBillCollectionVO> deliveryBillList = QueryDeliveryBillInfo(deliveryBillConditionVO);
-                // Skipped when the query throws, so the callback may never run.
+                List<DeliveryBillCollectionVO> deliveryBillList;
+                try
+                {
+                    deliveryBillList = QueryDeliveryBillInfo(deliveryBillConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    deliveryBillList = new List<DeliveryBillCollectionVO>();
+                }
+                // A failed query hands on an empty list, as the synchronous call returns.
                 ioo.CallBack(deliveryBillList);
             }
             catch (Exception ex)

@@ -85,9 +85,18 @@ namespace BillService.Service
             {
                 WaitCallStateVO ioo = (WaitCallStateVO)o;
                 GageDeliveryBillConditionVO gageDeliveryBillConditionVO = (GageDeliveryBillConditionVO)ioo.RequestCondition;
-                List<GageDeliveryBillCollectionVO> gageDeliveryBillList = QueryGageDeliveryBillInfo(gageDeliveryBillConditionVO);
-                // The callback is skipped when the query throws, so the caller gets no notice of
-                // failure. An exception thrown by the callback is caught below and only logged.
+                List<GageDeliveryBillCollectionVO> gageDeliveryBillList;
+                try
+                {
+                    gageDeliveryBillList = QueryGageDeliveryBillInfo(gageDeliveryBillConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    gageDeliveryBillList = new List<GageDeliveryBillCollectionVO>();
+                }
+                // A failed query hands on an empty list, as the synchronous call returns. An
+                // exception thrown by the callback is caught below and only logged.
                 ioo.CallBack(gageDeliveryBillList);
             }
             catch (Exception ex)

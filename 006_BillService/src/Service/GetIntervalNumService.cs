@@ -77,7 +77,16 @@ namespace BillService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 GetIntervalNumConditionVO getIntervalNumConditionVO = (GetIntervalNumConditionVO)waitCallState.RequestCondition;
-                GetIntervalNumResultVO result = GetIntervalNum(getIntervalNumConditionVO);
+                GetIntervalNumResultVO result;
+                try
+                {
+                    result = GetIntervalNum(getIntervalNumConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    result = new GetIntervalNumResultVO();
+                }
                 // The callback runs on the pool thread and may receive null when the response
                 // packet was empty.
                 waitCallState.CallBack.Invoke(result);
@@ -85,7 +94,6 @@ namespace BillService.Service
 
             catch (Exception excep)
             {
-                // After an exception the callback is not called at all.
                 BillMemoryData.GetInstance().BillLogger.Error(excep.Message.ToString());
             }
         }

@@ -77,14 +77,22 @@ namespace BillService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 GetLabelledConditionVO getLabelledConditionVO = (GetLabelledConditionVO)waitCallState.RequestCondition;
-                GetLabelledResultVO result = GetLabelled(getLabelledConditionVO);
+                GetLabelledResultVO result;
+                try
+                {
+                    result = GetLabelled(getLabelledConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    result = new GetLabelledResultVO();
+                }
                 // Runs on the pool thread and may pass null when no response arrived.
                 waitCallState.CallBack.Invoke(result);
             }
 
             catch (Exception excep)
             {
-                // On exception the callback is skipped, so the caller gets no notification.
                 BillMemoryData.GetInstance().BillLogger.Error(excep.Message.ToString());
             }
         }

@@ -81,7 +81,16 @@ namespace BillService.Service
 
                 LogoutBillConditionVO logoutBillConditionVO = (LogoutBillConditionVO)waitCallState.RequestCondition;
 
-                LogoutBillResponseVO result = LogoutBill(logoutBillConditionVO);
+                LogoutBillResponseVO result;
+                try
+                {
+                    result = LogoutBill(logoutBillConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    result = new LogoutBillResponseVO();
+                }
 
                 // The callback runs on the pool thread and may receive null.
                 waitCallState.CallBack.Invoke(result);
@@ -89,7 +98,6 @@ namespace BillService.Service
 
             catch (Exception excep)
             {
-                // After an exception the callback is not invoked.
                 BillMemoryData.GetInstance().BillLogger.Error(excep.Message.ToString());
             }
         }

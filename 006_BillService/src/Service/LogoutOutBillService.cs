@@ -81,7 +81,16 @@ namespace BillService.Service
 
                 LogoutOutBillConditionVO logoutOutBillConditionVO = (LogoutOutBillConditionVO)waitCallState.RequestCondition;
 
-                LogoutOutBillResponseVO result = LogoutOutBill(logoutOutBillConditionVO);
+                LogoutOutBillResponseVO result;
+                try
+                {
+                    result = LogoutOutBill(logoutOutBillConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    result = new LogoutOutBillResponseVO();
+                }
 
                 // The callback runs on the pool thread and may receive null.
                 waitCallState.CallBack.Invoke(result);
@@ -89,8 +98,6 @@ namespace BillService.Service
 
             catch (Exception excep)
             {
-                // After an exception the callback is not invoked, so the caller gets no completion
-                // signal.
                 BillMemoryData.GetInstance().BillLogger.Error(excep.Message.ToString());
             }
         }

@@ -80,8 +80,17 @@ namespace BillService.Service
             {
                 WaitCallStateVO ioo = (WaitCallStateVO)o;
                 OutBillQueryConditionVO outBillQueryConditionVO = (OutBillQueryConditionVO)ioo.RequestCondition;
-                List<OutBillCollectionVO> outBillList = QueryOutBillInfo(outBillQueryConditionVO);
-                // Not called if the query throws; the error is only logged.
+                List<OutBillCollectionVO> outBillList;
+                try
+                {
+                    outBillList = QueryOutBillInfo(outBillQueryConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    outBillList = new List<OutBillCollectionVO>();
+                }
+                // A failed query hands on an empty list, as the synchronous call returns.
                 ioo.CallBack(outBillList);
             }
             catch (Exception ex)

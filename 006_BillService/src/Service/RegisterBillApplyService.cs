@@ -91,8 +91,17 @@ namespace BillService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 RegisterBillApplyConditionVO registerBillConditionVO = (RegisterBillApplyConditionVO)waitCallStateVO.RequestCondition;
-                // If this throws, the failure is only logged and the callback is not called.
-                List<RegisterBillApplyCollectionVO> rslt = QueryUnRegisterBillInfo(registerBillConditionVO);
+                // If this throws, the failure is logged and the callback gets an empty list.
+                List<RegisterBillApplyCollectionVO> rslt;
+                try
+                {
+                    rslt = QueryUnRegisterBillInfo(registerBillConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    rslt = new List<RegisterBillApplyCollectionVO>();
+                }
                 waitCallStateVO.CallBack(rslt);
             }
             catch (Exception ex)

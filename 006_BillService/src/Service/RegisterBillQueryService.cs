@@ -89,8 +89,17 @@ namespace BillService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 RegisterBillQueryConditionVO registerBillConditionVO = (RegisterBillQueryConditionVO)waitCallStateVO.RequestCondition;
-                // An exception here is logged and the callback is never called.
-                List<RegisterBillCollectionVO> rslt = QueryRegisterBillInfo(registerBillConditionVO);
+                // An exception here is logged and the callback gets an empty list.
+                List<RegisterBillCollectionVO> rslt;
+                try
+                {
+                    rslt = QueryRegisterBillInfo(registerBillConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    rslt = new List<RegisterBillCollectionVO>();
+                }
                 waitCallStateVO.CallBack(rslt);
             }
             catch (Exception ex)

@@ -60,7 +60,16 @@ namespace BillService.Service
             try
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
-                SysTimeQueryResponseVO sysTimeResponseVO = this.QuerySysTimeInfo();
+                SysTimeQueryResponseVO sysTimeResponseVO;
+                try
+                {
+                    sysTimeResponseVO = this.QuerySysTimeInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    sysTimeResponseVO = null;
+                }
                 // The response can be null, because QuerySysTimeInfo returns null on missing user
                 // or packet.
                 state.CallBack.Invoke(sysTimeResponseVO);

@@ -89,8 +89,17 @@ namespace BillService.Service
                 // The local variable has the issue-bill name but holds the custody-applied
                 // condition.
                 TrusteeshipBillConditionVO issueBillConditionVO = (TrusteeshipBillConditionVO)state.RequestCondition;
-                List<TrusteeshipBillCollectionVO> TrusteeshipBillVO = this.QueryTrusteeshipBillInfo(issueBillConditionVO);
-                // If the query throws, no callback is made and the error is only logged.
+                List<TrusteeshipBillCollectionVO> TrusteeshipBillVO;
+                try
+                {
+                    TrusteeshipBillVO = this.QueryTrusteeshipBillInfo(issueBillConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    TrusteeshipBillVO = new List<TrusteeshipBillCollectionVO>();
+                }
+                // If the query throws, the error is logged and the callback gets an empty list.
                 state.CallBack.Invoke(TrusteeshipBillVO);
             }
             catch (Exception ex)

@@ -86,8 +86,17 @@ namespace BillService.Service
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 UnRegisterBillConditionVO unRegisterBillConditionQueryVO = (UnRegisterBillConditionVO)state.RequestCondition;
-                List<UnRegisterBillCollectionVO> unRegisterBillVO = this.QueryUnRegisterBillInfo(unRegisterBillConditionQueryVO);
-                // If the query throws, the callback is skipped and the error only goes to the log.
+                List<UnRegisterBillCollectionVO> unRegisterBillVO;
+                try
+                {
+                    unRegisterBillVO = this.QueryUnRegisterBillInfo(unRegisterBillConditionQueryVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    unRegisterBillVO = new List<UnRegisterBillCollectionVO>();
+                }
+                // If the query throws, the error is logged and the callback gets an empty list.
                 state.CallBack.Invoke(unRegisterBillVO);
             }
             catch (Exception ex)
