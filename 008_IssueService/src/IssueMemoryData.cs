@@ -166,7 +166,7 @@ namespace IssueService
         {
             try
             {
-                return issueResourceManager.GetString(str);
+                return issueResourceManager.GetString(str) ?? str;
             }
             catch (Exception)
             {
