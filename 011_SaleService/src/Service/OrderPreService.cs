@@ -197,12 +197,12 @@ namespace SaleService.Service
 
             // 处理下单返回包
             UserDataVO userData = SaleMemoryData.GetInstance().GetUserDataInfo();
-            // If the user data is missing, null is returned even when orders were already accepted
-            // by the server, and they are not cached.
+            // If the user data is missing, the orders already accepted by the server are
+            // returned but not cached.
             if (userData == null)
             {
                 SaleMemoryData.GetInstance().SaleLogger.Error("委托查询出错，内存中没有用户数据");
-                return null;
+                return orderResponseVO;
             }
             // The returned list is ignored; HandleOrderInfo updates the cache in place, under the
             // user data's lock, which the other order services take too.
