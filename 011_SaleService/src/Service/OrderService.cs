@@ -166,7 +166,10 @@ namespace SaleService.Service
                     // still gets the server's reply.
                     return repVO;
                 }
-                HandleOrderInfo(userData, repOrderInfoList);
+                lock (userData.HtDataInfo.SyncRoot)
+                {
+                    HandleOrderInfo(userData, repOrderInfoList);
+                }
             }
             // The reply is returned whether it succeeded or failed; callers check RetCode.
             return repVO;
