@@ -328,6 +328,39 @@ namespace ReactViewTests
         }
 
         [Fact]
+        public void Job3_ClosingAUsersLastHoldingEmptiesF6AndF5()
+        {
+            lock (standIn.Server.State.Sync)
+            {
+                // trader2 trades with member M001, as trader1 does, and its account is in order.
+                standIn.Server.State.Table("ReactEspecialMember").Add(new TradeServer.Row { ["U"] = "trader2", ["EMID"] = "M001", ["ISD"] = "1" });
+                standIn.Server.State.Table("ReactFirm").Single(f => f["U"] == "trader2")["US"] = "N";
+            }
+            Run(() =>
+            {
+                using (MainForm form = Open(standIn, "trader2", "222222"))
+                {
+                    DataGridView hold = Grid(form, "dgvHold");
+                    Answering(() => Find<Button>(form, "btnOpenWarehouse").PerformClick(), For<OpenOrder>(order =>
+                    {
+                        Choose(order, "AG01", "rdoButtonBuy");
+                        Place(order, 1);
+                    }, Close));
+                    Press(form, Keys.F5);
+                    Pump(() => Column(Grid(form, "dgvHoldDetailF5"), "CommodityID").Contains("AG01"), "the open in F5");
+                    Press(form, Keys.F6);
+                    Pump(() => Held(hold, "AG01", "1") == 1, "the open");
+                    MouseDown(form, "dgvHold_CellMouseDown", 0, 0, MouseButtons.Right);
+                    Answering(() => Field<ToolStripMenuItem>(form, "tsmCloseWarehouse").PerformClick(), Submit<BuyBackForm>(1));
+                    // The summary and the details queried after the close hold nothing, so the closed holding leaves both grids.
+                    Pump(() => hold.Rows.Count == 0, "F6 after the last close");
+                    Press(form, Keys.F5);
+                    Pump(() => Grid(form, "dgvHoldDetailF5").Rows.Count == 0, "F5 after the last close");
+                }
+            });
+        }
+
+        [Fact]
         public void Job4_SetsStopLossAndProfitOfAHoldingAndWithdrawsThemFromF5()
         {
             RunWindow(standIn, form =>
