@@ -91,7 +91,16 @@ namespace IssueService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 CommDataQueryConditionVO queryCondition = (CommDataQueryConditionVO)waitCallState.RequestCondition;
-                List<CommDataResultCollectionVO> itemList = QueryCommodityDataInfo(queryCondition);
+                List<CommDataResultCollectionVO> itemList;
+                try
+                {
+                    itemList = QueryCommodityDataInfo(queryCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    itemList = new List<CommDataResultCollectionVO>();
+                }
                 // The callback always receives a list here, never null, because failures inside
                 // the query produce an empty list.
                 waitCallState.CallBack.Invoke(itemList);

@@ -85,7 +85,16 @@ namespace IssueService.Service
                 // any other type throws and is only logged.
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 CommodityInfoQueryConditionVO queryCondition = (CommodityInfoQueryConditionVO)waitCallState.RequestCondition;
-                List<CommodityResultCollectionVO> itemList = QueryCommodityInfo(queryCondition);
+                List<CommodityResultCollectionVO> itemList;
+                try
+                {
+                    itemList = QueryCommodityInfo(queryCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    itemList = null;
+                }
                 waitCallState.CallBack.Invoke(itemList); //异步调用                 
             }
             catch (Exception e)

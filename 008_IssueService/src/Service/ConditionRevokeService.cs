@@ -65,12 +65,21 @@ namespace IssueService.Service
             if (o == null) throw new Exception("条件下单撤销委托单出错,参数为空");
 
             // This runs on a pool thread with nobody to catch an exception, so it logs instead of
-            // rethrowing, and the callback is then never invoked.
+            // rethrowing; a failed request hands the callback an empty list, as the sync call returns.
             try
             {
                 WaitCallStateVO espStateVO = (WaitCallStateVO)o;
                 ConditionRevokeConditionVO conditionRevokeConditionVO = (ConditionRevokeConditionVO)espStateVO.RequestCondition;
-                List<ConditionRevokeResponseVO> res = ConditionRevoke(conditionRevokeConditionVO);
+                List<ConditionRevokeResponseVO> res;
+                try
+                {
+                    res = ConditionRevoke(conditionRevokeConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    res = new List<ConditionRevokeResponseVO>();
+                }
                 espStateVO.CallBack(res);
             }
             catch (Exception ex)

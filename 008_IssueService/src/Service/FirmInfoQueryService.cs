@@ -62,7 +62,16 @@ namespace IssueService.Service
             try
             {
                 WaitCallStateVO espStateVO = (WaitCallStateVO)o;
-                FirmInfoResultVO res = QueryFirmInfo();
+                FirmInfoResultVO res;
+                try
+                {
+                    res = QueryFirmInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    res = null;
+                }
                 // The callback also receives null when the query fails, so it must handle a null
                 // result.
                 espStateVO.CallBack(res);

@@ -77,7 +77,16 @@ namespace IssueService.Service
             {
                 WaitCallStateVO espStateVO = (WaitCallStateVO)o;
                 HoldDetailQueryConditionVO holdDetailQueryConditionVO = (HoldDetailQueryConditionVO)espStateVO.RequestCondition;
-                List<HoldDetailResultCollectionVO> res = QueryHoldDetailInfo(holdDetailQueryConditionVO);
+                List<HoldDetailResultCollectionVO> res;
+                try
+                {
+                    res = QueryHoldDetailInfo(holdDetailQueryConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    res = null;
+                }
                 espStateVO.CallBack(res);
             }
             catch (Exception ex)
@@ -228,7 +237,16 @@ namespace IssueService.Service
             {
                 WaitCallStateVO espStateVO = (WaitCallStateVO)o;
                 HoldDetailQueryConditionVO holdDetailQueryConditionVO = (HoldDetailQueryConditionVO)espStateVO.RequestCondition;
-                List<HoldDetailResultCollectionVO> res = TryQueryHoldDetailInfo(holdDetailQueryConditionVO);
+                List<HoldDetailResultCollectionVO> res;
+                try
+                {
+                    res = TryQueryHoldDetailInfo(holdDetailQueryConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    res = null;
+                }
                 espStateVO.CallBack(res);
             }
             catch (Exception ex)

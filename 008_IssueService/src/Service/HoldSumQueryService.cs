@@ -87,7 +87,16 @@ namespace IssueService.Service
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
 
                 HoldSumQueryConditionVO holdSumQueryConditionVO = (HoldSumQueryConditionVO)waitCallState.RequestCondition;
-                List<HoldSumResultCollectionVO> repHoldSumInfoList = QueryHoldSumInfo(holdSumQueryConditionVO);
+                List<HoldSumResultCollectionVO> repHoldSumInfoList;
+                try
+                {
+                    repHoldSumInfoList = QueryHoldSumInfo(holdSumQueryConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    repHoldSumInfoList = null;
+                }
                 // The callback runs on the thread-pool thread and may receive null; an exception
                 // it throws is caught and logged just below.
                 waitCallState.CallBack.Invoke(repHoldSumInfoList);
@@ -280,7 +289,16 @@ namespace IssueService.Service
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
 
                 HoldSumQueryConditionVO holdSumQueryConditionVO = (HoldSumQueryConditionVO)waitCallState.RequestCondition;
-                List<HoldSumResultCollectionVO> repHoldSumInfoList = this.TryQueryHoldSumInfo(holdSumQueryConditionVO);
+                List<HoldSumResultCollectionVO> repHoldSumInfoList;
+                try
+                {
+                    repHoldSumInfoList = this.TryQueryHoldSumInfo(holdSumQueryConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    repHoldSumInfoList = null;
+                }
                 waitCallState.CallBack.Invoke(repHoldSumInfoList);
             }
             catch (Exception e)

@@ -62,7 +62,16 @@ namespace IssueService.Service
             try
             {
                 WaitCallStateVO waitCall = (WaitCallStateVO)o;
-                List<OrderResultCollectionVO> orderInfoList = this.QueryOrderInfo();
+                List<OrderResultCollectionVO> orderInfoList;
+                try
+                {
+                    orderInfoList = this.QueryOrderInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    orderInfoList = null;
+                }
                 waitCall.CallBack(orderInfoList);
             }
             catch (Exception ex)

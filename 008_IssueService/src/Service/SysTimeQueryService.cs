@@ -77,7 +77,16 @@ namespace IssueService.Service
                 // is logged and swallowed here.
                 WaitCallStateVO state = (WaitCallStateVO)o;
 
-                SysTimeQueryResponseVO sysTimeQueryResponseVO = this.QuerySysTimeInfo();
+                SysTimeQueryResponseVO sysTimeQueryResponseVO;
+                try
+                {
+                    sysTimeQueryResponseVO = this.QuerySysTimeInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    sysTimeQueryResponseVO = null;
+                }
 				state.CallBack(sysTimeQueryResponseVO);
             }
             catch (Exception ex)

@@ -90,7 +90,16 @@ namespace IssueService.Service
 				// The condition travels through the untyped state object and is cast back here.
 				TradeDetailQueryConditionVO tradeDetailQueryConditionVO = (TradeDetailQueryConditionVO)state.RequestCondition;
 
-				List<TradeDetailResultCollectionVO> tradeDetailResultCollectionVOList = this.QueryTradeInfo(tradeDetailQueryConditionVO);
+				List<TradeDetailResultCollectionVO> tradeDetailResultCollectionVOList;
+				try
+				{
+					tradeDetailResultCollectionVOList = this.QueryTradeInfo(tradeDetailQueryConditionVO);
+				}
+				catch (Exception queryEx)
+				{
+					IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+					tradeDetailResultCollectionVOList = null;
+				}
 				state.CallBack(tradeDetailResultCollectionVOList);
 			}
 			catch (Exception ex)

@@ -70,7 +70,16 @@ namespace IssueService.Service
 			{
 				WaitCallStateVO state = (WaitCallStateVO)o;
 
-				List<TradeSumResultCollectionVO> tradeSumResultCollectionVOList = this.QueryTradeSumInfo();
+				List<TradeSumResultCollectionVO> tradeSumResultCollectionVOList;
+				try
+				{
+					tradeSumResultCollectionVOList = this.QueryTradeSumInfo();
+				}
+				catch (Exception queryEx)
+				{
+					IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+					tradeSumResultCollectionVOList = new List<TradeSumResultCollectionVO>();
+				}
 				state.CallBack(tradeSumResultCollectionVOList);
 			}
 			catch (Exception ex)
@@ -150,7 +159,16 @@ namespace IssueService.Service
 			{
 				WaitCallStateVO state = (WaitCallStateVO)o;
 
-				List<TradeSumResultCollectionVO> tradeSumResultCollectionVOList = this.TryQueryTradeSumInfo();
+				List<TradeSumResultCollectionVO> tradeSumResultCollectionVOList;
+				try
+				{
+					tradeSumResultCollectionVOList = this.TryQueryTradeSumInfo();
+				}
+				catch (Exception queryEx)
+				{
+					IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+					tradeSumResultCollectionVOList = new List<TradeSumResultCollectionVO>();
+				}
 				state.CallBack(tradeSumResultCollectionVOList);
 			}
 			catch (Exception ex)

@@ -38,7 +38,7 @@ namespace IssueService.Service.IssueOperateService
         public void QueryIssueCommodityByAsync(WaitCallback callback)
         {
             // The callback runs on a thread-pool thread, so UI code must marshal back to its own
-            // thread. If the query throws, the callback is never invoked.
+            // thread. If the query throws, the callback gets null.
             WaitCallback voTrader = new WaitCallback(QueryIssueCommodityInfoState);
             System.Threading.ThreadPool.QueueUserWorkItem(voTrader, callback);
         }
@@ -48,7 +48,16 @@ namespace IssueService.Service.IssueOperateService
             try
             {
                 WaitCallback callback = (WaitCallback)o;
-                List<IssueCommodityQueryResultCollectionVO> queryList = QueryIssueCommodityInfo();
+                List<IssueCommodityQueryResultCollectionVO> queryList;
+                try
+                {
+                    queryList = QueryIssueCommodityInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    queryList = null;
+                }
                 callback(queryList);
             }
             catch (Exception ex)

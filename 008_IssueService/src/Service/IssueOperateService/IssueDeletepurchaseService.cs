@@ -62,8 +62,8 @@ namespace IssueService.Service.IssueOperateService
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread. An exception is logged and the callback is skipped, so
-        /// callers cannot rely on always being called back.
+        /// Runs on a thread-pool thread. A request that throws is logged and the callback gets
+        /// null, as the synchronous call returns.
         /// </summary>
         private void IssueDeletepurchaseInfoState(Object o)
         {
@@ -71,7 +71,16 @@ namespace IssueService.Service.IssueOperateService
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;//等待回调方法状态对象
                 IssueDeletepurchaseConditionVO requestCondition = (IssueDeletepurchaseConditionVO)waitCallStateVO.RequestCondition;
-                IssueDeletepurchaseResponseVO responseVO = IssueDeletepurchaseInfo(requestCondition);
+                IssueDeletepurchaseResponseVO responseVO;
+                try
+                {
+                    responseVO = IssueDeletepurchaseInfo(requestCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    responseVO = null;
+                }
 
                 waitCallStateVO.CallBack(responseVO);//回调方法
             }

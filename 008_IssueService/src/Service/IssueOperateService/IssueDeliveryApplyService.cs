@@ -60,7 +60,8 @@ namespace IssueService.Service.IssueOperateService
         }
 
         /// <summary>
-        /// The callback is invoked on a pool thread and only if no exception occurs.
+        /// The callback is invoked on a pool thread; a request that throws is logged and the
+        /// callback gets null.
         /// </summary>
         private void IssueDeliveryApplyInfoState(Object o)
         {
@@ -68,7 +69,16 @@ namespace IssueService.Service.IssueOperateService
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;//等待回调方法状态对象
                 IssueDeliveryApplyConditionVO requestCondition = (IssueDeliveryApplyConditionVO)waitCallStateVO.RequestCondition;
-                IssueDeliveryApplyResponseVO responseVO = IssueDeliveryApplyInfo(requestCondition);
+                IssueDeliveryApplyResponseVO responseVO;
+                try
+                {
+                    responseVO = IssueDeliveryApplyInfo(requestCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    responseVO = null;
+                }
 
                 waitCallStateVO.CallBack(responseVO);//回调方法
             }

@@ -59,7 +59,7 @@ namespace IssueService.Service.IssueOperateService
         }
 
         /// <summary>
-        /// Pool-thread worker; on exception the error is logged and the callback is not called.
+        /// Pool-thread worker; if the request throws, the error is logged and the callback gets null.
         /// </summary>
         private void IssueDeliveryFundApplyInfoState(Object o)
         {
@@ -67,7 +67,16 @@ namespace IssueService.Service.IssueOperateService
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;//等待回调方法状态对象
                 IssueDeliveryFundApplyConditionVO requestCondition = (IssueDeliveryFundApplyConditionVO)waitCallStateVO.RequestCondition;
-                IssueDeliveryFundApplyResponseVO responseVO = IssueDeliveryFundApplyInfo(requestCondition);
+                IssueDeliveryFundApplyResponseVO responseVO;
+                try
+                {
+                    responseVO = IssueDeliveryFundApplyInfo(requestCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    responseVO = null;
+                }
 
                 waitCallStateVO.CallBack(responseVO);//回调方法
             }

@@ -44,14 +44,23 @@ namespace IssueService.Service.IssueOperateService
         }
 
         /// <summary>
-        /// Runs on a pool thread; the callback is skipped if the query throws.
+        /// Runs on a pool thread; the callback gets null if the query throws.
         /// </summary>
         private void QueryIssueDeliveryInfoState(Object o)
         {
             try
             {
                 WaitCallback callback = (WaitCallback)o;
-                List<IssueDeliveryQueryResultCollectionVO> queryList = QueryIssueDeliveryInfo();
+                List<IssueDeliveryQueryResultCollectionVO> queryList;
+                try
+                {
+                    queryList = QueryIssueDeliveryInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    queryList = null;
+                }
                 callback(queryList);
             }
             catch (Exception ex)

@@ -59,7 +59,7 @@ namespace IssueService.Service.IssueOperateService
         }
 
         /// <summary>
-        /// Pool-thread worker; exceptions are logged and the callback is then not invoked.
+        /// Pool-thread worker; a request that throws is logged and the callback then gets null.
         /// </summary>
         private void IssueDeliveryRevokeInfoState(Object o)
         {
@@ -67,7 +67,16 @@ namespace IssueService.Service.IssueOperateService
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;//等待回调方法状态对象
                 IssueDeliveryRevokeConditionVO requestCondition = (IssueDeliveryRevokeConditionVO)waitCallStateVO.RequestCondition;
-                IssueDeliveryRevokeResponseVO responseVO = IssueDeliveryRevokeInfo(requestCondition);
+                IssueDeliveryRevokeResponseVO responseVO;
+                try
+                {
+                    responseVO = IssueDeliveryRevokeInfo(requestCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    responseVO = null;
+                }
 
                 waitCallStateVO.CallBack(responseVO);//回调方法
             }

@@ -69,11 +69,20 @@ namespace IssueService.Service.IssueOperateService
         {
             try
             {
-                // If the request or the callback throws, the exception is only logged and the
-                // callback is not called again, so a waiting caller may never hear back.
+                // If the request throws, the exception is logged and the callback gets null; if
+                // the callback throws, the exception is only logged and it is not called again.
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 IssueDeliverySureConditionVO condition = (IssueDeliverySureConditionVO)waitCallStateVO.RequestCondition;
-                IssueDeliverySureResponseVO returnResponseVO = IssueDeliverySureInfo(condition);
+                IssueDeliverySureResponseVO returnResponseVO;
+                try
+                {
+                    returnResponseVO = IssueDeliverySureInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    returnResponseVO = null;
+                }
                 // The callback runs on a thread-pool thread; a Windows Forms caller must marshal
                 // to the UI thread before touching controls.
                 waitCallStateVO.CallBack(returnResponseVO);

@@ -51,14 +51,22 @@ namespace IssueService.Service.IssueOperateService
             try
             {
                 WaitCallback waitCallback = (WaitCallback)o;
-                List<IssueEnableDeliveryQueryResultCollectionVO> returnResultCollectionlist = QueryIssueEnableDeliveryInfo();
+                List<IssueEnableDeliveryQueryResultCollectionVO> returnResultCollectionlist;
+                try
+                {
+                    returnResultCollectionlist = QueryIssueEnableDeliveryInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    returnResultCollectionlist = null;
+                }
                 // The callback receives null on every failure path and the result list otherwise,
                 // so it cannot tell an error from a missing list.
                 waitCallback(returnResultCollectionlist);
             }
             catch (Exception ex)
             {
-                // Exceptions are logged and swallowed; after one, the callback is never invoked.
                 IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
             }
         }

@@ -52,9 +52,17 @@ namespace IssueService.Service.IssueOperateService
             try
             {
                 WaitCallback waitCallback = (WaitCallback)o;
-                List<IssueEnableTransferQueryResultCollectionVO> returnResultCollectionlist = QueryIssueEnableTransferInfo();
-                // The callback gets null on failure and never runs if the query or the callback
-                // throws.
+                List<IssueEnableTransferQueryResultCollectionVO> returnResultCollectionlist;
+                try
+                {
+                    returnResultCollectionlist = QueryIssueEnableTransferInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    returnResultCollectionlist = null;
+                }
+                // The callback gets null on failure, including when the query throws.
                 waitCallback(returnResultCollectionlist);
             }
             catch (Exception ex)

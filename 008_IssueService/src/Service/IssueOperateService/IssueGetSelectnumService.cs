@@ -69,7 +69,16 @@ namespace IssueService.Service.IssueOperateService
                 // not retried.
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 IssueGetSelectnumConditionVO condition = (IssueGetSelectnumConditionVO)waitCallStateVO.RequestCondition;
-                IssueGetSelectnumResponseVO returnResponseVO = IssueGetSelectnumInfo(condition);
+                IssueGetSelectnumResponseVO returnResponseVO;
+                try
+                {
+                    returnResponseVO = IssueGetSelectnumInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    returnResponseVO = null;
+                }
                 // The callback receives the response as-is, failing RetCode included, or null.
                 waitCallStateVO.CallBack(returnResponseVO);
             }

@@ -69,7 +69,16 @@ namespace IssueService.Service.IssueOperateService
                 // A bad cast or a throwing callback is logged; the caller then gets no callback.
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 IssuePurchaseMaxqtyQueryConditionVO condition = (IssuePurchaseMaxqtyQueryConditionVO)waitCallStateVO.RequestCondition;
-                IssuePurchaseMaxqtyQueryResponseVO returnResponseVO = QueryIssuePurchaseMaxqtyInfo(condition);
+                IssuePurchaseMaxqtyQueryResponseVO returnResponseVO;
+                try
+                {
+                    returnResponseVO = QueryIssuePurchaseMaxqtyInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    returnResponseVO = null;
+                }
                 // The callback runs on a thread-pool thread and receives null for every failure.
                 waitCallStateVO.CallBack(returnResponseVO);
             }

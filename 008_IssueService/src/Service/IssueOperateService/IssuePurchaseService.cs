@@ -61,8 +61,8 @@ namespace IssueService.Service.IssueOperateService
         }
 
         /// <summary>
-        /// Runs on a pool thread. If anything throws, only the message is logged and the callback
-        /// is not called.
+        /// Runs on a pool thread. If the request throws, the message is logged and the callback
+        /// gets null.
         /// </summary>
         private void IssuePurchaseInfoState(object o)
         {
@@ -70,7 +70,16 @@ namespace IssueService.Service.IssueOperateService
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 IssuePurchaseConditionVO condition = (IssuePurchaseConditionVO)state.RequestCondition;
-                IssuePurchaseResponseVO response = IssuePurchaseInfo(condition);
+                IssuePurchaseResponseVO response;
+                try
+                {
+                    response = IssuePurchaseInfo(condition);
+                }
+                catch (System.Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    response = null;
+                }
                 // Gets null on missing user or response, and the response itself when the code is
                 // negative.
                 state.CallBack(response);

@@ -47,17 +47,24 @@ namespace IssueService.Service.IssueOperateService
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread. If the query throws, the callback is never invoked, so a
-        /// caller waiting on it gets nothing.
+        /// Runs on a thread-pool thread. If the query throws, the callback gets null.
         /// </summary>
         private void QueryIssuePurchaseorderInfoState(object o)
         {
             try
             {
                 WaitCallback callback = (WaitCallback)o;
-                List<IssuePurchaseorderQueryResultCollectionVO> list = QueryIssuePurchaseorderInfo();
-                // The callback also receives null when the query fails without throwing, so it
-                // must check for null.
+                List<IssuePurchaseorderQueryResultCollectionVO> list;
+                try
+                {
+                    list = QueryIssuePurchaseorderInfo();
+                }
+                catch (System.Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    list = null;
+                }
+                // The callback also receives null when the query fails, so it must check for null.
                 callback(list);
             }
             catch (System.Exception exc)

@@ -46,15 +46,23 @@ namespace IssueService.Service.IssueOperateService
         }
 
         /// <summary>
-        /// Pool-thread body. An exception stops the callback from being called at all; a handled
-        /// failure calls it with null.
+        /// Pool-thread body. A failed query, thrown or handled, calls the callback with null.
         /// </summary>
         private void QueryIssuePurchasetradeInfoState(object o)
         {
             try
             {
                 WaitCallback callback = (WaitCallback)o;
-                List<IssuePurchasetradeQueryResultCollectionVO> list = QueryIssuePurchasetradeInfo();
+                List<IssuePurchasetradeQueryResultCollectionVO> list;
+                try
+                {
+                    list = QueryIssuePurchasetradeInfo();
+                }
+                catch (System.Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    list = null;
+                }
                 callback(list);
             }
             catch (System.Exception exc)

@@ -45,15 +45,23 @@ namespace IssueService.Service.IssueOperateService
         }
 
         /// <summary>
-        /// Pool-thread body. If the query throws, the callback is skipped; handled failures reach
-        /// it as null.
+        /// Pool-thread body. Failures of the query, thrown or handled, reach the callback as null.
         /// </summary>
         private void QueryIssueRadiotradeInfoState(object o)
         {
             try
             {
                 WaitCallback callback = (WaitCallback)o;
-                List<IssueRadiotradeQueryResultCollectionVO> list = QueryIssueRadiotradeInfo();
+                List<IssueRadiotradeQueryResultCollectionVO> list;
+                try
+                {
+                    list = QueryIssueRadiotradeInfo();
+                }
+                catch (System.Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    list = null;
+                }
                 callback(list);
             }
             catch (System.Exception exc)

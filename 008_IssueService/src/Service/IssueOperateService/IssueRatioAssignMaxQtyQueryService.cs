@@ -48,8 +48,8 @@ namespace IssueService.Service.IssueOperateService
         }
 
         /// <summary>
-        /// Pool-thread body. Any exception, including a null condition or callback, is logged and
-        /// the callback is skipped.
+        /// Pool-thread body. A request that throws, a null condition included, is logged and the
+        /// callback gets null; a null callback fails and is only logged.
         /// </summary>
         private void QueryIssueRatioassignInfoState(object o)
         {
@@ -57,7 +57,16 @@ namespace IssueService.Service.IssueOperateService
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 IssueRatioAssignMaxQtyQueryConditionVO condition = (IssueRatioAssignMaxQtyQueryConditionVO)state.RequestCondition;
-                IssueRatioAssignMaxQtyQueryResponseVO response = QueryIssueRatioAssignMaxQtyInfo(condition);
+                IssueRatioAssignMaxQtyQueryResponseVO response;
+                try
+                {
+                    response = QueryIssueRatioAssignMaxQtyInfo(condition);
+                }
+                catch (System.Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    response = null;
+                }
                 state.CallBack(response);
             }
             catch (System.Exception exc)

@@ -45,14 +45,23 @@ namespace IssueService.Service.IssueOperateService
         }
 
         /// <summary>
-        /// Pool-thread body. An exception means no callback; handled failures pass null to it.
+        /// Pool-thread body. A failed query, thrown or handled, passes null to the callback.
         /// </summary>
         private void QueryIssueRatioassignInfoState(object o)
         {
             try
             {
                 WaitCallback callback = (WaitCallback)o;
-                List<IssueRatioassignQueryResultCollectionVO> list = QueryIssueRatioassignInfo();
+                List<IssueRatioassignQueryResultCollectionVO> list;
+                try
+                {
+                    list = QueryIssueRatioassignInfo();
+                }
+                catch (System.Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    list = null;
+                }
                 callback(list);
             }
             catch (System.Exception exc)

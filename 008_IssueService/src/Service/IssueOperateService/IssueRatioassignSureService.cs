@@ -59,8 +59,8 @@ namespace IssueService.Service.IssueOperateService
         }
 
         /// <summary>
-        /// Pool-thread body. If anything throws, only the message is logged and the callback is not
-        /// invoked.
+        /// Pool-thread body. If the request throws, the message is logged and the callback gets
+        /// null.
         /// </summary>
         private void IssueRatioassignSureInfoState(object o)
         {
@@ -68,7 +68,16 @@ namespace IssueService.Service.IssueOperateService
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 IssueRatioassignSureConditionVO condition = (IssueRatioassignSureConditionVO)state.RequestCondition;
-                IssueRatioassignSureResponseVO response = IssueRatioassignSureInfo(condition);
+                IssueRatioassignSureResponseVO response;
+                try
+                {
+                    response = IssueRatioassignSureInfo(condition);
+                }
+                catch (System.Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    response = null;
+                }
                 // Gets null when there is no user or response; a rejected confirm still arrives as
                 // a response with a negative code.
                 state.CallBack(response);

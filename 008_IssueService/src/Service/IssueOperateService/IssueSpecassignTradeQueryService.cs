@@ -62,7 +62,16 @@ namespace IssueService.Service.IssueOperateService
                 // The state must be the WaitCallback given to the async method; a wrong type
                 // throws, and that is only logged.
                 WaitCallback callBack = (WaitCallback)o;
-                List<IssueSpecassignTradeQueryResultCollectionVO> resultSetVO = this.QueryIssueSpecassignTradeInfo();
+                List<IssueSpecassignTradeQueryResultCollectionVO> resultSetVO;
+                try
+                {
+                    resultSetVO = this.QueryIssueSpecassignTradeInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    resultSetVO = null;
+                }
                 // The callback receives null on failure; exceptions from the callback itself are
                 // also caught and logged.
                 callBack(resultSetVO);

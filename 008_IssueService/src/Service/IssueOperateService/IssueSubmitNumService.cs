@@ -77,7 +77,16 @@ namespace IssueService.Service.IssueOperateService
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 IssueSubmitNumConditionVO resultCondition = (IssueSubmitNumConditionVO)waitCallState.RequestCondition;
-                IssueSubmitNumResponseVO issueResponseVO = this.IssueSubmitNum(resultCondition);
+                IssueSubmitNumResponseVO issueResponseVO;
+                try
+                {
+                    issueResponseVO = this.IssueSubmitNum(resultCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    issueResponseVO = null;
+                }
                 // The callback gets the whole response, including refusals, or null if there is no
                 // user or no reply.
                 waitCallState.CallBack(issueResponseVO);

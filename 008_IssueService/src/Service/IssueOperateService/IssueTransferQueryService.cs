@@ -61,7 +61,16 @@ namespace IssueService.Service.IssueOperateService
                 // The state must be the WaitCallback passed to QueryIssueTransferByAsync; a wrong
                 // type throws and is only logged.
                 WaitCallback callBack = (WaitCallback)o;
-                List<IssueTransferQueryResultCollectionVO> resultSetVO = this.QueryIssueTransferInfo();
+                List<IssueTransferQueryResultCollectionVO> resultSetVO;
+                try
+                {
+                    resultSetVO = this.QueryIssueTransferInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    resultSetVO = null;
+                }
                 // The callback receives null on any failure.
                 callBack(resultSetVO);
             }

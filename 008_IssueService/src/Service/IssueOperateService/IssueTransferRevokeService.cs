@@ -79,7 +79,16 @@ namespace IssueService.Service.IssueOperateService
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 // The cast relies on IssueTransferRevokeByAsync having built the state.
                 IssueTransferRevokeConditionVO resultCondition = (IssueTransferRevokeConditionVO)waitCallState.RequestCondition;
-                IssueTransferRevokeResponseVO issueResponseVO = this.IssueTransferRevokeInfo(resultCondition);
+                IssueTransferRevokeResponseVO issueResponseVO;
+                try
+                {
+                    issueResponseVO = this.IssueTransferRevokeInfo(resultCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    issueResponseVO = null;
+                }
                 waitCallState.CallBack(issueResponseVO);
             }
             catch (Exception e)

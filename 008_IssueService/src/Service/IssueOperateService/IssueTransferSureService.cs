@@ -57,8 +57,7 @@ namespace IssueService.Service.IssueOperateService
 			System.Threading.ThreadPool.QueueUserWorkItem(waitCallback, callState);
 		}
 		/// <summary>
-		/// If the call throws, the exception is only logged and the callback is never invoked, so a
-		/// caller waiting on it gets no signal.
+		/// If the call throws, the exception is logged and the callback gets null.
 		/// </summary>
 		private void IssueTransferSureInfoState(object o)
 		{
@@ -66,7 +65,16 @@ namespace IssueService.Service.IssueOperateService
 			{	
 				SYSCommon.VO.CommonVO.WaitCallStateVO callState = (SYSCommon.VO.CommonVO.WaitCallStateVO)o;
 				IssueTransferSureConditionVO condition = (IssueTransferSureConditionVO)callState.RequestCondition;
-				IssueTransferSureResponseVO responseVO = IssueTransferSureInfo(condition);
+				IssueTransferSureResponseVO responseVO;
+				try
+				{
+					responseVO = IssueTransferSureInfo(condition);
+				}
+				catch (Exception queryEx)
+				{
+					IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+					responseVO = null;
+				}
 				callState.CallBack(responseVO);
 			}
 			catch (Exception ex)

@@ -59,7 +59,16 @@ namespace IssueService.Service.IssueOperateService
 			{	
 				SYSCommon.VO.CommonVO.WaitCallStateVO callState = (SYSCommon.VO.CommonVO.WaitCallStateVO)o;
 				IssueTrustApplyConditionVO condition = (IssueTrustApplyConditionVO)callState.RequestCondition;
-				IssueTrustApplyResponseVO responseVO = IssueTrustApplyInfo(condition);
+				IssueTrustApplyResponseVO responseVO;
+				try
+				{
+					responseVO = IssueTrustApplyInfo(condition);
+				}
+				catch (Exception queryEx)
+				{
+					IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+					responseVO = null;
+				}
 				callState.CallBack(responseVO);
 			}
 			catch (Exception ex)

@@ -60,7 +60,8 @@ namespace IssueService.Service.IssueOperateService
             System.Threading.ThreadPool.QueueUserWorkItem(waitCallback, callState);
         }
         /// <summary>
-        /// If the cast or query throws, it is logged here and the callback is not invoked.
+        /// If the cast throws, it is logged here and the callback is not invoked; if the query
+        /// throws, it is logged and the callback gets null.
         /// </summary>
         private void QueryIssueTrustBillInfoState(object o)
         {
@@ -68,7 +69,16 @@ namespace IssueService.Service.IssueOperateService
             {
                 SYSCommon.VO.CommonVO.WaitCallStateVO callState = (SYSCommon.VO.CommonVO.WaitCallStateVO)o;
                 IssueTrustBillQueryConditionVO condition = (IssueTrustBillQueryConditionVO)callState.RequestCondition;
-                IssueTrustBillQueryResponseVO responseVO = QueryIssueTrustBillInfo(condition);
+                IssueTrustBillQueryResponseVO responseVO;
+                try
+                {
+                    responseVO = QueryIssueTrustBillInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    responseVO = null;
+                }
                 callState.CallBack(responseVO);
             }
             catch (Exception ex)

@@ -48,7 +48,16 @@ namespace IssueService.Service.IssueOperateService
 			try
 			{
 				System.Threading.WaitCallback callback = (System.Threading.WaitCallback)o;
-                List<IssueTrustapplyQueryResultCollectionVO> listVO = QueryIssueTrustapplyInfo();
+                List<IssueTrustapplyQueryResultCollectionVO> listVO;
+                try
+                {
+                    listVO = QueryIssueTrustapplyInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    listVO = null;
+                }
 				// The callback gets null on any failure and the result list otherwise, and it runs
 				// on the pool thread.
 				callback(listVO);

@@ -55,7 +55,8 @@ namespace IssueService.Service.IssueOperateService
 		}
 		/// <summary>
 		/// The state object is always the WaitCallStateVO built in the async method. A failed cast
-		/// or call is only logged, and the callback is skipped.
+		/// is only logged and the callback is skipped; a failed call is logged and the callback
+		/// gets null.
 		/// </summary>
 		private void IssueTrustapplyRevokeInfoState(object o)
 		{
@@ -63,7 +64,16 @@ namespace IssueService.Service.IssueOperateService
 			{	
 				SYSCommon.VO.CommonVO.WaitCallStateVO callState = (SYSCommon.VO.CommonVO.WaitCallStateVO)o;
 				IssueTrustapplyRevokeConditionVO condition = (IssueTrustapplyRevokeConditionVO)callState.RequestCondition;
-				IssueTrustapplyRevokeResponseVO responseVO = IssueTrustapplyRevokeInfo(condition);
+				IssueTrustapplyRevokeResponseVO responseVO;
+				try
+				{
+					responseVO = IssueTrustapplyRevokeInfo(condition);
+				}
+				catch (Exception queryEx)
+				{
+					IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+					responseVO = null;
+				}
 				callState.CallBack(responseVO);
 			}
 			catch (Exception ex)

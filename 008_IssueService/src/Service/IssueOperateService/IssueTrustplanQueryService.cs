@@ -49,7 +49,16 @@ namespace IssueService.Service.IssueOperateService
 			{
 				// The cast holds because the async method always queues a WaitCallback as state.
 				System.Threading.WaitCallback callback = (System.Threading.WaitCallback)o;
-                List<IssueTrustplanQueryResultCollectionVO> listVO = QueryIssueTrustplan();
+                List<IssueTrustplanQueryResultCollectionVO> listVO;
+                try
+                {
+                    listVO = QueryIssueTrustplan();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    listVO = null;
+                }
 				callback(listVO);
 			}
 			catch (Exception ex)

@@ -53,7 +53,7 @@ namespace IssueService.Service.IssueOperateService
 			System.Threading.ThreadPool.QueueUserWorkItem(waitCallback, callState);
 		}
 		/// <summary>
-		/// An exception skips the callback entirely and is only logged.
+		/// A request that throws is logged and the callback gets null.
 		/// </summary>
 		private void IssueVerifycodeApplyInfoState(object o)
 		{
@@ -61,7 +61,16 @@ namespace IssueService.Service.IssueOperateService
 			{	
 				SYSCommon.VO.CommonVO.WaitCallStateVO callState = (SYSCommon.VO.CommonVO.WaitCallStateVO)o;
 				IssueVerifycodeApplyConditionVO condition = (IssueVerifycodeApplyConditionVO)callState.RequestCondition;
-				IssueVerifycodeApplyResponseVO responseVO = IssueVerifycodeApplyInfo(condition);
+				IssueVerifycodeApplyResponseVO responseVO;
+				try
+				{
+					responseVO = IssueVerifycodeApplyInfo(condition);
+				}
+				catch (Exception queryEx)
+				{
+					IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+					responseVO = null;
+				}
 				callState.CallBack(responseVO);
 			}
 			catch (Exception ex)

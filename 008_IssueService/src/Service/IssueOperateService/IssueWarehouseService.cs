@@ -88,7 +88,16 @@ namespace IssueService.Service.IssueOperateService
             {
                 WaitCallStateVO stateVO = (WaitCallStateVO)o;
                 IssueWarehouseQueryConditionVO params_condition = (IssueWarehouseQueryConditionVO)stateVO.RequestCondition;
-                List<IssueWarehouseQueryResultCollectionVO> result_list = this.QueryWarehouseInfo(params_condition);
+                List<IssueWarehouseQueryResultCollectionVO> result_list;
+                try
+                {
+                    result_list = this.QueryWarehouseInfo(params_condition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    result_list = null;
+                }
                 // The callback receives null for every failure the lookup reports itself, so it
                 // must check for null.
                 stateVO.CallBack(result_list);

@@ -69,7 +69,16 @@ namespace IssueService.Service.IssueOperateService
                 // object throws and is only logged.
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 IssuegetIntervalNumConditionVO condition = (IssuegetIntervalNumConditionVO)waitCallStateVO.RequestCondition;
-                IssueGetIntervalNumResponseVO returnResponseVO = IssuegetIntervalNumInfo(condition);
+                IssueGetIntervalNumResponseVO returnResponseVO;
+                try
+                {
+                    returnResponseVO = IssuegetIntervalNumInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    returnResponseVO = null;
+                }
                 // The callback runs on a pool thread and receives null or the raw response,
                 // including failed ones.
                 waitCallStateVO.CallBack(returnResponseVO);

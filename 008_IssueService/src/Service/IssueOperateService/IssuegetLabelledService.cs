@@ -69,7 +69,16 @@ namespace IssueService.Service.IssueOperateService
                 // notified.
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 IssuegetLabelledConditionVO condition = (IssuegetLabelledConditionVO)waitCallStateVO.RequestCondition;
-                IssueGetLabelledResponseVO returnResponseVO = IssuegetLabelledInfo(condition);
+                IssueGetLabelledResponseVO returnResponseVO;
+                try
+                {
+                    returnResponseVO = IssuegetLabelledInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    returnResponseVO = null;
+                }
                 // This runs on a thread-pool thread, so UI updates need marshalling by the
                 // callback.
                 waitCallStateVO.CallBack(returnResponseVO);

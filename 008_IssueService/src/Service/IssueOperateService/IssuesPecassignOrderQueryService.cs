@@ -63,7 +63,16 @@ namespace IssueService.Service.IssueOperateService
                 // The state object must be the WaitCallback passed to the async method; anything
                 // else throws InvalidCastException, which is only logged.
                 WaitCallback callBack = (WaitCallback)o;
-                List<IssueSpecassignOrderQueryResultCollectionVO> resultSetVO = this.QueryIssueSpecassignOrderInfo();
+                List<IssueSpecassignOrderQueryResultCollectionVO> resultSetVO;
+                try
+                {
+                    resultSetVO = this.QueryIssueSpecassignOrderInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    resultSetVO = null;
+                }
                 // The callback gets null on any failure, and an exception thrown inside the
                 // callback is caught and logged here too.
                 callBack(resultSetVO);

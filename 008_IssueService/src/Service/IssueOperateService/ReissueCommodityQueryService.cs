@@ -63,7 +63,16 @@ namespace IssueService.Service.IssueOperateService
             try
             {
                 WaitCallback waitCallback = (WaitCallback)o;
-                List<ReissueCommodityQueryResultCollectionVO> result_list = this.QueryReissueCommodityInfo();
+                List<ReissueCommodityQueryResultCollectionVO> result_list;
+                try
+                {
+                    result_list = this.QueryReissueCommodityInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    result_list = null;
+                }
                 // The callback receives null for every failure the query reports itself.
                 waitCallback(result_list);
             }

@@ -84,15 +84,23 @@ namespace IssueService.Service.IssueOperateService
             {
                 WaitCallStateVO stateVO = (WaitCallStateVO)o;
                 ReissueDeletepurchaseConditionVO params_condition = (ReissueDeletepurchaseConditionVO)stateVO.RequestCondition;
-                ReissueDeletepurchaseResponseVO result_list = this.ReissueDeletepurchaseInfo(params_condition);
+                ReissueDeletepurchaseResponseVO result_list;
+                try
+                {
+                    result_list = this.ReissueDeletepurchaseInfo(params_condition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    result_list = null;
+                }
                 // The callback receives the response even when the server refused, or null when
                 // nothing came back.
                 stateVO.CallBack(result_list);
             }
             catch (Exception e)
             {
-                // Exceptions, including ones from the callback, are only logged and the caller is
-                // not told.
+                // Exceptions, including ones from the callback, are only logged.
                 IssueMemoryData.GetInstance().IssueLogger.Error(e.Message.ToString());
             }
         }

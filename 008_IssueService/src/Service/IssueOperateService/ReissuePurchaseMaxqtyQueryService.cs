@@ -83,7 +83,16 @@ namespace IssueService.Service.IssueOperateService
             {
                 WaitCallStateVO stateVO = (WaitCallStateVO)o;
                 ReissuePurchaseMaxqtyQueryConditionVO params_condition = (ReissuePurchaseMaxqtyQueryConditionVO)stateVO.RequestCondition;
-                ReissuePurchaseMaxqtyQueryResponseVO result_list = this.QueryReissuePurchaseMaxqtyInfo(params_condition);
+                ReissuePurchaseMaxqtyQueryResponseVO result_list;
+                try
+                {
+                    result_list = this.QueryReissuePurchaseMaxqtyInfo(params_condition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    result_list = null;
+                }
                 // The callback receives the response even when its return code is negative, so a
                 // refused query's quantity must not be used.
                 stateVO.CallBack(result_list);

@@ -63,7 +63,16 @@ namespace IssueService.Service.IssueOperateService
             try
             {
                 WaitCallback waitCallback = (WaitCallback)o;
-                List<ReissueTradeQueryResultCollectionVO> result_list = this.QueryReissueTradeInfo();
+                List<ReissueTradeQueryResultCollectionVO> result_list;
+                try
+                {
+                    result_list = this.QueryReissueTradeInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    result_list = null;
+                }
                 // The callback receives null for every failure the query reports itself.
                 waitCallback(result_list);
             }

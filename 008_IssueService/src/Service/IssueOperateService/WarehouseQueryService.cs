@@ -75,12 +75,21 @@ namespace IssueService.Service.IssueOperateService
         private void QueryWarehouseInfoState(object o)
         {
             // Exceptions here are caught and logged because an unhandled exception on a pool
-            // thread would end the process; when that happens the callback is never called.
+            // thread would end the process; a failed query hands the callback null.
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 WarehouseQueryConditionVO queryCondition = (WarehouseQueryConditionVO)waitCallState.RequestCondition;
-                List<WarehouseQueryResultCollectionVO> itemList = QueryWarehouseInfo(queryCondition);
+                List<WarehouseQueryResultCollectionVO> itemList;
+                try
+                {
+                    itemList = QueryWarehouseInfo(queryCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    itemList = null;
+                }
                 // The callback can receive null, for a missing user, missing user data or a
                 // negative return code, as well as a real list.
                 waitCallState.CallBack.Invoke(itemList);

@@ -57,7 +57,16 @@ namespace IssueService.Service.IssueTradeService
             try
             {
                 WaitCallStateVO espStateVO = (WaitCallStateVO)o;
-                FirmSumInfoResultVO res = QueryFirmSumInfo();
+                FirmSumInfoResultVO res;
+                try
+                {
+                    res = QueryFirmSumInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    res = null;
+                }
                 espStateVO.CallBack(res);
             }
             catch (Exception ex)
