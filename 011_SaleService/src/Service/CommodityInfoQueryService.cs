@@ -74,7 +74,16 @@ namespace SaleService.Service
                 // The cast fails if RequestCondition holds another type, and that exception is
                 // logged. In that case the callback is never called.
                 CommodityInfoQueryConditionVO commodityInfoQueryConditionVO = (CommodityInfoQueryConditionVO)state.RequestCondition;
-                List<CommodityResultCollectionVO> vo = QueryCommodityInfo(commodityInfoQueryConditionVO);
+                List<CommodityResultCollectionVO> vo;
+                try
+                {
+                    vo = QueryCommodityInfo(commodityInfoQueryConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    vo = null;
+                }
                 state.CallBack.Invoke(vo);
             }
             catch (Exception exc)

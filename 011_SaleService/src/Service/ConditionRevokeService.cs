@@ -94,7 +94,16 @@ namespace SaleService.Service
             {
                 WaitCallStateVO requestState = (WaitCallStateVO)o;
                 ConditionRevokeConditionVO conditionRevokeConditionVO = (ConditionRevokeConditionVO)requestState.RequestCondition;
-                List<ConditionRevokeResponseVO> retValue = this.ConditionRevoke(conditionRevokeConditionVO);
+                List<ConditionRevokeResponseVO> retValue;
+                try
+                {
+                    retValue = this.ConditionRevoke(conditionRevokeConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    retValue = new List<ConditionRevokeResponseVO>();
+                }
                 requestState.CallBack(retValue);
             }
             catch (Exception ex)

@@ -67,10 +67,19 @@ namespace SaleService.Service
             }
             try
             {
-                // If the query or the callback throws, the error is only logged and the callback
-                // is not called.
+                // If the query throws, the error is logged and the callback gets null; if the
+                // callback throws, the error is only logged.
                 WaitCallStateVO state = (WaitCallStateVO)o;
-                FirmInfoResultVO resultVO = QueryFirmInfo();
+                FirmInfoResultVO resultVO;
+                try
+                {
+                    resultVO = QueryFirmInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    resultVO = null;
+                }
                 // The callback gets null on any failure, including a negative return code.
                 state.CallBack(resultVO);
             }

@@ -77,7 +77,16 @@ namespace SaleService.Service
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 HoldDetailQueryConditionVO condition = (HoldDetailQueryConditionVO)state.RequestCondition;
-                List<HoldDetailResultCollectionVO> result = QueryHoldDetailInfo(condition);
+                List<HoldDetailResultCollectionVO> result;
+                try
+                {
+                    result = QueryHoldDetailInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    result = null;
+                }
                 state.CallBack(result);
             }
             catch (Exception ex)
@@ -229,7 +238,16 @@ namespace SaleService.Service
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 HoldDetailQueryConditionVO condition = (HoldDetailQueryConditionVO)state.RequestCondition;
-                List<HoldDetailResultCollectionVO> result = TryQueryHoldDetailInfo(condition);
+                List<HoldDetailResultCollectionVO> result;
+                try
+                {
+                    result = TryQueryHoldDetailInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    result = null;
+                }
                 state.CallBack(result);
             }
             catch (Exception ex)

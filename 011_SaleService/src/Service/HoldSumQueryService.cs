@@ -81,7 +81,16 @@ namespace SaleService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 HoldSumQueryConditionVO cdtion = (HoldSumQueryConditionVO)waitCallStateVO.RequestCondition;
-                List<HoldSumResultCollectionVO> holdSumResultCollectionVO = this.QueryHoldSumInfo(cdtion);
+                List<HoldSumResultCollectionVO> holdSumResultCollectionVO;
+                try
+                {
+                    holdSumResultCollectionVO = this.QueryHoldSumInfo(cdtion);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    holdSumResultCollectionVO = null;
+                }
                 // The list handed to the callback is the cached list kept in user data, so later
                 // queries may change it.
                 waitCallStateVO.CallBack.Invoke(holdSumResultCollectionVO);
@@ -254,7 +263,16 @@ namespace SaleService.Service
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 HoldSumQueryConditionVO cdtion = (HoldSumQueryConditionVO)waitCallStateVO.RequestCondition;
                 // The callback may be delayed by up to four one-second sleeps while this runs.
-                List<HoldSumResultCollectionVO> holdSumResultCollectionVO = this.TryQueryHoldSumInfo(cdtion);
+                List<HoldSumResultCollectionVO> holdSumResultCollectionVO;
+                try
+                {
+                    holdSumResultCollectionVO = this.TryQueryHoldSumInfo(cdtion);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    holdSumResultCollectionVO = null;
+                }
                 waitCallStateVO.CallBack.Invoke(holdSumResultCollectionVO);
             }
             catch (System.Exception e)

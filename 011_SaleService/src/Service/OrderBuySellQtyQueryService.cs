@@ -72,7 +72,17 @@ namespace SaleService.Service
             {
                 WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
                 OrderBuySellQtyQueryConditionVO orderBuySellQtyQueryConditionVO = (OrderBuySellQtyQueryConditionVO)waitCallStateVO.RequestCondition;
-                waitCallStateVO.CallBack(OrderBuySellQtyQuery(orderBuySellQtyQueryConditionVO));
+                OrderBuySellQtyQueryResponseVO orderBuySellQtyQueryResponseVO;
+                try
+                {
+                    orderBuySellQtyQueryResponseVO = OrderBuySellQtyQuery(orderBuySellQtyQueryConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    orderBuySellQtyQueryResponseVO = null;
+                }
+                waitCallStateVO.CallBack(orderBuySellQtyQueryResponseVO);
             }
             catch (Exception e)
             {

@@ -74,7 +74,16 @@ namespace SaleService.Service
             try
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
-                List<OrderResultCollectionVO> orderInfoList = QueryOrderInfo();
+                List<OrderResultCollectionVO> orderInfoList;
+                try
+                {
+                    orderInfoList = QueryOrderInfo();
+                }
+                catch (System.Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    orderInfoList = null;
+                }
                 // The callback receives the merged list, or null when the query failed or brought
                 // back nothing.
                 state.CallBack.Invoke(orderInfoList);

@@ -75,10 +75,19 @@ namespace SaleService.Service
         {
             try
             {
-                // A failure is logged and the callback is not invoked.
+                // A failed withdrawal is logged and the callback gets null.
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 OrderWithDrawConditionVO orderWithDrawCondition = (OrderWithDrawConditionVO)state.RequestCondition;
-                OrderWithDrawResponseVO orderWithDrawResponse = OrderWithDraw(orderWithDrawCondition);
+                OrderWithDrawResponseVO orderWithDrawResponse;
+                try
+                {
+                    orderWithDrawResponse = OrderWithDraw(orderWithDrawCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    orderWithDrawResponse = null;
+                }
                 // Called on a pool thread with the response, which can be null.
                 state.CallBack(orderWithDrawResponse);
             }

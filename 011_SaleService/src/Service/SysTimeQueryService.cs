@@ -67,7 +67,16 @@ namespace SaleService.Service
             try
             {
                 WaitCallStateVO theState = (WaitCallStateVO)o;
-                SysTimeQueryResponseVO responeVO = this.QuerySysTimeInfo();
+                SysTimeQueryResponseVO responeVO;
+                try
+                {
+                    responeVO = this.QuerySysTimeInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    responeVO = null;
+                }
 
                 theState.CallBack(responeVO);
             }

@@ -68,9 +68,18 @@ namespace SaleService.Service.SaleOperateService
                 // The state object is the caller's callback itself, not a WaitCallStateVO, unlike
                 // the other async services.
                 WaitCallback waitCallback =(WaitCallback) o;
-                List<ResaleApplyQueryResultCollectionVO> result= QueryResaleApplyInfo();
-                // The callback receives null on any failure; if an exception is thrown here, the
-                // callback is not invoked at all.
+                List<ResaleApplyQueryResultCollectionVO> result;
+                try
+                {
+                    result = QueryResaleApplyInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    result = null;
+                }
+                // The callback receives null on any failure, including an exception from the
+                // query.
                 waitCallback.Invoke(result);
           
             }

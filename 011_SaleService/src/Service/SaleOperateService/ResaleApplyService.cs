@@ -72,12 +72,21 @@ namespace SaleService.Service.SaleOperateService
                 // response or null.
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 ResaleApplyConditionVO cdtion = (ResaleApplyConditionVO)waitCallStateVO.RequestCondition;
-                ResaleApplyResponseVO resaleAsksResultResult = this.ResaleApplyInfo(cdtion);
+                ResaleApplyResponseVO resaleAsksResultResult;
+                try
+                {
+                    resaleAsksResultResult = this.ResaleApplyInfo(cdtion);
+                }
+                catch (System.Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    resaleAsksResultResult = null;
+                }
                 waitCallStateVO.CallBack.Invoke(resaleAsksResultResult);
             }
             catch (System.Exception e)
             {
-                // Exceptions from the request or the callback are only logged; the callback is not
+                // Exceptions from the casts or the callback are only logged; the callback is not
                 // retried.
                 SaleMemoryData.GetInstance().SaleLogger.Error(e.Message.ToString());
             }

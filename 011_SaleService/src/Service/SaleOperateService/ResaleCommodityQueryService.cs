@@ -45,7 +45,16 @@ namespace SaleService.Service.SaleOperateService
             try
             {
                 WaitCallback callback = (WaitCallback)o;
-                List<ResaleCommodityQueryResultCollectionVO> result = QueryResaleCommodityInfo();
+                List<ResaleCommodityQueryResultCollectionVO> result;
+                try
+                {
+                    result = QueryResaleCommodityInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    result = null;
+                }
                 callback(result);
             }
             catch (Exception ex)

@@ -93,14 +93,23 @@ namespace SaleService.Service.SaleOperateService
             {
                 WaitCallStateVO waitCallbackStateVO = (WaitCallStateVO)o;
                 ResaleDeletepurchaseConditionVO condition = (ResaleDeletepurchaseConditionVO)waitCallbackStateVO.RequestCondition;
-                ResaleDeletepurchaseResponseVO result = ResaleDeletepurchaseInfo(condition);
+                ResaleDeletepurchaseResponseVO result;
+                try
+                {
+                    result = ResaleDeletepurchaseInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    result = null;
+                }
                 // The callback can receive null, for example when there is no user or no response.
                 waitCallbackStateVO.CallBack(result);              
             }
             catch (Exception ex)
             {
-                // On an exception the callback is never invoked, so a caller waiting on it will
-                // not be notified.
+                // A failed request has already handed null to the callback; an exception here
+                // (a bad cast or the callback itself) is only logged.
                 SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
             }
         }

@@ -73,14 +73,23 @@ namespace SaleService.Service.SaleOperateService
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 ResalePurchaseMaxqtyQueryConditionVO condition = (ResalePurchaseMaxqtyQueryConditionVO)waitCallStateVO.RequestCondition;
-                ResalePurchaseMaxqtyQueryResponseVO responseVO = QueryResalePurchaseMaxqtyInfo(condition);
+                ResalePurchaseMaxqtyQueryResponseVO responseVO;
+                try
+                {
+                    responseVO = QueryResalePurchaseMaxqtyInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    responseVO = null;
+                }
 
                 waitCallStateVO.CallBack(responseVO);
             }
             catch (Exception ex)
             {
-                // Exceptions are logged only; the callback is skipped, so async callers get no
-                // reply on failure.
+                // A failed query has already handed null to the callback; exceptions here (a bad
+                // cast or the callback itself) are logged only.
                 SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
             }
         }

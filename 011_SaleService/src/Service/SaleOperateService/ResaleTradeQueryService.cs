@@ -48,7 +48,16 @@ namespace SaleService.Service.SaleOperateService
             try
             {
                 WaitCallback callback = (WaitCallback)o;
-                List<ResaleTradeQueryResultCollectionVO> vo = QueryResaleTradeInfo();
+                List<ResaleTradeQueryResultCollectionVO> vo;
+                try
+                {
+                    vo = QueryResaleTradeInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    vo = null;
+                }
                 callback.Invoke(vo);
             }
             catch (Exception exc)

@@ -69,7 +69,16 @@ namespace SaleService.Service.SaleOperateService
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 SaleCommodityHispriceQueryConditionVO conditionObj = (SaleCommodityHispriceQueryConditionVO)state.RequestCondition;
-                SaleCommodityHispriceQueryResponseVO resultCollectionRs = SaleCommodityHispriceQueryInfo(conditionObj);
+                SaleCommodityHispriceQueryResponseVO resultCollectionRs;
+                try
+                {
+                    resultCollectionRs = SaleCommodityHispriceQueryInfo(conditionObj);
+                }
+                catch (System.Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    resultCollectionRs = null;
+                }
                 state.CallBack.Invoke(resultCollectionRs);
             }
             catch (System.Exception ex)

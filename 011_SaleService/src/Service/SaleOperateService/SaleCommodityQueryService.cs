@@ -63,7 +63,16 @@ namespace SaleService.Service.SaleOperateService
             try
             {
                 WaitCallback callback = (WaitCallback)o;
-                List<SaleCommodityQueryResultCollectionVO> retValue = this.QuerySaleCommodityInfo();
+                List<SaleCommodityQueryResultCollectionVO> retValue;
+                try
+                {
+                    retValue = this.QuerySaleCommodityInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    retValue = null;
+                }
                 // A null callback throws here; it is caught and logged, so the query result is
                 // lost.
                 callback(retValue);

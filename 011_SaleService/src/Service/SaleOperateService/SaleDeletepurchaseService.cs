@@ -74,7 +74,16 @@ namespace SaleService.Service.SaleOperateService
                 // This runs on a pool thread, and the callback is invoked on that thread.
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 SaleDeletepurchaseConditionVO condition = (SaleDeletepurchaseConditionVO)waitCallStateVO.RequestCondition;
-                SaleDeletepurchaseResponseVO saleAsksResultResult = this.SaleDeletepurchaseInfo(condition);
+                SaleDeletepurchaseResponseVO saleAsksResultResult;
+                try
+                {
+                    saleAsksResultResult = this.SaleDeletepurchaseInfo(condition);
+                }
+                catch (System.Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    saleAsksResultResult = null;
+                }
                 // The callback gets null when no response was obtained; otherwise it gets the
                 // response, even when RetCode is negative.
                 waitCallStateVO.CallBack.Invoke(saleAsksResultResult);

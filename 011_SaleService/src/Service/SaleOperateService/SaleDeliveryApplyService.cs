@@ -74,11 +74,21 @@ namespace SaleService.Service.SaleOperateService
         {           
             try
             {
-                // Any exception, including a bad cast, is logged and the callback is skipped.
+                // A bad cast is logged and the callback is skipped; a failed request is logged and
+                // the callback gets null.
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 SaleDeliveryApplyConditionVO condition = (SaleDeliveryApplyConditionVO)state.RequestCondition;
 
-                SaleDeliveryApplyResponseVO saleDeliveryApplyResponse = SaleDeliveryApplyInfo(condition);
+                SaleDeliveryApplyResponseVO saleDeliveryApplyResponse;
+                try
+                {
+                    saleDeliveryApplyResponse = SaleDeliveryApplyInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    saleDeliveryApplyResponse = null;
+                }
                 // Invoked on a pool thread; the response may be null or carry a negative RetCode.
                 state.CallBack(saleDeliveryApplyResponse);
             }

@@ -85,7 +85,16 @@ namespace SaleService.Service.SaleOperateService
 
                 SaleDeliveryFundApplyConditionVO condition = (SaleDeliveryFundApplyConditionVO)theState.RequestCondition;
 
-                SaleDeliveryFundApplyResponseVO reponseVO = SaleDeliveryFundApplyInfo(condition);
+                SaleDeliveryFundApplyResponseVO reponseVO;
+                try
+                {
+                    reponseVO = SaleDeliveryFundApplyInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    reponseVO = null;
+                }
 
                 theState.CallBack(reponseVO);
             }

@@ -62,7 +62,16 @@ namespace SaleService.Service.SaleOperateService
                 WaitCallback callback =(WaitCallback) o;
                
 
-                List<SaleDeliveryQueryResultCollectionVO> responeVO = this.QuerySaleDeliveryInfo();
+                List<SaleDeliveryQueryResultCollectionVO> responeVO;
+                try
+                {
+                    responeVO = this.QuerySaleDeliveryInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    responeVO = null;
+                }
 
 
                 // Runs on the thread-pool thread; the list passed in may be null for any of the

@@ -65,10 +65,18 @@ namespace SaleService.Service.SaleOperateService
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 SaleDeliveryRevokeConditionVO condition = (SaleDeliveryRevokeConditionVO)waitCallStateVO.RequestCondition;
 
-                SaleDeliveryRevokeResponseVO saleDeliveryRevokeResponseVO = SaleDeliveryRevokeInfo(condition);
+                SaleDeliveryRevokeResponseVO saleDeliveryRevokeResponseVO;
+                try
+                {
+                    saleDeliveryRevokeResponseVO = SaleDeliveryRevokeInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    saleDeliveryRevokeResponseVO = null;
+                }
 
-                // Not called if SaleDeliveryRevokeInfo throws; in that case the error is only
-                // logged.
+                // Gets null if SaleDeliveryRevokeInfo throws; in that case the error is logged.
                 waitCallStateVO.CallBack(saleDeliveryRevokeResponseVO);
             }
             catch (Exception ex)

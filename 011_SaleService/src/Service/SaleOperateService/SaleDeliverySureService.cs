@@ -70,13 +70,22 @@ namespace SaleService.Service.SaleOperateService
         /// <param name="o">参数</param>
         private void SaleDeliverySureInfoState(object o)
         {
-            // Exceptions on the pool thread are only logged, so the callback is never invoked if
-            // the request or the callback itself throws.
+            // If the request throws, the error is logged and the callback gets null; an exception
+            // from the callback itself is only logged.
             try
             {
                 SYSCommon.VO.CommonVO.WaitCallStateVO state = (SYSCommon.VO.CommonVO.WaitCallStateVO)o;
                 SaleDeliverySureConditionVO reqVO = (SaleDeliverySureConditionVO)state.RequestCondition;
-                SaleDeliverySureResponseVO responseVO = SaleDeliverySureInfo(reqVO);
+                SaleDeliverySureResponseVO responseVO;
+                try
+                {
+                    responseVO = SaleDeliverySureInfo(reqVO);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    responseVO = null;
+                }
                 // The callback also gets null when no user is logged in or no reply arrives.
                 state.CallBack(responseVO);
             }

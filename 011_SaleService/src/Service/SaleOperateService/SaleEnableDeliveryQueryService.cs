@@ -57,7 +57,16 @@ namespace SaleService.Service.SaleOperateService
              {
                  WaitCallback callback = (WaitCallback)o;
                 
-                 List<SaleEnableDeliveryQueryResultCollectionVO> responeVO = QuerySaleEnableDeliveryInfo();
+                 List<SaleEnableDeliveryQueryResultCollectionVO> responeVO;
+                 try
+                 {
+                     responeVO = QuerySaleEnableDeliveryInfo();
+                 }
+                 catch (Exception queryEx)
+                 {
+                     SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                     responeVO = null;
+                 }
 
                  // Runs on the thread-pool thread and may receive null.
                  callback(responeVO);

@@ -56,10 +56,19 @@ namespace SaleService.Service.SaleOperateService
         {
             try
             {
-                // If the cast or the query throws, the exception is logged and the callback is
-                // never invoked, so the caller must not wait on it indefinitely.
+                // If the cast throws, the exception is logged and the callback is never invoked;
+                // if the query throws, the exception is logged and the callback gets null.
                 WaitCallback callback = (WaitCallback)o;
-                List<SaleEnableTransferQueryResultCollectionVO> saleEnableTransferQueryResultCollection = QuerySaleEnableTransferInfo();
+                List<SaleEnableTransferQueryResultCollectionVO> saleEnableTransferQueryResultCollection;
+                try
+                {
+                    saleEnableTransferQueryResultCollection = QuerySaleEnableTransferInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    saleEnableTransferQueryResultCollection = null;
+                }
                 // Runs on a thread-pool thread, so the callback must marshal to the UI thread
                 // itself before touching controls.
                 callback(saleEnableTransferQueryResultCollection);

@@ -77,7 +77,16 @@ namespace SaleService.Service.SaleOperateService
                 // touch UI controls must marshal back themselves.
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 SaleGetSelectnumConditionVO condition = (SaleGetSelectnumConditionVO)waitCallStateVO.RequestCondition;
-                SaleGetSelectnumResponseVO saleAsksResultResult = this.SaleGetSelectnumInfo(condition);
+                SaleGetSelectnumResponseVO saleAsksResultResult;
+                try
+                {
+                    saleAsksResultResult = this.SaleGetSelectnumInfo(condition);
+                }
+                catch (System.Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    saleAsksResultResult = null;
+                }
                 // The callback receives null when the lookup failed before a response arrived, and
                 // a response with a negative RetCode when the server refused it.
                 waitCallStateVO.CallBack.Invoke(saleAsksResultResult);

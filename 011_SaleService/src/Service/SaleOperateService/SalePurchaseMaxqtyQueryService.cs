@@ -74,7 +74,16 @@ namespace SaleService.Service.SaleOperateService
                 WaitCallStateVO callStateVO = (WaitCallStateVO)o;
                 SalePurchaseMaxqtyQueryConditionVO condition = (SalePurchaseMaxqtyQueryConditionVO)callStateVO.RequestCondition;
                 WaitCallback callback = callStateVO.CallBack;
-                SalePurchaseMaxqtyQueryResponseVO salePurchaseMaxqtyQueryResponseVO = QuerySalePurchaseMaxqtyInfo(condition);
+                SalePurchaseMaxqtyQueryResponseVO salePurchaseMaxqtyQueryResponseVO;
+                try
+                {
+                    salePurchaseMaxqtyQueryResponseVO = QuerySalePurchaseMaxqtyInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    salePurchaseMaxqtyQueryResponseVO = null;
+                }
                 // The callback runs on a pool thread and gets null on any failure.
                 callback(salePurchaseMaxqtyQueryResponseVO);
             }

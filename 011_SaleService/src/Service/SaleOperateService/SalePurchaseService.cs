@@ -70,11 +70,21 @@ namespace SaleService.Service.SaleOperateService
         {
             try
             {
-                // Cast or request failures are only logged; the callback is then skipped.
+                // Cast failures are only logged and the callback is then skipped; a request
+                // failure is logged and the callback gets null.
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 SalePurchaseConditionVO condition = (SalePurchaseConditionVO)state.RequestCondition;
 
-                SalePurchaseResponseVO salePuchaseResponse = SalePurchaseInfo(condition);
+                SalePurchaseResponseVO salePuchaseResponse;
+                try
+                {
+                    salePuchaseResponse = SalePurchaseInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    salePuchaseResponse = null;
+                }
                 // Runs on a pool thread; the response may be null or hold a negative RetCode.
                 state.CallBack(salePuchaseResponse);
             }

@@ -57,7 +57,16 @@ namespace SaleService.Service.SaleOperateService
                 // A null callback is only found here, and the exception it causes is caught and
                 // logged, so the caller is never notified.
                 WaitCallback callback = (WaitCallback)o;
-                List<SalePurchaseorderQueryResultCollectionVO> salePurchaseorderQueryResultCollectionVOs = QuerySalePurchaseorderInfo();
+                List<SalePurchaseorderQueryResultCollectionVO> salePurchaseorderQueryResultCollectionVOs;
+                try
+                {
+                    salePurchaseorderQueryResultCollectionVOs = QuerySalePurchaseorderInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    salePurchaseorderQueryResultCollectionVOs = null;
+                }
                 // The callback runs on a thread pool thread and gets null on every failure.
                 callback(salePurchaseorderQueryResultCollectionVOs);
             }

@@ -47,7 +47,16 @@ namespace SaleService.Service.SaleOperateService
             try
             {
                 WaitCallback callback = (WaitCallback)o;
-                List<SaleRadiotradeQueryResultCollectionVO> vo = QuerySaleRadiotradeInfo();
+                List<SaleRadiotradeQueryResultCollectionVO> vo;
+                try
+                {
+                    vo = QuerySaleRadiotradeInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    vo = null;
+                }
                 callback.Invoke(vo);
             }
             catch (Exception exc)

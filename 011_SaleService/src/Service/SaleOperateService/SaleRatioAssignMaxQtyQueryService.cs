@@ -48,7 +48,16 @@ namespace SaleService.Service.SaleOperateService
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 SaleRatioAssignMaxQtyQueryConditionVO condition = (SaleRatioAssignMaxQtyQueryConditionVO)state.RequestCondition;
-                SaleRatioAssignMaxQtyQueryResponseVO response = QuerySaleRatioAssignMaxQtyInfo(condition);
+                SaleRatioAssignMaxQtyQueryResponseVO response;
+                try
+                {
+                    response = QuerySaleRatioAssignMaxQtyInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    response = null;
+                }
                 state.CallBack(response);
             }
             catch (Exception ex)

@@ -54,7 +54,16 @@ namespace SaleService.Service.SaleOperateService
             try
             {
                 WaitCallback waitCallback =(WaitCallback)o;
-                List<SaleRatioassignQueryResultCollectionVO> resultCollectionRsList = QuerySaleRatioassignInfo();
+                List<SaleRatioassignQueryResultCollectionVO> resultCollectionRsList;
+                try
+                {
+                    resultCollectionRsList = QuerySaleRatioassignInfo();
+                }
+                catch (System.Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    resultCollectionRsList = null;
+                }
                 waitCallback.Invoke(resultCollectionRsList);
             }
             catch (System.Exception ex)

@@ -73,7 +73,16 @@ namespace SaleService.Service.SaleOperateService
                 WaitCallStateVO callStateVO = (WaitCallStateVO)o;
                 SaleRatioassignSureConditionVO condition = (SaleRatioassignSureConditionVO)callStateVO.RequestCondition;
                 WaitCallback callback = callStateVO.CallBack;
-                SaleRatioassignSureResponseVO saleRatioassignSureResponseVO = SaleRatioassignSureInfo(condition);
+                SaleRatioassignSureResponseVO saleRatioassignSureResponseVO;
+                try
+                {
+                    saleRatioassignSureResponseVO = SaleRatioassignSureInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    saleRatioassignSureResponseVO = null;
+                }
                 // The callback runs on a pool thread and gets null when the user is missing or the
                 // reply is empty.
                 callback(saleRatioassignSureResponseVO);

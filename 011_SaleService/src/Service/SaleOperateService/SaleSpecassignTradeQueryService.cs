@@ -52,7 +52,16 @@ namespace SaleService.Service.SaleOperateService
             try
             {
                 WaitCallback callback = (WaitCallback)o;
-                List<SaleSpecassignTradeQueryResultCollectionVO> vo = QuerySaleSpecassignTradeInfo();
+                List<SaleSpecassignTradeQueryResultCollectionVO> vo;
+                try
+                {
+                    vo = QuerySaleSpecassignTradeInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    vo = null;
+                }
                 callback.Invoke(vo);
             }
             catch (Exception exc)

@@ -66,10 +66,19 @@ namespace SaleService.Service.SaleOperateService
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 SaleSubmitNumConditionVO condition = (SaleSubmitNumConditionVO)waitCallStateVO.RequestCondition;
 
-                SaleSubmitNumResponseVO saleSubmitNumResponseVO = SaleSubmitNum(condition);
+                SaleSubmitNumResponseVO saleSubmitNumResponseVO;
+                try
+                {
+                    saleSubmitNumResponseVO = SaleSubmitNum(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    saleSubmitNumResponseVO = null;
+                }
 
-                // May pass null or a failed response; a thrown exception instead means the
-                // callback never runs.
+                // May pass null or a failed response; it also gets null when SaleSubmitNum
+                // throws.
                 waitCallStateVO.CallBack(saleSubmitNumResponseVO);
             }
             catch (Exception ex)

@@ -83,7 +83,16 @@ namespace SaleService.Service.SaleOperateService
             {
                 WaitCallStateVO requestState = (WaitCallStateVO)o;
                 SaleTransferApplyConditionVO condition = (SaleTransferApplyConditionVO)requestState.RequestCondition;
-                SaleTransferApplyResponseVO retValue = this.SaleTransferApplyInfo(condition);
+                SaleTransferApplyResponseVO retValue;
+                try
+                {
+                    retValue = this.SaleTransferApplyInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    retValue = null;
+                }
                 requestState.CallBack(retValue);
             }
             catch (Exception ex)

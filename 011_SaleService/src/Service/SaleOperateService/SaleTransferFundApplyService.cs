@@ -60,7 +60,16 @@ namespace SaleService.Service.SaleOperateService
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 SaleTransferFundApplyConditionVO condition = (SaleTransferFundApplyConditionVO)state.RequestCondition;
-                SaleTransferFundApplyResponseVO vo = SaleTransferFundApplyInfo(condition);
+                SaleTransferFundApplyResponseVO vo;
+                try
+                {
+                    vo = SaleTransferFundApplyInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    vo = null;
+                }
                 state.CallBack.Invoke(vo);
             }
             catch (Exception exc)

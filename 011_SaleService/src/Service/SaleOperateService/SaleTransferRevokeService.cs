@@ -64,7 +64,16 @@ namespace SaleService.Service.SaleOperateService
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 SaleTransferRevokeConditionVO condition = (SaleTransferRevokeConditionVO)state.RequestCondition;
-                SaleTransferRevokeResponseVO response = SaleTransferRevokeInfo(condition);
+                SaleTransferRevokeResponseVO response;
+                try
+                {
+                    response = SaleTransferRevokeInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    response = null;
+                }
                 state.CallBack(response);
             }
             catch (Exception ex)

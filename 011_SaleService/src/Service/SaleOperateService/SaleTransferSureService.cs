@@ -66,9 +66,18 @@ namespace SaleService.Service.SaleOperateService
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 SaleTransferSureConditionVO condition = (SaleTransferSureConditionVO)waitCallStateVO.RequestCondition;
 
-                SaleTransferSureResponseVO saleTransferSureResponseVO = SaleTransferSureInfo(condition);
+                SaleTransferSureResponseVO saleTransferSureResponseVO;
+                try
+                {
+                    saleTransferSureResponseVO = SaleTransferSureInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    saleTransferSureResponseVO = null;
+                }
 
-                // Skipped if SaleTransferSureInfo throws; that error is logged only.
+                // Gets null if SaleTransferSureInfo throws; that error is logged.
                 waitCallStateVO.CallBack(saleTransferSureResponseVO);
             }
             catch (Exception ex)

@@ -88,8 +88,17 @@ namespace SaleService.Service.SaleOperateService
             {
                 WaitCallStateVO requestState = (WaitCallStateVO)o;
                 SaleTrustApplyConditionVO condition = (SaleTrustApplyConditionVO)requestState.RequestCondition;
-                SaleTrustApplyResponseVO retValue = this.SaleTrustApplyInfo(condition);
-                // On an exception the callback is skipped, so a waiting caller hears nothing.
+                SaleTrustApplyResponseVO retValue;
+                try
+                {
+                    retValue = this.SaleTrustApplyInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    retValue = null;
+                }
+                // If the request throws, the error is logged and the callback gets null.
                 requestState.CallBack(retValue);
             }
             catch (Exception ex)

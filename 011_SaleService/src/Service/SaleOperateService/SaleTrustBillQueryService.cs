@@ -73,13 +73,23 @@ namespace SaleService.Service.SaleOperateService
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 SaleTrustBillQueryConditionVO condition = (SaleTrustBillQueryConditionVO)waitCallStateVO.RequestCondition;
-                SaleTrustBillQueryResponseVO responseVO = QuerySaleTrustBillInfo(condition);
+                SaleTrustBillQueryResponseVO responseVO;
+                try
+                {
+                    responseVO = QuerySaleTrustBillInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    responseVO = null;
+                }
 
                 waitCallStateVO.CallBack(responseVO);
             }
             catch (Exception ex)
             {
-                // Exceptions are logged only; the callback is not invoked on this path.
+                // A failed query has already handed null to the callback; exceptions here (a bad
+                // cast or the callback itself) are logged only.
                 SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
             }
         }

@@ -57,7 +57,16 @@ namespace SaleService.Service.SaleOperateService
                 // A null callback is only found here, and the exception it causes is caught and
                 // logged. That means the caller is never notified.
                 WaitCallback callback = (WaitCallback)o;
-                List<SaleTrustapplyQueryResultCollectionVO> saleTrustapplyQueryResultCollectionVOs = QuerySaleTrustapplyInfo();
+                List<SaleTrustapplyQueryResultCollectionVO> saleTrustapplyQueryResultCollectionVOs;
+                try
+                {
+                    saleTrustapplyQueryResultCollectionVOs = QuerySaleTrustapplyInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    saleTrustapplyQueryResultCollectionVOs = null;
+                }
                 // The callback runs on a thread pool thread and gets null on every failure, so it
                 // must not touch UI controls directly.
                 callback(saleTrustapplyQueryResultCollectionVOs);

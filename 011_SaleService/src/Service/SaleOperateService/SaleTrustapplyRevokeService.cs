@@ -90,10 +90,18 @@ namespace SaleService.Service.SaleOperateService
 
 
 
-                SaleTrustapplyRevokeResponseVO responeVO = this.SaleTrustapplyRevokeInfo(condition);
+                SaleTrustapplyRevokeResponseVO responeVO;
+                try
+                {
+                    responeVO = this.SaleTrustapplyRevokeInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    responeVO = null;
+                }
 
-                // If the request throws, this line is skipped and the callback never fires; the
-                // error only reaches the log.
+                // If the request throws, the error is logged and the callback gets null.
                 theState.CallBack(responeVO);
             }
             catch (Exception exp)

@@ -56,7 +56,16 @@ namespace SaleService.Service.SaleOperateService
             try
             {
                 WaitCallback waitCallback = (WaitCallback)o;
-                System.Collections.Generic.List<SaleTrustplanQueryResultCollectionVO> responseVO = QuerySaleTrustplan();
+                System.Collections.Generic.List<SaleTrustplanQueryResultCollectionVO> responseVO;
+                try
+                {
+                    responseVO = QuerySaleTrustplan();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    responseVO = null;
+                }
 
                 waitCallback(responseVO);
             }

@@ -59,7 +59,16 @@ namespace SaleService.Service.SaleOperateService
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 SaleVerifycodeApplyConditionVO condition = (SaleVerifycodeApplyConditionVO)state.RequestCondition;
-                SaleVerifycodeApplyResponseVO vo = SaleVerifycodeApplyInfo(condition);
+                SaleVerifycodeApplyResponseVO vo;
+                try
+                {
+                    vo = SaleVerifycodeApplyInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    vo = null;
+                }
                 state.CallBack.Invoke(vo);
             }
             catch (Exception exc)

@@ -74,11 +74,21 @@ namespace SaleService.Service.SaleOperateService
         {
             try
             {
-                // A failure in the cast or the query is only logged; the callback does not run.
+                // A failure in the cast is only logged and the callback does not run; a failed
+                // query is logged and the callback gets null.
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 SaleWarehouseQueryConditionVO condition = (SaleWarehouseQueryConditionVO)state.RequestCondition;
 
-                List<SaleWarehouseQueryResultCollectionVO> saleWarehouseQueryResultCollection = QueryWarehouseInfo(condition);
+                List<SaleWarehouseQueryResultCollectionVO> saleWarehouseQueryResultCollection;
+                try
+                {
+                    saleWarehouseQueryResultCollection = QueryWarehouseInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    saleWarehouseQueryResultCollection = null;
+                }
                 // Runs on a pool thread; a null argument means failure, with no more detail.
                 state.CallBack(saleWarehouseQueryResultCollection);
             }

@@ -83,10 +83,19 @@ namespace SaleService.Service.SaleOperateService
                 // SalegetIntervalNumByAsync, so these casts hold for every queued item.
                 WaitCallStateVO stateVO = (WaitCallStateVO)o;
                 SalegetIntervalNumConditionVO condition = (SalegetIntervalNumConditionVO)stateVO.RequestCondition;
-                SaleGetIntervalNumResponseVO response = SalegetIntervalNumInfo(condition);
+                SaleGetIntervalNumResponseVO response;
+                try
+                {
+                    response = SalegetIntervalNumInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    response = null;
+                }
                 // The callback receives null on any handled failure, or a response whose RetCode
-                // is negative; if the query throws, the exception is only logged and the callback
-                // is never called.
+                // is negative; if the query throws, the exception is logged and the callback
+                // receives null.
                 stateVO.CallBack(response);
             }
             catch (Exception e)

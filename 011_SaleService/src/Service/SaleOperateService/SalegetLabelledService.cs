@@ -68,13 +68,22 @@ namespace SaleService.Service.SaleOperateService
         /// <param name="o">参数</param>
         private void SalegetLabelledInfoState(object o)
         {
-            // If the query or the callback throws, the error is only logged and the callback is
-            // not called.
+            // If the query throws, the error is logged and the callback gets null; if the
+            // callback throws, the error is only logged.
             try
             {
                 SYSCommon.VO.CommonVO.WaitCallStateVO state = (SYSCommon.VO.CommonVO.WaitCallStateVO)o;
                 SalegetLabelledConditionVO reqVO = (SalegetLabelledConditionVO)state.RequestCondition;
-                SaleGetLabelledResponseVO responseVO = SalegetLabelledInfo(reqVO);
+                SaleGetLabelledResponseVO responseVO;
+                try
+                {
+                    responseVO = SalegetLabelledInfo(reqVO);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    responseVO = null;
+                }
                 state.CallBack(responseVO);
             }
             catch (Exception err)

@@ -51,7 +51,16 @@ namespace SaleService.Service.SaleOperateService
                 WaitCallback waitCallback = (WaitCallback)o;
                
 
-                List<SaleSpecassignOrderQueryResultCollectionVO> waitReasonCollectionVO = QuerySaleSpecassignOrderInfo();
+                List<SaleSpecassignOrderQueryResultCollectionVO> waitReasonCollectionVO;
+                try
+                {
+                    waitReasonCollectionVO = QuerySaleSpecassignOrderInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    waitReasonCollectionVO = null;
+                }
 
                 // Receives null on any logged failure, including a null response or a negative
                 // RetCode.

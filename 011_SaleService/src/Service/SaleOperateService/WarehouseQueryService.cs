@@ -69,7 +69,16 @@ namespace SaleService.Service.SaleOperateService
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 WarehouseQueryConditionVO condition = (WarehouseQueryConditionVO)waitCallStateVO.RequestCondition;
 
-                List<WarehouseQueryResultCollectionVO> warehouseQueryResultCollectionVOList = QueryWarehouseInfo(condition);
+                List<WarehouseQueryResultCollectionVO> warehouseQueryResultCollectionVOList;
+                try
+                {
+                    warehouseQueryResultCollectionVOList = QueryWarehouseInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    warehouseQueryResultCollectionVOList = null;
+                }
 
                 // The list passed here may be null: missing user data, a null response and a
                 // negative RetCode all produce null.

@@ -61,9 +61,18 @@ namespace SaleService.Service.SaleTradeService
             {
                 WaitCallStateVO theState = (WaitCallStateVO)o;
 
-                FirmSumInfoResultVO resultVO = this.QueryFirmSumInfo();
+                FirmSumInfoResultVO resultVO;
+                try
+                {
+                    resultVO = this.QueryFirmSumInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    resultVO = null;
+                }
 
-                // Runs on the thread-pool thread; it is skipped entirely if the query throws.
+                // Runs on the thread-pool thread; it gets null if the query throws.
                 theState.CallBack(resultVO);
             }
             catch (Exception exp)
