@@ -111,7 +111,7 @@ namespace SaleService.Service
             List<CommodityResultCollectionVO> results = new List<CommodityResultCollectionVO>();
             // ResultList is checked together with the response, so a success code without a list
             // still logs an error and returns empty.
-            if (respVO == null || respVO.ResultList == null)
+            if (respVO == null || (respVO.Result.RetCode >= 0 && respVO.ResultList == null))
             {
                 SaleMemoryData.GetInstance().SaleLogger.Error("商品信息查询出错：返回包为空");
             }

@@ -124,9 +124,9 @@ namespace SaleService.Service
             HoldDetailResponseVO response = (HoldDetailResponseVO)SaleMemoryData.GetInstance().SaleCommunicates["SaleTrader"].GetRepsonseVOByRequestVO(request);
 
             List<HoldDetailResultCollectionVO> resultList = null;
-            // Only a null response or a null result list counts as an empty packet here, unlike
-            // the retry path, which also checks the inner collection.
-            if (response == null || response.ResultList == null)
+            // Only a null response or a null result list on a non-error reply counts as an empty
+            // packet here, unlike the retry path, which also checks the inner collection.
+            if (response == null || (response.Result.RetCode >= 0 && response.ResultList == null))
             {
                 SaleMemoryData.GetInstance().SaleLogger.Error("持仓明细查询出错，返回包为空");
             }
@@ -284,7 +284,7 @@ namespace SaleService.Service
             while (retryCount < 4)
             {
                 HoldDetailResponseVO response = (HoldDetailResponseVO)SaleMemoryData.GetInstance().SaleCommunicates["SaleTrader"].GetRepsonseVOByRequestVO(request);
-                if (response == null || response.ResultList == null || response.ResultList.ResultCollection == null)
+                if (response == null || (response.Result.RetCode >= 0 && (response.ResultList == null || response.ResultList.ResultCollection == null)))
                 {
                     SaleMemoryData.GetInstance().SaleLogger.Error("持仓明细查询出错，返回包为空");
                     break;

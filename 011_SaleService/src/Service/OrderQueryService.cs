@@ -141,7 +141,11 @@ namespace SaleService.Service
                     // This runs only when a result list came back, so a failed reply keeps the
                     // previous time and the next query asks for the same window again.
                     userData.OrderUpdateTime = reponseVo.Result.UpdateTime;
-                    List<OrderResultCollectionVO> orderList = HandleOrderInfo(userData, reponseVo.ResultList.ResultCollection);
+                    List<OrderResultCollectionVO> orderList;
+                    lock (userData.HtDataInfo.SyncRoot)
+                    {
+                        orderList = HandleOrderInfo(userData, reponseVo.ResultList.ResultCollection);
+                    }
                     return orderList;
                 }
             }
@@ -295,9 +299,9 @@ namespace SaleService.Service
                 try
                 {
                     List<OrderResultCollectionVO> orderCollectoinList = (List<OrderResultCollectionVO>)userData.HtDataInfo[EUserDataName.OrderData.ToString()];
-                    // Locks the list instance itself, so other code only excludes this write if it
-                    // locks the same instance.
-                    lock (orderCollectoinList)
+                    // Locks the user data's table, as the merge in QueryOrderInfo does, so the list is
+                    // not changed by a query while it is written.
+                    lock (userData.HtDataInfo.SyncRoot)
                     {
                         // The cache is written only for lists of more than 500 orders, and only
                         // when new orders have arrived since the last write.

@@ -118,7 +118,7 @@ namespace SaleService.Service
             List<SellCommodityResultCollectionVO> sellCommodityResultCollecionVOList = new List<SellCommodityResultCollectionVO>();
 
             //<--检测返回包是否正确
-            if ((sellCommodityQueryRes == null) || (sellCommodityQueryRes.ResultList == null))
+            if ((sellCommodityQueryRes == null) || (sellCommodityQueryRes.Result.RetCode >= 0 && sellCommodityQueryRes.ResultList == null))
             {
                 SaleMemoryData.GetInstance().SaleLogger.Error("卖方商品信息查询出错：返回包为空");
                 // A null response or a missing result list is returned as is, so the caller may
