@@ -59,7 +59,7 @@ namespace IssueTests
             Directory.CreateDirectory(config);
             try
             {
-                using (new IssueStandIn())
+                using (IssueStandIn standIn = new IssueStandIn())
                 {
                     IssueMemoryData.GetInstance().TradeDay = "20261214";
                     UserDataVO userData = IssueMemoryData.GetInstance().GetUserDataInfo();
@@ -82,6 +82,14 @@ namespace IssueTests
                     HoldSumResultCollectionVO sum = new HoldSumQueryService().QueryHoldDetailBySync(new HoldSumQueryConditionVO { CommodityID = "I001" }).Single();
                     Assert.Equal(50, sum.HoldQty);
                     Assert.Equal(99.6, sum.AvgPrice);
+
+                    // A holding closed on the server leaves the summary that was queried before.
+                    Assert.Equal(new[] { "I001", "I002" }, new HoldSumQueryService().QueryHoldDetailBySync(new HoldSumQueryConditionVO()).Select(h => h.CommodityID).OrderBy(c => c));
+                    lock (standIn.Server.State.Sync)
+                    {
+                        standIn.Server.State.Table("IssueHold").RemoveAll(h => h["COI"] == "I002");
+                    }
+                    Assert.Equal(new[] { "I001" }, new HoldSumQueryService().QueryHoldDetailBySync(new HoldSumQueryConditionVO()).Select(h => h.CommodityID));
                 }
             }
             finally
@@ -164,6 +172,13 @@ namespace IssueTests
                 Assert.Equal("条件单不存在或不可撤销", revoked[1].Result.RetMessage);
                 ConditionOrderInfo first = new ConditionOrderQueryService().QueryConditionOrderBySync(new ConditionOrderQueryConditionVO { CurPageNumber = 1, RecordCount = 1 }).Single();
                 Assert.Equal("3", first.OrderStatus);
+
+                // A refused order placed asynchronously is answered too, with the empty reply of the synchronous call.
+                var refused = IssueStandIn.Await<IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueTradeResponseVO.ConditionOrderResponseVO>(cb => new ConditionOrderService().ConditionOrderByAsync(new ConditionOrderConditionVO
+                {
+                    CustomerID = "trader1", BuySell = 2, OrderConmmodityID = "NOPE", OrderPrice = 260, OrderQuantity = 3, ConditionType = 1, ConditionOperator = 1, ConditionPrice = 255
+                }, cb));
+                Assert.Null(refused.Result);
             }
         }
     }
