@@ -212,6 +212,13 @@ namespace SaleTests
                 Assert.Equal(0, revoked[0].Result.RetCode);
                 Assert.Equal("记录不存在", revoked[1].Result.RetMessage);
                 Assert.Equal("3", new ConditionOrderQueryService().QueryConditionOrderBySync(query).Single(o => o.OrderQuantity == 3).OrderStatus);
+
+                // A refused order placed asynchronously is answered too, with the empty reply of the synchronous call.
+                ConditionOrderResponseVO refused = SaleStandIn.Await<ConditionOrderResponseVO>(cb => new ConditionOrderService().ConditionOrderByAsync(new ConditionOrderConditionVO
+                {
+                    CustomerID = "trader1", BuySell = 2, OrderConmmodityID = "C002", OrderPrice = 15400, OrderQuantity = 0, ConditionType = 1, ConditionPrice = 15350
+                }, cb));
+                Assert.Null(refused.Result);
             }
         }
 
