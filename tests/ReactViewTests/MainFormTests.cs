@@ -87,6 +87,11 @@ namespace ReactViewTests
                 Show(form, Keys.F10, 8, () => Grid(form, "dgvAlertInfo").Rows.Count > 0);
                 Assert.Equal(new[] { "白银" }, Column(Grid(form, "dgvAlertInfo"), "AlertOption"));
                 Show(form, Keys.F2, 0, () => true);
+                // Other keys go on to the focused control: the window leaves ↓ to the quote grid.
+                DataGridView quotes = Grid(form, "dgvHQ");
+                quotes.Focus();
+                Message down = Message.Create(quotes.Handle, 0x0100, (IntPtr)Keys.Down, IntPtr.Zero);
+                Assert.False(quotes.PreProcessMessage(ref down));
             });
         }
 
