@@ -8,7 +8,7 @@ using Xunit;
 
 namespace BillServiceTests
 {
-    /// <summary>Jobs 2-4: register/cancel, out-warehouse application, split. Each test works on its own receipts.</summary>
+    /// <summary>Register/cancel, out-warehouse application, split. Each test works on its own receipts.</summary>
     public class BillActionTests : IClassFixture<BillStandIn>
     {
         private readonly BillStandIn standIn;

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BillServiceTests
 {
-    /// <summary>Job 1 (list each kind of receipt, paged, total in BillMemoryData) and job 5 (server time).</summary>
+    /// <summary>Each kind of receipt listed, paged, total in BillMemoryData; the server time.</summary>
     public class BillQueryTests : IClassFixture<BillStandIn>
     {
         private readonly BillMemoryData data = BillMemoryData.GetInstance();

@@ -37,7 +37,7 @@ namespace BillViewTests
         }
 
         [Fact]
-        public void Job1_OpensLoggedOnAndReportsServerClockEvery5s()
+        public void OpensLoggedOnAndReportsServerClockEvery5s()
         {
             Run(() =>
             {
@@ -61,7 +61,7 @@ namespace BillViewTests
         }
 
         [Fact]
-        public void Job2_EachTabAndSubTabListsItsReceiptsWithPaging()
+        public void EachTabAndSubTabListsItsReceiptsWithPaging()
         {
             Run(() =>
             {
@@ -121,7 +121,7 @@ namespace BillViewTests
         }
 
         [Fact]
-        public void Job3_GridMenuHidesColumnSavesWidthsAndExportsShownRowsToXls()
+        public void GridMenuHidesColumnSavesWidthsAndExportsShownRowsToXls()
         {
             string ini = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BillModule/Config/BillItems/UnRegisterBill.ini");
             string shipped = File.ReadAllText(ini);

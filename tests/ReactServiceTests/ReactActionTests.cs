@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ReactServiceTests
 {
-    /// <summary>Job 3: each action changes what the next query shows; a refused one carries the server's text.</summary>
+    /// <summary>Each action changes what the next query shows; a refused one carries the server's text.</summary>
     public class ReactActionTests : IClassFixture<ReactStandIn>
     {
         private readonly ReactStandIn standIn;

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace ReactServiceTests
 {
-    /// <summary>Jobs 1 and 2: the loads that fill the handles, and the queries of the logged-on user's rows.</summary>
+    /// <summary>The loads that fill the handles, and the queries of the logged-on user's rows.</summary>
     public class ReactQueryTests : IClassFixture<ReactStandIn>
     {
         private readonly ReactStandIn standIn;

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ReactServiceTests
 {
-    /// <summary>Job 4: server time and system status, the fund figures and the trading checks of the window.</summary>
+    /// <summary>Server time and system status, the fund figures and the trading checks of the window.</summary>
     public class ReactStatusTests : IClassFixture<ReactStandIn>
     {
         private readonly ReactStandIn standIn;

@@ -10,7 +10,7 @@ using static TestShared.WindowHarness;
 
 namespace ReactViewTests
 {
-    /// <summary>Trading actions of the window against the stand-in (issue 9); each changes the server's state.</summary>
+    /// <summary>Trading actions of the window against the stand-in; each changes the server's state.</summary>
     public class ActionTests : IClassFixture<ReactStandIn>
     {
         private readonly ReactStandIn standIn;
@@ -21,7 +21,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job1_OpenOrderOpensANewPosition()
+        public void OpenOrderOpensANewPosition()
         {
             RunWindow(standIn, form =>
             {
@@ -48,7 +48,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job1_AMembersOpenAddsItsLotsToTheMemberNetPositionOfF2()
+        public void AMembersOpenAddsItsLotsToTheMemberNetPositionOfF2()
         {
             Run(() =>
             {
@@ -78,7 +78,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job2_MarketDelistFromTheQuoteGrid()
+        public void MarketDelistFromTheQuoteGrid()
         {
             RunWindow(standIn, form =>
             {
@@ -97,7 +97,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job2_MarketDelistFromAQuoteCardButton()
+        public void MarketDelistFromAQuoteCardButton()
         {
             RunWindow(standIn, form =>
             {
@@ -117,7 +117,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job2_LimitDelistFromTheQuoteGridAndACardTradesAtTheGivenPrice()
+        public void LimitDelistFromTheQuoteGridAndACardTradesAtTheGivenPrice()
         {
             RunWindow(standIn, form =>
             {
@@ -156,7 +156,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job3_MarketCloseOfOneHoldingFromF5()
+        public void MarketCloseOfOneHoldingFromF5()
         {
             RunWindow(standIn, form =>
             {
@@ -187,7 +187,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job5_WithdrawsTheLimitOrderFromF2()
+        public void WithdrawsTheLimitOrderFromF2()
         {
             RunWindow(standIn, form =>
             {
@@ -249,7 +249,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job3_ClosesFromTheToolbarTheHoldSummaryAndAQuote()
+        public void ClosesFromTheToolbarTheHoldSummaryAndAQuote()
         {
             RunWindow(standIn, form =>
             {
@@ -278,7 +278,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job3_AQuantityRetypedAfterARefusalIsTheOneClosed()
+        public void AQuantityRetypedAfterARefusalIsTheOneClosed()
         {
             RunWindow(standIn, form =>
             {
@@ -307,7 +307,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job3_AfterACloseFromF6ItsFloatingPLIsTheSumOfF2sRows()
+        public void AfterACloseFromF6ItsFloatingPLIsTheSumOfF2sRows()
         {
             RunWindow(standIn, form =>
             {
@@ -328,7 +328,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job3_ClosingAUsersLastHoldingEmptiesF6AndF5()
+        public void ClosingAUsersLastHoldingEmptiesF6AndF5()
         {
             lock (standIn.Server.State.Sync)
             {
@@ -361,7 +361,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job4_SetsStopLossAndProfitOfAHoldingAndWithdrawsThemFromF5()
+        public void SetsStopLossAndProfitOfAHoldingAndWithdrawsThemFromF5()
         {
             RunWindow(standIn, form =>
             {
@@ -396,7 +396,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job4_AStopLossOnTheWrongSideIsRefusedByTheDialog()
+        public void AStopLossOnTheWrongSideIsRefusedByTheDialog()
         {
             RunWindow(standIn, form =>
             {
@@ -432,7 +432,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job7_AlertIsCreatedListedToggledAndDeleted()
+        public void AlertIsCreatedListedToggledAndDeleted()
         {
             standIn.Logon("", "trader1", "111111");
             System.IO.File.Delete(AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/trader1alert.xml");
@@ -480,7 +480,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job7_AlertIsEditedThroughAlertSet()
+        public void AlertIsEditedThroughAlertSet()
         {
             standIn.Logon("", "trader1", "111111");
             string file = AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/trader1alert.xml";
@@ -526,7 +526,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job7_AQuoteCrossingTheAlertPriceShowsAlertMessage()
+        public void AQuoteCrossingTheAlertPriceShowsAlertMessage()
         {
             standIn.Logon("", "trader1", "111111");
             string config = AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/trader1";
@@ -592,7 +592,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job10_MarketAnalysisMessageAndTheTradeMessagesTheWindowHandles()
+        public void MarketAnalysisMessageAndTheTradeMessagesTheWindowHandles()
         {
             Run(() =>
             {
@@ -646,7 +646,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job8_UserSettingsAreSavedAndReadBackAtTheNextStart()
+        public void UserSettingsAreSavedAndReadBackAtTheNextStart()
         {
             string setFile = AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/trader1ReactTradeSet.ini";
             try
@@ -693,7 +693,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job9_GridMenuOfF5HidesAColumnSavesTheLayoutExportsAndSortsByHeader()
+        public void GridMenuOfF5HidesAColumnSavesTheLayoutExportsAndSortsByHeader()
         {
             string items = AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/ReactItems/";
             string[] inis = { items + "ReactHoldDetailItemF5.ini", items + "ReactHoldDetaiMemberlItemF5.ini" };
@@ -752,7 +752,7 @@ namespace ReactViewTests
         }
     }
 
-    /// <summary>Delivery of a holding (issue 9, job 6): on its own stand-in, as it takes the whole holding 1001.</summary>
+    /// <summary>Delivery of a holding: on its own stand-in, as it takes the whole holding 1001.</summary>
     public class DeliveryTests : IClassFixture<ReactStandIn>
     {
         private readonly ReactStandIn standIn;
@@ -763,7 +763,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job6_AppliesForDeliveryOfAHoldingFromF5()
+        public void AppliesForDeliveryOfAHoldingFromF5()
         {
             RunWindow(standIn, form =>
             {
@@ -808,7 +808,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job6_SellSideApplicationsNameTheirBillsAndAreListedInF9()
+        public void SellSideApplicationsNameTheirBillsAndAreListedInF9()
         {
             lock (standIn.Server.State.Sync)
             {
@@ -872,7 +872,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job6_ListingDetailFromTheQuoteGridShowsTheListing()
+        public void ListingDetailFromTheQuoteGridShowsTheListing()
         {
             RunWindow(standIn, form =>
             {
@@ -889,7 +889,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job6_DelistDeliveryFromTheQuoteGrid()
+        public void DelistDeliveryFromTheQuoteGrid()
         {
             RunWindow(standIn, form =>
             {

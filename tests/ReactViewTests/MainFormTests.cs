@@ -11,7 +11,7 @@ using static TestShared.WindowHarness;
 
 namespace ReactViewTests
 {
-    /// <summary>The trading window opened through Program's start against the stand-in (issue 8).</summary>
+    /// <summary>The trading window opened through Program's start against the stand-in.</summary>
     public class MainFormTests : IClassFixture<ReactStandIn>
     {
         private readonly ReactStandIn standIn;
@@ -22,7 +22,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job1_OpensForTraderAndMember_QuotesFillAndRefresh()
+        public void OpensForTraderAndMember_QuotesFillAndRefresh()
         {
             Run(() =>
             {
@@ -54,7 +54,7 @@ namespace ReactViewTests
         }
 
         [Fact]
-        public void Job2_HotKeysSwitchTabsAndEachTabShowsTheUsersRows()
+        public void HotKeysSwitchTabsAndEachTabShowsTheUsersRows()
         {
             // One alert of trader1, written the way the alert dialog writes it (for the logged-on user).
             standIn.Logon("", "trader1", "111111");
