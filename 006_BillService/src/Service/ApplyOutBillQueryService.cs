@@ -89,23 +89,27 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步查询出库仓单出错，参数为空");
             }
-            WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
-            List<ApplyOutBillCollectionVO> rslt = null;
             try
             {
+                WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 ApplyOutBillCoditionVO applyOutBillCoditionVO = (ApplyOutBillCoditionVO)waitCallStateVO.RequestCondition;
                 // If the query throws, the exception is logged and the callback receives an
                 // empty list, as the synchronous method returns.
-                rslt = QueryApplyOutBillInfo(applyOutBillCoditionVO);
+                List<ApplyOutBillCollectionVO> rslt;
+                try
+                {
+                    rslt = QueryApplyOutBillInfo(applyOutBillCoditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    rslt = new List<ApplyOutBillCollectionVO>();
+                }
                 waitCallStateVO.CallBack(rslt);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
-                if (rslt == null && waitCallStateVO != null && waitCallStateVO.CallBack != null)
-                {
-                    waitCallStateVO.CallBack(new List<ApplyOutBillCollectionVO>());
-                }
             }
         }
 

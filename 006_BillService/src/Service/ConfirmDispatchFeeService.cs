@@ -75,32 +75,27 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步确定配送费出错，参数为空");
             }
-            WaitCallStateVO ioo = null;
-            bool callbackInvoked = false;
             try
             {
-                ioo = (WaitCallStateVO)o;
+                WaitCallStateVO ioo = (WaitCallStateVO)o;
                 ConfirmDispatchFeeConditionVO confirmDispatchFeeConditionVO = (ConfirmDispatchFeeConditionVO)ioo.RequestCondition;
-                ConfirmDispatchFeeResponseVO confirmDispatchFeeResponseVO = ConfirmDispatchFee(confirmDispatchFeeConditionVO);
+                ConfirmDispatchFeeResponseVO confirmDispatchFeeResponseVO;
+                try
+                {
+                    confirmDispatchFeeResponseVO = ConfirmDispatchFee(confirmDispatchFeeConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    confirmDispatchFeeResponseVO = new ConfirmDispatchFeeResponseVO();
+                }
                 // May pass null when no reply came back; if an exception occurred, the callback
                 // receives a fresh response object instead.
-                callbackInvoked = true;
                 ioo.CallBack(confirmDispatchFeeResponseVO);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
-                if (!callbackInvoked && ioo != null && ioo.CallBack != null)
-                {
-                    try
-                    {
-                        ioo.CallBack(new ConfirmDispatchFeeResponseVO());
-                    }
-                    catch (Exception cbEx)
-                    {
-                        BillMemoryData.GetInstance().BillLogger.Error(cbEx.Message.ToString());
-                    }
-                }
             }
         }
 

@@ -86,18 +86,24 @@ namespace BillService.Service
                 throw new ArgumentException("异步查询融资仓单出错，参数为空");
             }
 
-            WaitCallStateVO waitCallState = null;
-            bool callbackInvoked = false;
             try
             {
-                waitCallState = (WaitCallStateVO)o;
+                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 FinancingBillConditionVO financingBillConditionVO = (FinancingBillConditionVO)waitCallState.RequestCondition;
 
-                List<FinancingBillCollectionVO> result = QueryFinancingBillInfo(financingBillConditionVO);
+                List<FinancingBillCollectionVO> result;
+                try
+                {
+                    result = QueryFinancingBillInfo(financingBillConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    result = new List<FinancingBillCollectionVO>();
+                }
 
                 // The callback runs on the pool thread, not the caller's; UI code must marshal
                 // back itself. If it throws, the error is logged like a query failure.
-                callbackInvoked = true;
                 waitCallState.CallBack.Invoke(result);
             }
             catch (Exception excep)
@@ -105,10 +111,6 @@ namespace BillService.Service
                 // On a query failure the callback gets an empty list, so a waiting caller learns
                 // that the query ended.
                 BillMemoryData.GetInstance().BillLogger.Error(excep.Message.ToString());
-                if (!callbackInvoked && waitCallState != null && waitCallState.CallBack != null)
-                {
-                    waitCallState.CallBack.Invoke(new List<FinancingBillCollectionVO>());
-                }
             } 
         }
 

@@ -85,37 +85,30 @@ namespace BillService.Service
                 throw new ArgumentException("异步查询冻结仓单出错，参数为空");
             }
 
-            WaitCallStateVO waitCallState = null;
-            bool callbackInvoked = false;
-
             try
             {
-                waitCallState = (WaitCallStateVO)o;
+                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 FrozenBillConditionVO frozenBillConditionVO = (FrozenBillConditionVO)waitCallState.RequestCondition;
 
-                List<FrozenBillCollectionVO> result = QueryFrozenBillInfo(frozenBillConditionVO);
+                List<FrozenBillCollectionVO> result;
+                try
+                {
+                    result = QueryFrozenBillInfo(frozenBillConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    result = new List<FrozenBillCollectionVO>();
+                }
 
                 // The callback runs on the pool thread; an exception from it is logged like a
                 // query failure.
-                callbackInvoked = true;
                 waitCallState.CallBack.Invoke(result);
             }
             catch (Exception excep)
             {
                 // On a query failure the callback gets an empty list, as the sync call returns.
                 BillMemoryData.GetInstance().BillLogger.Error(excep.Message.ToString());
-
-                if (!callbackInvoked && waitCallState != null && waitCallState.CallBack != null)
-                {
-                    try
-                    {
-                        waitCallState.CallBack.Invoke(new List<FrozenBillCollectionVO>());
-                    }
-                    catch (Exception callbackExcep)
-                    {
-                        BillMemoryData.GetInstance().BillLogger.Error(callbackExcep.Message.ToString());
-                    }
-                }
             } 
         }
 

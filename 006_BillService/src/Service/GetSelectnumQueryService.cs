@@ -78,25 +78,27 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步查询所选号出错，参数为空");
             }
-            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO ioo = (WaitCallStateVO)o;
                 GetSelectnumConditionVO getSelectnumConditionVO = (GetSelectnumConditionVO)ioo.RequestCondition;
-                GetSelectnumQueryResultVO getSelectnumQueryResultVO = GetSelectnum(getSelectnumConditionVO);
+                GetSelectnumQueryResultVO getSelectnumQueryResultVO;
+                try
+                {
+                    getSelectnumQueryResultVO = GetSelectnum(getSelectnumConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    getSelectnumQueryResultVO = new GetSelectnumQueryResultVO();
+                }
                 // A null result is passed through when the reply was missing; callers must check
                 // for it.
-                callbackInvoked = true;
                 ioo.CallBack(getSelectnumQueryResultVO);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
-                WaitCallStateVO state = o as WaitCallStateVO;
-                if (!callbackInvoked && state != null && state.CallBack != null)
-                {
-                    state.CallBack(new GetSelectnumQueryResultVO());
-                }
             }
         }
 

@@ -82,23 +82,26 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步仓单出库申请出错，参数为空");
             }
-            WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
-            bool called = false;
             try
             {
+                WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 OutBillConditionVO outBillConditionVO = (OutBillConditionVO)waitCallStateVO.RequestCondition;
                 // An exception here is logged and the callback receives an empty OutBillResponseVO.
-                OutBillResponseVO rslt = OutBill(outBillConditionVO);
-                called = true;
+                OutBillResponseVO rslt;
+                try
+                {
+                    rslt = OutBill(outBillConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    rslt = new OutBillResponseVO();
+                }
                 waitCallStateVO.CallBack(rslt);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
-                if (!called && waitCallStateVO != null && waitCallStateVO.CallBack != null)
-                {
-                    waitCallStateVO.CallBack(new OutBillResponseVO());
-                }
             }
         }
 

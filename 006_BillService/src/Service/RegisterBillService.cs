@@ -80,32 +80,27 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步仓单注册出错，参数为空");
             }
-            WaitCallStateVO waitCallStateVO = null;
-            bool callbackInvoked = false;
             try
             {
-                waitCallStateVO = (WaitCallStateVO)o;
+                WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 RegisterBillConditionVO registerBillConditionVO = (RegisterBillConditionVO)waitCallStateVO.RequestCondition;
                 // If registration throws, the error is logged and the callback receives an empty
                 // RegisterBillResponseVO.
-                RegisterBillResponseVO rslt = RegisterBill(registerBillConditionVO);
-                callbackInvoked = true;
+                RegisterBillResponseVO rslt;
+                try
+                {
+                    rslt = RegisterBill(registerBillConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    rslt = new RegisterBillResponseVO();
+                }
                 waitCallStateVO.CallBack(rslt);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
-                if (!callbackInvoked && waitCallStateVO != null && waitCallStateVO.CallBack != null)
-                {
-                    try
-                    {
-                        waitCallStateVO.CallBack(new RegisterBillResponseVO());
-                    }
-                    catch (Exception cbEx)
-                    {
-                        BillMemoryData.GetInstance().BillLogger.Error(cbEx.Message.ToString());
-                    }
-                }
             }
         }
 

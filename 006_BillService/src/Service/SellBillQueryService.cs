@@ -84,21 +84,21 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步查询卖仓单出错，参数为空");
             }
-            WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
-            List<SellBillCollectionVO> rslt;
             try
             {
+                WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 SellBillConditionVO sellBillConditionVO = (SellBillConditionVO)waitCallStateVO.RequestCondition;
                 // An exception here is logged and the callback receives an empty list.
-                rslt = QuerySellBillInfo(sellBillConditionVO);
-            }
-            catch (Exception ex)
-            {
-                BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
-                rslt = new List<SellBillCollectionVO>();
-            }
-            try
-            {
+                List<SellBillCollectionVO> rslt;
+                try
+                {
+                    rslt = QuerySellBillInfo(sellBillConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    rslt = new List<SellBillCollectionVO>();
+                }
                 waitCallStateVO.CallBack(rslt);
             }
             catch (Exception ex)

@@ -90,13 +90,20 @@ namespace BillService.Service
                 throw new ArgumentException("异步查询拆单出错，参数为空");
             }
 
-            WaitCallStateVO state = null;
-            List<SpearateBillCollectionVO> spearateBillVO = null;
             try
             {
-                state = (WaitCallStateVO)o;
+                WaitCallStateVO state = (WaitCallStateVO)o;
                 SpearateBillQueryConditonVO spearateBillQueryConditonVO = (SpearateBillQueryConditonVO)state.RequestCondition;
-                spearateBillVO = this.QuerySpearateBillInfo(spearateBillQueryConditonVO);
+                List<SpearateBillCollectionVO> spearateBillVO;
+                try
+                {
+                    spearateBillVO = this.QuerySpearateBillInfo(spearateBillQueryConditonVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    spearateBillVO = new List<SpearateBillCollectionVO>();
+                }
                 // The callback receives a List<SpearateBillCollectionVO> boxed as object; if the
                 // query throws, the error is logged and the callback receives an empty list.
                 state.CallBack.Invoke(spearateBillVO);
@@ -104,10 +111,6 @@ namespace BillService.Service
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message.ToString());
-                if (state != null && state.CallBack != null && spearateBillVO == null)
-                {
-                    state.CallBack.Invoke(new List<SpearateBillCollectionVO>());
-                }
             }
         }
 

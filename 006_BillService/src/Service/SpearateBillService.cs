@@ -76,26 +76,28 @@ namespace BillService.Service
                 throw new ArgumentException("异步拆单出错，参数为空");
             }
 
-            WaitCallStateVO state = null;
-            bool callbackInvoked = false;
             try
             {
-                state=(WaitCallStateVO)o;
+                WaitCallStateVO state=(WaitCallStateVO)o;
                 SpearateBillConditionVO spearateBillConditionVO = (SpearateBillConditionVO)state.RequestCondition;
-                SpearateBillResponseVO spearateBillResponseVO=this.SpearateBill(spearateBillConditionVO);
+                SpearateBillResponseVO spearateBillResponseVO;
+                try
+                {
+                    spearateBillResponseVO = this.SpearateBill(spearateBillConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryEx.Message.ToString());
+                    spearateBillResponseVO = new SpearateBillResponseVO();
+                }
                 // The callback receives the response exactly as SpearateBill returned it, which
                 // can be null or carry a negative RetCode; it receives an empty SpearateBillResponseVO
                 // if an exception was thrown.
-                callbackInvoked = true;
                 state.CallBack.Invoke(spearateBillResponseVO);
             }
             catch (Exception ex)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(ex.Message .ToString ());
-                if (state != null && state.CallBack != null && !callbackInvoked)
-                {
-                    state.CallBack.Invoke(new SpearateBillResponseVO());
-                }
             }
         }
 
