@@ -71,33 +71,28 @@ namespace IssueService.Service
         /// <param name="o"></param>
         private void OrderState(object o)
         {
-            WaitCallStateVO waitCall = null;
-            bool calledBack = false;
             try
             {
-                waitCall = (WaitCallStateVO)o;
+                WaitCallStateVO waitCall = (WaitCallStateVO)o;
                 // The cast relies on OrderByAsync having stored an OrderConditionVO in
                 // RequestCondition.
                 OrderConditionVO orderCondition = (OrderConditionVO)waitCall.RequestCondition;
-                OrderResponseVO orderRepVO = this.Order(orderCondition);
+                OrderResponseVO orderRepVO;
+                try
+                {
+                    orderRepVO = this.Order(orderCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    orderRepVO = null;
+                }
                 // If Order throws, the exception is logged and the callback is invoked with null.
-                calledBack = true;
                 waitCall.CallBack(orderRepVO);
             }
             catch (Exception ex)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
-                if (!calledBack && waitCall != null && waitCall.CallBack != null)
-                {
-                    try
-                    {
-                        waitCall.CallBack(null);
-                    }
-                    catch (Exception cbEx)
-                    {
-                        IssueMemoryData.GetInstance().IssueLogger.Error(cbEx.Message.ToString());
-                    }
-                }
             }
         }
 

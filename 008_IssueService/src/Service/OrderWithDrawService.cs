@@ -66,21 +66,22 @@ namespace IssueService.Service
         /// <param name="o"></param>
         private void OrderWithDrawState(object o)
         {
-            WaitCallStateVO waitCall = (WaitCallStateVO)o;
-            OrderWithDrawResponseVO orderWithDrawRepVO = null;
             try
             {
+                WaitCallStateVO waitCall = (WaitCallStateVO)o;
                 // The cast relies on OrderWithDrawByAsync having stored an
                 // OrderWithDrawConditionVO.
                 OrderWithDrawConditionVO orderWithDrawCondition = (OrderWithDrawConditionVO)waitCall.RequestCondition;
-                orderWithDrawRepVO = this.OrderWithDraw(orderWithDrawCondition);
-            }
-            catch (Exception ex)
-            {
-                IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
-            }
-            try
-            {
+                OrderWithDrawResponseVO orderWithDrawRepVO;
+                try
+                {
+                    orderWithDrawRepVO = this.OrderWithDraw(orderWithDrawCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    orderWithDrawRepVO = null;
+                }
                 // If OrderWithDraw throws, the callback still runs and receives null.
                 waitCall.CallBack(orderWithDrawRepVO);
             }

@@ -75,32 +75,27 @@ namespace IssueService.Service.IssueOperateService
         /// </summary>
         private void IssueTransferApplyInfoState(object o)
         {
-            WaitCallStateVO waitCallState = null;
-            bool callbackInvoked = false;
             try
             {
-                waitCallState = (WaitCallStateVO)o;
+                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 // The cast assumes the state was built by IssueTransferApplyByAsync; another
                 // condition type throws and is only logged.
                 IssueTransferApplyConditionVO resultCondition = (IssueTransferApplyConditionVO)waitCallState.RequestCondition;
-                IssueTransferApplyResponseVO issueResponseVO = this.IssueTransferApplyInfo(resultCondition);
-                callbackInvoked = true;
+                IssueTransferApplyResponseVO issueResponseVO;
+                try
+                {
+                    issueResponseVO = this.IssueTransferApplyInfo(resultCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    issueResponseVO = null;
+                }
                 waitCallState.CallBack(issueResponseVO);
             }
             catch (Exception e)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error(e.Message.ToString());
-                if (!callbackInvoked && waitCallState != null && waitCallState.CallBack != null)
-                {
-                    try
-                    {
-                        waitCallState.CallBack(null);
-                    }
-                    catch (Exception ex)
-                    {
-                        IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
-                    }
-                }
             }
         }
 

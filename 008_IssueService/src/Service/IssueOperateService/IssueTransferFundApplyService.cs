@@ -75,32 +75,27 @@ namespace IssueService.Service.IssueOperateService
         /// </summary>
         private void IssueTransferFundApplyInfoState(object o)
         {
-            WaitCallStateVO waitCallState = null;
-            bool callbackInvoked = false;
             try
             {
-                waitCallState = (WaitCallStateVO)o;
+                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 // Throws if the state was not built by IssueTransferFundApplyByAsync; the error is
                 // only logged.
                 IssueTransferFundApplyConditionVO resultCondition = (IssueTransferFundApplyConditionVO)waitCallState.RequestCondition;
-                IssueTransferFundApplyResponseVO issueResponseVO = this.IssueTransferFundApplyInfo(resultCondition);
-                callbackInvoked = true;
+                IssueTransferFundApplyResponseVO issueResponseVO;
+                try
+                {
+                    issueResponseVO = this.IssueTransferFundApplyInfo(resultCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    issueResponseVO = null;
+                }
                 waitCallState.CallBack(issueResponseVO);
             }
             catch (Exception e)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error(e.Message.ToString());
-                if (!callbackInvoked && waitCallState != null && waitCallState.CallBack != null)
-                {
-                    try
-                    {
-                        waitCallState.CallBack(null);
-                    }
-                    catch (Exception ex)
-                    {
-                        IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
-                    }
-                }
             }
         }
 

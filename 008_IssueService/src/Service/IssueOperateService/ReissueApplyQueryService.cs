@@ -63,14 +63,20 @@ namespace IssueService.Service.IssueOperateService
         /// <param name="o">回调方法传入值(WaitCallback类型)</param>
         private void QueryReissueApplyInfoState(object o)
         {
-            WaitCallback waitCallback = null;
-            bool callbackInvoked = false;
             try
             {
-                waitCallback = (WaitCallback)o;
-                List<ReissueApplyQueryResultCollectionVO> result_list = this.QueryReissueApplyInfo();
+                WaitCallback waitCallback = (WaitCallback)o;
+                List<ReissueApplyQueryResultCollectionVO> result_list;
+                try
+                {
+                    result_list = this.QueryReissueApplyInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    result_list = null;
+                }
                 // The callback receives null for every failure the query reports itself.
-                callbackInvoked = true;
                 waitCallback(result_list);
             }
             catch (Exception e)
@@ -78,17 +84,6 @@ namespace IssueService.Service.IssueOperateService
                 // Exceptions, including ones from the callback, are only logged and never reach
                 // the caller.
                 IssueMemoryData.GetInstance().IssueLogger.Error(e.Message.ToString());
-                if (!callbackInvoked && waitCallback != null)
-                {
-                    try
-                    {
-                        waitCallback(null);
-                    }
-                    catch (Exception ex)
-                    {
-                        IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
-                    }
-                }
             }
         }
 

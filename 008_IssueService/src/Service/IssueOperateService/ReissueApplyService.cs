@@ -80,15 +80,22 @@ namespace IssueService.Service.IssueOperateService
         /// <param name="o">回调方法传入值(WaitCallStateVO类型)</param>
         private void ReissueApplyInfoState(object o)
         {
-            WaitCallStateVO stateVO = (WaitCallStateVO)o;
-            bool callbackStarted = false;
             try
             {
+                WaitCallStateVO stateVO = (WaitCallStateVO)o;
                 ReissueApplyConditionVO params_condition = (ReissueApplyConditionVO)stateVO.RequestCondition;
-                ReissueApplyResponseVO result_list = this.ReissueApplyInfo(params_condition);
+                ReissueApplyResponseVO result_list;
+                try
+                {
+                    result_list = this.ReissueApplyInfo(params_condition);
+                }
+                catch (Exception queryEx)
+                {
+                    IssueMemoryData.GetInstance().IssueLogger.Error(queryEx.Message.ToString());
+                    result_list = null;
+                }
                 // The callback receives the response even when its return code is negative, or
                 // null when nothing came back.
-                callbackStarted = true;
                 stateVO.CallBack(result_list);
             }
             catch (Exception e)
@@ -96,17 +103,6 @@ namespace IssueService.Service.IssueOperateService
                 // Exceptions are logged; if the request failed before the callback ran, the
                 // callback receives null so the caller learns the subscription failed.
                 IssueMemoryData.GetInstance().IssueLogger.Error(e.Message.ToString());
-                if (!callbackStarted)
-                {
-                    try
-                    {
-                        stateVO.CallBack(null);
-                    }
-                    catch (Exception ex)
-                    {
-                        IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
-                    }
-                }
             }
         }
 
