@@ -84,14 +84,21 @@ namespace SaleService.Service
                 SaleMemoryData.GetInstance().SaleLogger.Error("商品行情信息异步查询出错，参数o值为null");
                 return;
             }
-            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO callStateVO = (WaitCallStateVO)o;
                 CommDataQueryConditionVO condition = (CommDataQueryConditionVO)callStateVO.RequestCondition;
-                List<CommDataResultCollectionVO> commDataResultCollectionVOs = QueryCommodityDataInfo(condition);
+                List<CommDataResultCollectionVO> commDataResultCollectionVOs;
+                try
+                {
+                    commDataResultCollectionVOs = QueryCommodityDataInfo(condition);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    commDataResultCollectionVOs = new List<CommDataResultCollectionVO>();
+                }
                 // The callback runs on a pool thread. It gets an empty list on failure.
-                callbackInvoked = true;
                 callStateVO.CallBack(commDataResultCollectionVOs);
             }
             catch (Exception ex)
@@ -99,17 +106,6 @@ namespace SaleService.Service
                 // If QueryCommodityDataInfo throws, the callback still gets an empty list; if the
                 // callback itself throws, only the message is logged.
                 SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
-                if (!callbackInvoked && o is WaitCallStateVO && ((WaitCallStateVO)o).CallBack != null)
-                {
-                    try
-                    {
-                        ((WaitCallStateVO)o).CallBack(new List<CommDataResultCollectionVO>());
-                    }
-                    catch (Exception callbackEx)
-                    {
-                        SaleMemoryData.GetInstance().SaleLogger.Error(callbackEx.Message.ToString());
-                    }
-                }
             }
         }
 

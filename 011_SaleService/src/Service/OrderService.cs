@@ -79,19 +79,20 @@ namespace SaleService.Service
         {
             // If the order throws, the error is logged and the callback is called with null;
             // if the callback throws, the error is only logged.
-            WaitCallStateVO state = (WaitCallStateVO)o;
-            OrderResponseVO repVO = null;
             try
             {
+                WaitCallStateVO state = (WaitCallStateVO)o;
                 OrderConditionVO reqVO = (OrderConditionVO)state.RequestCondition;
-                repVO = Order(reqVO);
-            }
-            catch (Exception err)
-            {
-                SaleMemoryData.GetInstance().SaleLogger.Error(err.Message.ToString());
-            }
-            try
-            {
+                OrderResponseVO repVO;
+                try
+                {
+                    repVO = Order(reqVO);
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    repVO = null;
+                }
                 state.CallBack(repVO);
             }
             catch (Exception err)

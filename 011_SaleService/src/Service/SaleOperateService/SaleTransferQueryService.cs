@@ -52,33 +52,28 @@ namespace SaleService.Service.SaleOperateService
         /// <param name="o">回调委托</param>
         private void QuerySaleTransferInfoState(object o)
         {
-            WaitCallback callback = null;
-            bool callbackInvoked = false;
             try
             {
                 // A null callback is only found here, and the exception it causes is caught and
                 // logged, so the caller is never notified.
-                callback = (WaitCallback)o;
-                List<SaleTransferQueryResultCollectionVO> saleTransferQueryResultCollectionVOs = QuerySaleTransferInfo();
+                WaitCallback callback = (WaitCallback)o;
+                List<SaleTransferQueryResultCollectionVO> saleTransferQueryResultCollectionVOs;
+                try
+                {
+                    saleTransferQueryResultCollectionVOs = QuerySaleTransferInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    SaleMemoryData.GetInstance().SaleLogger.Error(queryEx.Message.ToString());
+                    saleTransferQueryResultCollectionVOs = null;
+                }
                 // The callback runs on a thread pool thread and gets null on every failure.
-                callbackInvoked = true;
                 callback(saleTransferQueryResultCollectionVOs);
             }
             catch (Exception ex)
             {
                 // This catch also swallows exceptions thrown by the callback itself.
                 SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
-                if (!callbackInvoked && callback != null)
-                {
-                    try
-                    {
-                        callback(null);
-                    }
-                    catch (Exception callbackEx)
-                    {
-                        SaleMemoryData.GetInstance().SaleLogger.Error(callbackEx.Message.ToString());
-                    }
-                }
             }
         }
 
