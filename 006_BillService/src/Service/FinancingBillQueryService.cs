@@ -108,8 +108,6 @@ namespace BillService.Service
             }
             catch (Exception excep)
             {
-                // On a query failure the callback gets an empty list, so a waiting caller learns
-                // that the query ended.
                 BillMemoryData.GetInstance().BillLogger.Error(excep.Message.ToString());
             } 
         }

@@ -107,7 +107,6 @@ namespace BillService.Service
             }
             catch (Exception excep)
             {
-                // On a query failure the callback gets an empty list, as the sync call returns.
                 BillMemoryData.GetInstance().BillLogger.Error(excep.Message.ToString());
             } 
         }

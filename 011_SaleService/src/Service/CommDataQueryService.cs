@@ -103,8 +103,7 @@ namespace SaleService.Service
             }
             catch (Exception ex)
             {
-                // If QueryCommodityDataInfo throws, the callback still gets an empty list; if the
-                // callback itself throws, only the message is logged.
+                // If the callback itself throws, only the message is logged.
                 SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
             }
         }

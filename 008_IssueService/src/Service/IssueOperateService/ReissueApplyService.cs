@@ -100,8 +100,7 @@ namespace IssueService.Service.IssueOperateService
             }
             catch (Exception e)
             {
-                // Exceptions are logged; if the request failed before the callback ran, the
-                // callback receives null so the caller learns the subscription failed.
+                // Exceptions from the callback are logged.
                 IssueMemoryData.GetInstance().IssueLogger.Error(e.Message.ToString());
             }
         }
