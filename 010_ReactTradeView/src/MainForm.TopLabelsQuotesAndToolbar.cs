@@ -241,11 +241,8 @@ namespace ReactTradeView
                 {
                     return;
                 }
-                if (firmFundsList.Count > 0)
-                {
-                    // memberMinFunds is taken from the first entry of the list.
-                    memberMinFunds = firmFundsList[0].MinComputeReserve;
-                }
+                // memberMinFunds is taken from the first entry of the list.
+                memberMinFunds = firmFundsList[0].MinComputeReserve;
 
                 // The customer-order floating figure enters with its sign flipped and is added to
                 // the member's own floating total. For example, 1200.00 floating and 800.00
