@@ -104,12 +104,9 @@ namespace ReactTradeView.Delivery
                 if (dictCmi != null && dictCmi.ContainsKey(this.CommodityID))
                 {
                     this.labUnitValue.Text = dictCmi[this.CommodityID].Unit.ToString();
-                }
-                // Delivery quantity is the held count times the commodity's Unit, for example 5
-                // held times Unit 10 gives 50. GetBillInfo compares the ticked receipt total
-                // against this label.
-                if (dictCmi != null && dictCmi.ContainsKey(this.CommodityID))
-                {
+                    // Delivery quantity is the held count times the commodity's Unit, for example 5
+                    // held times Unit 10 gives 50. GetBillInfo compares the ticked receipt total
+                    // against this label.
                     labDeliveryQtyValue.Text = (this.HoldQty * dictCmi[this.CommodityID].Unit).ToString();
                 }
                 this.InitDeliveryBillColumnInfo();
