@@ -2540,7 +2540,7 @@ namespace ReactTradeView.DialogForm
                         Close();
                     }
                 }
-                else
+                else if (response != null)
                 {
                     // On failure the dialog stays open, and the message goes to a box or to the
                     // status bar depending on FailShowDialog.
