@@ -334,9 +334,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
             //画刷配置，主要用背景颜色设置填充画刷
             Brush sb = new SolidBrush(backColorTemp);
             //绘图相关处理
-            GraphicsPath path = filletRadius > 0 ? Button_GDI.GetRoundRectangle(this.DisplayRectangle, filletRadius) : new GraphicsPath();
-            if (filletRadius <= 0)
-                path.AddRectangle(this.DisplayRectangle);
+            GraphicsPath path = Button_GDI.GetRoundRectangle(this.DisplayRectangle, filletRadius);
             //绘制按钮外形
             graphics.FillPath(sb, path);
             //绘制按钮边框
