@@ -16,8 +16,6 @@ namespace SaleService.Service
     /// </summary>
     public class HoldDetailQueryService
     {
-        private static readonly object holdDetailLock = new object();
-
         public HoldDetailQueryService() { }
 
         /// <summary>
@@ -140,7 +138,7 @@ namespace SaleService.Service
                 // The update time is stored before merging, so a later exception in the merge
                 // still leaves the cache marked as updated.
                 userData.HoldDetailUpdateTime = response.Result.UpdateTime;
-                lock (holdDetailLock)
+                lock (userData.HtDataInfo.SyncRoot)
                 {
                     resultList = HandleHoldDetailInfo(userData, response.ResultList.ResultCollection);
                 }
@@ -311,7 +309,7 @@ namespace SaleService.Service
             }
             // With no data after the retries, the null list makes the merge return the current
             // cached list instead of null.
-            lock (holdDetailLock)
+            lock (userData.HtDataInfo.SyncRoot)
             {
                 return HandleHoldDetailInfo(userData, resultList);
             }

@@ -17,8 +17,6 @@ namespace SaleService.Service
     /// </summary>
     public class HoldSumQueryService
     {
-        private static readonly object holdSumLock = new object();
-
         /// <summary>
         /// 根据持仓汇总条件查询相关信息（同步方式）
         /// </summary>
@@ -153,7 +151,7 @@ namespace SaleService.Service
             if (holdSumResVO.ResultList != null && holdSumResVO.ResultList.ResultCollection != null)
             {
                 userData.HoldSumUpdateTime = holdSumResVO.Result.UpdateTime ;
-                lock (holdSumLock)
+                lock (userData.HtDataInfo.SyncRoot)
                 {
                     holdSumResultResult = this.HandleHoldSumInfo(userData, holdSumResVO.ResultList.ResultCollection);
                 }
@@ -351,7 +349,7 @@ namespace SaleService.Service
 
             // Every exit goes through the merge; a null result returns the cached list, so
             // failures still hand back the last known positions.
-            lock (holdSumLock)
+            lock (userData.HtDataInfo.SyncRoot)
             {
                 holdSumResultResult = this.HandleHoldSumInfo(userData, holdSumResultResult);
             }
