@@ -157,21 +157,20 @@ namespace ReactTradeView
                                 if (identityType == EIdentity.Client)
                                 {
                                     // Before any quote is read, the commodity must exist both in
-                                    // the commodity list and in the quote dictionary. The indexers
-                                    // below throw on a missing key, and that exception ends the
-                                    // whole pass through the catch block.
+                                    // the commodity list and in the quote dictionary. Otherwise the
+                                    // alert is skipped, and rowCount still advances below.
                                     if (cmdDic == null || !cmdDic.ContainsKey(dr["AlertOption"].ToString()))
                                     {
-                                        continue;
+                                        break;
                                     }
-                                    if (commDataCol == null)
+                                    if (commDataCol == null || !commDataCol.ContainsKey(dr["AlertOption"].ToString()))
                                     {
-                                        continue;
+                                        break;
                                     }
                                 }
-                                else if (identityType == EIdentity.Member && (cmdDic == null || !cmdDic.ContainsKey(dr["AlertOption"].ToString()) || commDataMemberCol == null))
+                                else if (identityType == EIdentity.Member && (cmdDic == null || !cmdDic.ContainsKey(dr["AlertOption"].ToString()) || commDataMemberCol == null || !commDataMemberCol.ContainsKey(dr["AlertOption"].ToString())))
                                 {
-                                    continue;
+                                    break;
                                 }
 
                                 // Conditions 0, 1 and 2 compare the buy price as greater than,

@@ -458,14 +458,14 @@ namespace ReactViewTests
             });
         }
 
-        /// <summary>新建 through AlertSet: 白银买价大于 threshold, shown in a window, valid the whole day; other boxes get OK.</summary>
-        private static void CreateAlert(MainForm form, string threshold)
+        /// <summary>新建 through AlertSet: 白银 (or commodity) 买价大于 threshold, shown in a window, valid the whole day; other boxes get OK.</summary>
+        private static void CreateAlert(MainForm form, string threshold, string commodity = "AG01")
         {
             Answering(() => Field<ToolStripMenuItem>(form, "tsmCreate").PerformClick(), For<AlertSet>(box =>
             {
                 Find<ComboBox>(box, "cboAlertType").SelectedIndex = 0;
                 ComboBox item = Find<ComboBox>(box, "cboAlertItem");
-                item.SelectedIndex = item.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == "AG01");
+                item.SelectedIndex = item.Items.Cast<CBListItemVO>().ToList().FindIndex(i => i.Key == commodity);
                 Find<ComboBox>(box, "cboAlertCondition").SelectedIndex = 0;
                 Find<TextBox>(box, "txtThreshold").Text = threshold;
                 Find<CheckBox>(box, "chkShowForm").Checked = true;
@@ -532,21 +532,29 @@ namespace ReactViewTests
             string config = AppDomain.CurrentDomain.BaseDirectory + "ReactModule/Config/trader1";
             System.IO.File.Delete(config + "alert.xml");
             System.IO.File.Delete(config + "alertMessage.xml");
+            TradeServer.Row oil = null;
             try
             {
                 RunWindow(standIn, form =>
                 {
                     DataGridView alerts = Grid(form, "dgvAlertInfo");
                     Press(form, Keys.F10);
+                    // First an alert on 原油, whose quote then goes: it is skipped, and the next one is still checked.
+                    CreateAlert(form, "500", "OIL01");
                     // 白银买价大于 4300 in a window, valid the whole day.
                     CreateAlert(form, "4300");
-                    Pump(() => alerts.Rows.Count == 1, "alert listed");
+                    Pump(() => alerts.Rows.Count == 2, "alerts listed");
                     Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is AlertMessage);
                     lock (standIn.Server.State.Sync)
                     {
+                        oil = standIn.Server.State.Table("ReactQuote").Single(q => q["C"] == "OIL01");
+                        standIn.Server.State.Table("ReactQuote").Remove(oil);
                         standIn.Server.State.Table("ReactQuote").Single(q => q["C"] == "AG01")["B"] = "4350";
                     }
                     Pump(() => Application.OpenForms.Cast<Form>().Any(f => f is AlertMessage && f.Visible), "alert shown");
+                    // The time it fired shows on 白银's row, not on the skipped one's.
+                    Assert.Equal("", Convert.ToString(alerts.Rows[0].Cells["TriggedTime"].Value));
+                    Assert.NotEqual("", Convert.ToString(alerts.Rows[1].Cells["TriggedTime"].Value));
                     Form shown = Application.OpenForms.Cast<Form>().First(f => f is AlertMessage);
                     Assert.Equal("预警提示", shown.Text);
                     Assert.Contains("白银买价大于4300", Grid(shown, "dataGridYJMessage").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["AlertCondition"].Value)));
@@ -560,6 +568,10 @@ namespace ReactViewTests
                 // The class's other tests set stop levels against the seed's quote.
                 lock (standIn.Server.State.Sync)
                 {
+                    if (oil != null)
+                    {
+                        standIn.Server.State.Table("ReactQuote").Add(oil);
+                    }
                     standIn.Server.State.Table("ReactQuote").Single(q => q["C"] == "AG01")["B"] = "4049";
                 }
             }
