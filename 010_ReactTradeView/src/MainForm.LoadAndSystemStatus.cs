@@ -187,7 +187,8 @@ namespace ReactTradeView
         private void QuerySysState()
         {
             // refreshSysStateFlag keeps a new status query from starting while one is still in
-            // flight. It is set back to true in the result handler on the UI thread.
+            // flight. It is set back to true in the result handler on the UI thread, or below
+            // when the query could not be started.
             if (!refreshSysStateFlag)
             {
                 return;
@@ -207,6 +208,7 @@ namespace ReactTradeView
             catch (Exception e)
             {
                 ReactMemoryData.GetInstance().ReactLogger.Error("查询系统状态出错,错误原因为" + e.Message);
+                refreshSysStateFlag = true;
             }
         }
 
