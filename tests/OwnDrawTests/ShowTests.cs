@@ -304,6 +304,16 @@ namespace OwnDrawTests
                 // Nothing is drawn outside rect.
                 Assert.Equal(Color.White.ToArgb(), canvas.GetPixel(rect.X - 5, centre.Y).ToArgb());
                 Assert.Equal(Color.White.ToArgb(), canvas.GetPixel(centre.X, rect.Bottom + 5).ToArgb());
+
+                // Two colours for two items with three sub-items are too few: the chart's own colours are used.
+                g.Clear(Color.White);
+                chart.DrawPieChart(g, rect, data, new List<Color> { Color.Red, Color.Blue });
+                Assert.Equal(colors[0].ToArgb(), canvas.GetPixel(centre.X + 100, centre.Y + 20).ToArgb());
+                // Sub-items all 0 under the last item: its last sub-slice spans that item alone, leaving 买's outer ring.
+                data[1].subData = new List<DataVO> { new DataVO { Name = "c", value = 0 }, new DataVO { Name = "d", value = 0 } };
+                g.Clear(Color.White);
+                chart.DrawPieChart(g, rect, data);
+                Assert.Equal(colors[0].ToArgb(), canvas.GetPixel(centre.X + 100, centre.Y + 20).ToArgb());
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 
 namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
 {
@@ -108,10 +109,9 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
         {
             try
             {
-                // The supplied colours are used only when there are at least as many as top-level
-                // items. Sub-items also consume colours, so a list of exactly that length can
-                // still run out.
-                if (dataList.Count > colors.Count)
+                // The supplied colours are used only when there are at least as many as items and
+                // sub-items together, as each of them takes one colour.
+                if (dataList.Count + dataList.Sum(d => d.subData == null ? 0 : d.subData.Count) > colors.Count)
                 {
                     //如果数据个数比颜色个数还多，就使用系统的颜色库
                     drawPieColors = DefineColors.ColorList;
@@ -324,7 +324,7 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
             for (int i = 0; i < dataList.Count; i++)
             {
                 // sigma is the signed sum of sub-values. The sub-slices split the parent's angle
-                // in proportion to it.
+                // in proportion to it; when it is 0, the last sub-slice takes the whole angle.
                 sigma += dataList[i].value;
             }
             float outerDegree;
@@ -334,7 +334,7 @@ namespace OwnDrawControl.Zenvovel.ReportControl.MyPieChart
                 //采用系统颜色画刷
                 brush = new SolidBrush(drawPieColors[colorIndex++]);
                 //计算弧度
-                outerDegree = (int)(dataList[i].value / sigma * degree);
+                outerDegree = sigma == 0 ? 0 : (int)(dataList[i].value / sigma * degree);
                 //设置最后一路数据的弧度区域，原因是精度误差可能导致小于或大于 原有区域，引起误差
                 if (i == dataList.Count - 1)
                 {
