@@ -141,6 +141,21 @@ namespace OwnDrawTests
                     list.listBox.PreProcessMessage(ref enter);
                     Assert.Equal(second, combo.Text);
                     Assert.False(combo.FilterVisible());
+
+                    // Hiding it is raised to VisibleChanged subscribers.
+                    int changed = 0;
+                    combo.VisibleChanged += delegate { changed++; };
+                    combo.Visible = false;
+                    Assert.Equal(1, changed);
+                }
+                // An item drawn while the edit box has no size (no handle yet) shrinks its font to 1 point, not below.
+                using (ComboBoxEx bare = new ComboBoxEx { DrawMode = DrawMode.OwnerDrawFixed })
+                using (Bitmap canvas = new Bitmap(100, 20))
+                using (Graphics g = Graphics.FromImage(canvas))
+                {
+                    bare.Items.Add("上海");
+                    typeof(ComboBoxEx).GetMethod("OnDrawItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(bare, new object[] { new DrawItemEventArgs(g, bare.Font, new Rectangle(0, 0, 100, 20), 0, DrawItemState.None) });
                 }
             });
         }

@@ -370,9 +370,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
                 Font font = e.Font;
                 SizeF size = e.Graphics.MeasureString(Items[e.Index].ToString(), font);
                 // Shrinks the font by 1 point at a time until the text height is below the edit
-                // height. An edit rectangle of zero height keeps lowering the size past zero,
-                // which makes the Font constructor throw.
-                while (size.Height >= EditRect.Height)
+                // height, but not below 1 point, which an empty edit rectangle would ask for.
+                while (size.Height >= EditRect.Height && font.Size > 1)
                 {
                     font = new Font(font.FontFamily, font.Size - 1);
                     size = e.Graphics.MeasureString(Items[e.Index].ToString(), font);
@@ -551,9 +550,9 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
 
         protected override void OnVisibleChanged(EventArgs e)
         {
-            // Any visibility change hides the filter list, and base.OnVisibleChanged is not
-            // called, so VisibleChanged subscribers are not raised.
+            // Any visibility change hides the filter list.
             filterListBox.Visible = false;
+            base.OnVisibleChanged(e);
         }
 
 
@@ -637,7 +636,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
             {
                 Font font = Font;
                 SizeF size = g.MeasureString(Text, font);
-                while (size.Height >= EditRect.Height)
+                while (size.Height >= EditRect.Height && font.Size > 1)
                 {
                     font = new Font(font.FontFamily, font.Size - 1);
                     size = g.MeasureString(Text, font);
@@ -661,7 +660,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
             {
                 Font font = Font;
                 SizeF size = g.MeasureString(Items[index].ToString(), font);
-                while (size.Height >= EditRect.Height)
+                while (size.Height >= EditRect.Height && font.Size > 1)
                 {
                     font = new Font(font.FontFamily, font.Size - 1);
                     size = g.MeasureString(Items[index].ToString(), font);
