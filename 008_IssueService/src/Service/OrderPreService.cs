@@ -169,7 +169,10 @@ namespace IssueService.Service
             }
 
             //委托数据处理
-            this.HandleOrderInfo(userData, orderResultCollectionVOList);
+            lock (userData.HtDataInfo.SyncRoot)
+            {
+                this.HandleOrderInfo(userData, orderResultCollectionVOList);
+            }
 
             return rtnRepOrderInfoList;
         }

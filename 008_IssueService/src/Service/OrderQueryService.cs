@@ -134,7 +134,11 @@ namespace IssueService.Service
                 userDataInfo.OrderUpdateTime = queryResponse.Result.UpdateTime;
                 // HandleOrderInfo empties the response list while merging, so the response
                 // collection must not be used after this call.
-                List<OrderResultCollectionVO> retOrderInfoList = this.HandleOrderInfo(userDataInfo, queryResponse.ResultList.ResultCollection);
+                List<OrderResultCollectionVO> retOrderInfoList;
+                lock (userDataInfo.HtDataInfo.SyncRoot)
+                {
+                    retOrderInfoList = this.HandleOrderInfo(userDataInfo, queryResponse.ResultList.ResultCollection);
+                }
                 return retOrderInfoList;
             }
             return null;
@@ -252,10 +256,10 @@ namespace IssueService.Service
             //回写加密的委托
             foreach (OrderResultCollectionVO order in orderInfoList)
             {
-                string[] orderStrs ={order.OrderNo.ToString(),order.OrderTime.ToString(),
+                string[] orderStrs ={order.OrderNo.ToString(),order.OrderTime,
                              order.Status.ToString(),order.BSFlag.ToString(),
-                             order.CommodityID.ToString(),order.OrderPrice.ToString(),
-                             order.OrderQuantity.ToString(),order.BalanceQty.ToString(),order.WithdrawTime.ToString()};
+                             order.CommodityID,order.OrderPrice.ToString(),
+                             order.OrderQuantity.ToString(),order.BalanceQty.ToString(),order.WithdrawTime};
                 foreach (var item in orderStrs)
                 {
                     if (item != null)
@@ -281,6 +285,7 @@ namespace IssueService.Service
         public void ListenStart()
         {
             Thread getLocalOrderInfoThread = new Thread(new ThreadStart(this.Listen));
+            getLocalOrderInfoThread.IsBackground = true;
             getLocalOrderInfoThread.Start();
         }
 
@@ -304,9 +309,9 @@ namespace IssueService.Service
                 try
                 {
                     List<OrderResultCollectionVO> orderInfoList = (List<OrderResultCollectionVO>)userDataInfo.HtDataInfo[EUserDataName.OrderData.ToString()];
-                    // The lock is on the list instance. HandleOrderInfo does not take it, so
-                    // merges can run while this thread writes the file.
-                    lock (orderInfoList)
+                    // The user data's lock, which the merges of the order services take too, so
+                    // the list does not change while this thread writes the file.
+                    lock (userDataInfo.HtDataInfo.SyncRoot)
                     {
                         if (this.isNeedWriteLocal)
                         {
@@ -364,10 +369,11 @@ namespace IssueService.Service
                         {
                             OrderResultCollectionVO order = new OrderResultCollectionVO();
                             BindingFlags bFlags = BindingFlags.NonPublic | BindingFlags.Instance;
-                            // Non-public string fields are filled in the order reflection returns
-                            // them. This must match the nine-field write order, and reflection
-                            // does not guarantee field order.
+                            // Non-public string fields are filled in their declaration (metadata)
+                            // order, which is the nine-field write order; reflection alone does
+                            // not guarantee an order.
                             FieldInfo[] fieldInfos = order.GetType().GetFields(bFlags);
+                            Array.Sort(fieldInfos, (a, b) => a.MetadataToken.CompareTo(b.MetadataToken));
                             foreach (FieldInfo item in fieldInfos)
                             {
                                 if (item.FieldType.Name.Equals("String"))

@@ -155,7 +155,10 @@ namespace IssueService.Service
                     // even when user data is missing and the cache cannot be updated.
                     return orderRepVO;
                 }
-                this.HandleOrderInfo(userDataInfo, orderInfoList);
+                lock (userDataInfo.HtDataInfo.SyncRoot)
+                {
+                    this.HandleOrderInfo(userDataInfo, orderInfoList);
+                }
             }
             return orderRepVO;
         }
