@@ -249,14 +249,14 @@ namespace SaleService.Service
                 {
                     // The order of this array defines the file format.
                     string[] vRawData = { info.OrderNo.ToString(),
-                                            info.OrderTime.ToString() ,
+                                            info.OrderTime,
                                             info.Status.ToString(),
                                             info.BSFlag.ToString(),
-                                            info.CommodityID.ToString(),
+                                            info.CommodityID,
                                             info.OrderPrice.ToString(),
                                             info.OrderQuantity.ToString(),
                                             info.BalanceQty.ToString(),
-                                            info.WithdrawTime.ToString()
+                                            info.WithdrawTime
                                 };
                     for (int i = 0; i < vRawData.Length; i++)
                     {
@@ -278,6 +278,7 @@ namespace SaleService.Service
         public void ListenStart()
         {
             System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ThreadStart(Listen));
+            t.IsBackground = true;
             t.Start();
         }
         /// <summary>
@@ -361,8 +362,10 @@ namespace SaleService.Service
                             OrderResultCollectionVO infoVo = new OrderResultCollectionVO();
                             System.Reflection.BindingFlags binds = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
                             // Fields are filled through reflection over the non-public string
-                            // fields of OrderResultCollectionVO, one decrypted string per field.
+                            // fields of OrderResultCollectionVO, one decrypted string per field, in
+                            // their declaration (metadata) order, which is the write order.
                             System.Reflection.FieldInfo[] fInfo = infoVo.GetType().GetFields(binds);
+                            System.Array.Sort(fInfo, (a, b) => a.MetadataToken.CompareTo(b.MetadataToken));
 
                             foreach (System.Reflection.FieldInfo item in fInfo)
                             {
